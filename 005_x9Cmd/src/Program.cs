@@ -53,14 +53,14 @@ namespace x9Cmd {
 
                             param = args[c].ToLower();
                             if (param == "intel") {
-                                parameters["byteOrder"] = ByteOrder.Intel;
+                                parameters["byteOrder"] = ByteOrder.Little;
                                 // This resets parseable to true, so an earlier bad option is
                                 // forgotten if a later byte order or codepage value is valid. Only
                                 // the last option decides whether the run proceeds.
                                 parseable = true;
                             }
                             else if(param == "motorola") {
-                                parameters["byteOrder"] = ByteOrder.Motorola;
+                                parameters["byteOrder"] = ByteOrder.Big;
                                 parseable = true;
                             }
                             else {
@@ -313,7 +313,7 @@ namespace x9Cmd {
                         else if (Open(parameters)) {
                             Console.WriteLine("Items: " + m_file.ItemCount);
 
-                            x9Item root = m_file.Root;
+                            x9Obj root = m_file.Root;
                             
                             // Apply the current filter
                             if (parameters.ContainsKey("qry")) {
@@ -540,24 +540,24 @@ namespace x9Cmd {
 
                     // The defaults are 937 binary, Intel byte order and ASCII, used when the
                     // matching options are not given.
-                    File_Types.x9StreamType type = File_Types.x9StreamType.x9_937_BINARY;
+                    File_Types.x9StreamType type = File_Types.x9StreamType.e937;
                     if (parameters.ContainsKey("format")) {
                         switch ((string)parameters["format"]) {
                             case "936":
-                                type = File_Types.x9StreamType.x9_936_BINARY;
+                                type = File_Types.x9StreamType.e936;
                                 break;
                             
                             case "937":
-                                type = File_Types.x9StreamType.x9_937_BINARY;
+                                type = File_Types.x9StreamType.e937;
                                 break;
 
                             case "csv":
-                                type = File_Types.x9StreamType.x9_CSV;
+                                type = File_Types.x9StreamType.eCSV;
                                 break;
                         }
                     }
 
-                    ByteOrder byteOrder = ByteOrder.Intel;
+                    ByteOrder byteOrder = ByteOrder.Little;
                     if (parameters.ContainsKey("byteOrder")) {
                         byteOrder = (ByteOrder)parameters["byteOrder"];
                     }
@@ -569,7 +569,7 @@ namespace x9Cmd {
 
                     // All items are requested for saving; items deleted by the select rule are
                     // assumed to be left out by Save itself.
-                    m_file.Save((string)parameters["dst"], type, File_Types.x9StreamOptions.x9_ITEMS_ALL, byteOrder, codepage, cb, context);
+                    m_file.Save((string)parameters["dst"], type, File_Types.x9StreamOptions.None, byteOrder, codepage, cb, context);
                     saved = true;
                 }
                 catch (Exception er) {

@@ -142,7 +142,7 @@ namespace x9View
 			{
 				// A stated value that differs from its calculated one shows both, e.g. "12 (11)";
 				// a null field gives an empty string.
-				text = ((!f.IsEqual) ? $"{f.FormattedText} ({f.CalculatedText})" : f.FormattedText);
+				text = ((!f.IsEqual) ? $"{(decimal)f.Amount:N2} ({(decimal)f.CalculatedAmount:N2})" : ((decimal)f.Amount).ToString("N2"));
 			}
 			return text;
 		}
@@ -155,9 +155,18 @@ namespace x9View
 			string text = "";
 			if (f != null)
 			{
-				text = ((!f.IsEqual) ? $"{f.FormattedText} ({f.CalculatedText})" : f.FormattedText);
+				text = ((!f.IsEqual) ? $"{f.Number} ({f.CalculatedNumber})" : f.Number.ToString());
 			}
 			return text;
+		}
+
+		/// <summary>
+		/// Gets the field data of the bundle's control record, or null when its standard has no
+		/// such field.
+		/// </summary>
+		private static T Data<T>(x9Bundle p, int field) where T : FieldData
+		{
+			return p.Control.GetFieldData(field) as T;
 		}
 
 		/// <summary>
@@ -195,18 +204,18 @@ namespace x9View
 			m_creditItems.Width = (int)m_creditItems.Tag;
 			Width = (int)Tag;
 			m_id.Text = p.ID;
-			m_createDate.Text = p.CreateDate.FormattedText;
-			m_businessDate.Text = p.BusinessDate.FormattedText;
-			m_seqNumber.Text = p.SequenceNumber;
+			m_createDate.Text = ((System.DateTime)p.CreateDate).ToShortDateString();
+			m_businessDate.Text = ((System.DateTime)p.BusinessDate).ToShortDateString();
+			m_seqNumber.Text = p.SequenceNumber.ToString();
 			m_cycleNumber.Text = p.CycleNumber;
 			m_destinationRoutingNumber.Text = p.DestinationRoutingNumber;
 			m_eceRoutingNumber.Text = p.ECERoutingNumber;
 			m_returnLocationRoutingNumber.Text = p.ReturnLocationRoutingNumber;
-			SetText(m_micrAmount, DisplayValue(p.MICRValidAmount));
+			SetText(m_micrAmount, DisplayValue(Data<AmountData>(p, (int)Record70_Fields.MICRValidTotalAmount)));
 			string text;
 			// An empty display means the bundle has no credit items, so the row and its label are
 			// hidden.
-			if ((text = DisplayValue(p.CreditItems)).Length != 0)
+			if ((text = DisplayValue(Data<NumberData>(p, (int)Record70_Fields.BundleCreditItemCount))).Length != 0)
 			{
 				SetText(m_creditItems, text);
 				m_creditItems.Visible = true;
@@ -219,27 +228,27 @@ namespace x9View
 			}
 			// Debit figures take precedence; the plain item count is shown only when there are
 			// none.
-			if ((text = DisplayValue(p.DebitItems)).Length != 0)
+			if ((text = DisplayValue(Data<NumberData>(p, (int)Record70_Fields.BundleDebitItemCount))).Length != 0)
 			{
 				SetText(m_items, text);
 				m_label7.Text = "Debit Items:";
 			}
-			else if ((text = DisplayValue(p.Items)).Length != 0)
+			else if ((text = DisplayValue(Data<NumberData>(p, (int)Record70_Fields.ItemsWithinBundleCount))).Length != 0)
 			{
 				SetText(m_items, text);
 				m_label7.Text = "Items:";
 			}
-			if ((text = DisplayValue(p.DebitAmount)).Length != 0)
+			if ((text = DisplayValue(Data<AmountData>(p, (int)Record70_Fields.BundleDebitTotalAmount))).Length != 0)
 			{
 				SetText(m_amount, text);
 				m_label5.Text = "Debit Amount:";
 			}
-			else if ((text = DisplayValue(p.Amount)).Length != 0)
+			else if ((text = DisplayValue(Data<AmountData>(p, (int)Record70_Fields.BundleTotalAmount))).Length != 0)
 			{
 				SetText(m_amount, text);
 				m_label5.Text = "Amount:";
 			}
-			if ((text = DisplayValue(p.CreditAmount)).Length != 0)
+			if ((text = DisplayValue(Data<AmountData>(p, (int)Record70_Fields.BundleCreditTotalAmount))).Length != 0)
 			{
 				SetText(m_creditAmount, text);
 				m_creditAmount.Visible = true;

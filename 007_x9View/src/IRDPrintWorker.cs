@@ -136,8 +136,8 @@ namespace x9View
             uc.op = "Writing...";
             // The printer reads from this saved copy, so the in-memory file with its temporary
             // deletions is saved as it stands at this point.
-            this.File.Save(this.TemporaryFile, File_Types.x9StreamType.FILE, File_Types.x9StreamOptions.TIFF_MULTIPAGE, 
-                ByteOrder.LITTLE_ENDIAN, CodePage.CP1252, callback, uc);
+            this.File.Save(this.TemporaryFile, File_Types.x9StreamType.e937, File_Types.x9StreamOptions.SnapshotOnly, 
+                ByteOrder.Little, CodePage.ASCII, callback, uc);
 
             try
             {
@@ -253,9 +253,10 @@ namespace x9View
                     // exceptions are only traced by the outer catch and leave Result null.
                     e.Result = 0;
                 }
-                catch (x9Exception)
+                catch (System.x9Exception ex)
                 {
                     e.Result = -1;
+                    TraceLog.Write(ex);
                 }
                 TraceLog.Write("  result: {0}", e.Result);
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using x9View;
+using Validation_Rules = x9View.Validation_Rules;
 
 namespace Specification {
    /// <summary>
@@ -229,13 +230,13 @@ namespace Specification {
                Type = typeof(Record01),
                ValidParents = new List<string> { "x9File" },
                FieldDescriptors = new List<KeyValuePair<int, x9View.Field>> {
-                  { new KeyValuePair<int, x9View.Field>(x9.F0100_RecordType, new Field {
+                  { new KeyValuePair<int, x9View.Field>((int)Record01_Fields.RecordType, new Field {
                      Label = "Record Type",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F0101_StandardLevel, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record01_Fields.StandardLevel, new x9View.Fields.Number {
                      Label = "Standard Level",
                      Default = "03",
                      ConvertValue = "03",
@@ -244,7 +245,7 @@ namespace Specification {
                      DataType = Numeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int, x9View.Field>(x9.F0102_ImmediateDestination, new Field {
+                  { new KeyValuePair<int, x9View.Field>((int)Record01_Fields.TestFileIndicator, new Field {
                      Label = "File Indicator",
                      Default = "P",
                      ConvertValue = "P",
@@ -253,21 +254,21 @@ namespace Specification {
                      DataType = Alpha,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F0103_ImmediateDestination, new x9View.Fields.RoutingNumber {
+                  { new KeyValuePair<int,x9View.Field>((int)Record01_Fields.ImmediateDestinationRoutingNumber, new x9View.Fields.RoutingNumber {
                      Label = "Immediate Destination Routing Number",
                      ValidationCriteria = ValidationCriteria.Required,
                      Validator = IsValid_RoutingNumber,
                      DataType = Numeric,
                      DataLength = 9
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F0104_ImmediateOrigin, new x9View.Fields.RoutingNumber {
+                  { new KeyValuePair<int,x9View.Field>((int)Record01_Fields.ImmediateOriginRoutingNumber, new x9View.Fields.RoutingNumber {
                      Label = "Immediate Origin Routing Number",
                      ValidationCriteria = ValidationCriteria.Required,
                      Validator = IsValid_RoutingNumber,
                      DataType = Numeric,
                      DataLength = 9
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F0105_FileCreationDate, new x9View.Fields.Date {
+                  { new KeyValuePair<int,x9View.Field>((int)Record01_Fields.FileCreationDate, new x9View.Fields.Date {
                      Label = "File Creation Date",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
@@ -279,7 +280,7 @@ namespace Specification {
                      DataType = Numeric,
                      DataLength = 4
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F0107_ResendIndicator, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record01_Fields.ResendIndicator, new Field {
                      Label = "Resend Indicator",
                      Default = "N",
                      ValidationCriteria = ValidationCriteria.Required,
@@ -287,7 +288,7 @@ namespace Specification {
                      DataType = Alpha,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F0108_ImmediateDestinationName, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record01_Fields.ImmediateDestinationName, new Field {
                      Label = "Immediate Destination Name",
                      ConvertValue = "Bank of America",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
@@ -295,7 +296,7 @@ namespace Specification {
                      DataType = Alpha,
                      DataLength = 18
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F0109_ImmediateOriginName, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record01_Fields.ImmediateOriginName, new Field {
                      Label = "Immediate Origin Name",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      DataType = Alpha,
@@ -333,13 +334,13 @@ namespace Specification {
                Type = typeof(Record10),
                ValidParents = new List<string> { "x9CashLetter" },
                FieldDescriptors = new List<KeyValuePair<int, x9View.Field>> {
-                  { new KeyValuePair<int, x9View.Field>(x9.F1000_RecordType, new Field {
+                  { new KeyValuePair<int, x9View.Field>((int)Record10_Fields.RecordType, new Field {
                      Label = "Record Type",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F1001_EceCollectionTypeIndicator, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record10_Fields.CollectionTypeIndicator, new x9View.Fields.Number {
                      Label = "Collection Type Indicator",
                      Default = "12",
                      ValidationCriteria = ValidationCriteria.Required,
@@ -347,26 +348,26 @@ namespace Specification {
                      DataType = Numeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F1002_ReturnLocationRoutingNumber, new x9View.Fields.RoutingNumber {
+                  { new KeyValuePair<int,x9View.Field>((int)Record10_Fields.DestinationRoutingNumber, new x9View.Fields.RoutingNumber {
                      Label = "Destination Routing Number",
                      ValidationCriteria = ValidationCriteria.Required,
                      Validator = IsValid_RoutingNumber,
                      DataType = Numeric,
                      DataLength = 9
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F1003_ECEInstitutionRoutingNumber, new x9View.Fields.RoutingNumber {
+                  { new KeyValuePair<int,x9View.Field>((int)Record10_Fields.ECEInstitutionRoutingNumber, new x9View.Fields.RoutingNumber {
                      Label = "Bank of America Client ID",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 9
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F1004_BusinessDate, new x9View.Fields.Date {
+                  { new KeyValuePair<int,x9View.Field>((int)Record10_Fields.CashLetterBusinessDate, new x9View.Fields.Date {
                      Label = "Cash Letter Business Date",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 8
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F1005_CreationDate, new x9View.Fields.Date {
+                  { new KeyValuePair<int,x9View.Field>((int)Record10_Fields.CashLetterCreationDate, new x9View.Fields.Date {
                      Label = "Cash Letter Creation Date",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
@@ -378,7 +379,7 @@ namespace Specification {
                      DataType = Numeric,
                      DataLength = 4
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F1007_RecordTypeIndicator, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record10_Fields.CashLetterRecordTypeIndicator, new Field {
                      Label = "Cash Letter Record Type Indicator",
                      Default = "I",
                      ValidationCriteria = ValidationCriteria.Required,
@@ -386,44 +387,44 @@ namespace Specification {
                      DataType = Alpha,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F1008_DocumentationTypeIndicator, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record10_Fields.CashLetterDocumentationTypeIndicator, new Field {
                      Label = "Cash Letter Documentation Type Indicator",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      Validator = IsValid_DocumentationType,
                      DataType = Alpha,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F1009_ECEInstitutionItemIdentifier, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record10_Fields.CashLetterID, new Field {
                      Label = "Cash Letter ID",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = AlphaNumeric,
                      DataLength = 8
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F1010_OriginatorContactName, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record10_Fields.OriginatorContactName, new Field {
                      Label = "Originator Contact Name",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      DataType = AlphaNumericSpecial,
                      DataLength = 14
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F1011_OriginatorContactPhoneNumber, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record10_Fields.OriginatorContactPhoneNumber, new Field {
                      Label = "Originator Contact Phone Number",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      DataType = NumericBlank,
                      DataLength = 10
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F1012_DateOfDueBack, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record10_Fields.FedWorkType, new Field {
                      Label = "Fed Work Type",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F1013_UserField, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record10_Fields.UserField, new Field {
                      Label = "User Field",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F1014_Reserved, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record10_Fields.Reserved, new Field {
                      Label = "Reserved",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
@@ -437,39 +438,39 @@ namespace Specification {
                Type = typeof(Record20),
                ValidParents = new List<string> { "x9Bundle" },
                FieldDescriptors = new List<KeyValuePair<int, x9View.Field>> {
-                  { new KeyValuePair<int, x9View.Field>(x9.F2000_RecordType, new Field {
+                  { new KeyValuePair<int, x9View.Field>((int)Record20_Fields.RecordType, new Field {
                      Label = "Record Type",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2001_EceCollectionTypeIndicator, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record20_Fields.CollectionTypeIndicator, new x9View.Fields.Number {
                      Label = "Collection Type Indicator",
                      ValidationCriteria = ValidationCriteria.Required,
                      Validator = IsValid_CollectionType,
                      DataType = Numeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2002_ReturnLocationRoutingNumber, new x9View.Fields.RoutingNumber {
+                  { new KeyValuePair<int,x9View.Field>((int)Record20_Fields.DestinationRoutingNumber, new x9View.Fields.RoutingNumber {
                      Label = "Destination Routing Number",
                      ValidationCriteria = ValidationCriteria.Required,
                      Validator = IsValid_RoutingNumber,
                      DataType = Numeric,
                      DataLength = 9
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2003_ECEInstitutionRoutingNumber, new x9View.Fields.RoutingNumber {
+                  { new KeyValuePair<int,x9View.Field>((int)Record20_Fields.ECEInstitutionRoutingNumber, new x9View.Fields.RoutingNumber {
                      Label = "Bank of America Client ID",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 9
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2004_BusinessDate, new x9View.Fields.Date {
+                  { new KeyValuePair<int,x9View.Field>((int)Record20_Fields.BundleBusinessDate, new x9View.Fields.Date {
                      Label = "Bundle Business Date",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 8
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2005_CreationDate, new x9View.Fields.Date {
+                  { new KeyValuePair<int,x9View.Field>((int)Record20_Fields.BundleCreationDate, new x9View.Fields.Date {
                      Label = "Bundle Creation Date",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
@@ -519,78 +520,78 @@ namespace Specification {
                Type = typeof(Record25),
                ValidParents = new List<string> { "x9ForwardItem" },
                FieldDescriptors = new List<KeyValuePair<int, x9View.Field>> {
-                  { new KeyValuePair<int, x9View.Field>(x9.F2500_RecordType, new Field {
+                  { new KeyValuePair<int, x9View.Field>((int)Record25_Fields.RecordType, new Field {
                      Label = "Record Type",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2501_ExternalAuxiliaryOnUs, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record25_Fields.AuxOnUs, new Field {
                      Label = "Auxiliary On-Us",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      DataType = NBMd,
                      DataLength = 15
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2502_ExternalProcessingCode, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record25_Fields.ExternalProcessingCode, new x9View.Fields.Number {
                      Label = "External Processing Code",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      DataType = AlphaNumericSpecial,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2503_PayorBankRoutingNumber, new x9View.Fields.RoutingNumber {
+                  { new KeyValuePair<int,x9View.Field>((int)Record25_Fields.PayorBankRoutingNumber, new x9View.Fields.RoutingNumber {
                      Label = "Payor Bank Routing Number",
                      ValidationCriteria = ValidationCriteria.Required,
                      Style = x9View.Fields.RoutingNumberStyle.TTTTAAAAC,
-                     CheckDigitField = x9.F2504_PayorBankRoutingNumberCheckDigit,
+                     CheckDigitField = (int)Record25_Fields.PayorBankRoutingNumberCheckDigit,
                      BelongsToItem = true,
                      DataType = Numeric,
                      DataLength = 8
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2504_PayorBankRoutingNumberCheckDigit, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record25_Fields.PayorBankRoutingNumberCheckDigit, new x9View.Fields.Number {
                      Label = "Payor Bank Routing Number Check Digit",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2505_ExternalOnUs, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record25_Fields.OnUs, new Field {
                      Label = "On-Us",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      DataType = NBSMOS,
                      DataLength = 20
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2506_ItemAmount, new x9View.Fields.Amount {
+                  { new KeyValuePair<int,x9View.Field>((int)Record25_Fields.ItemAmount, new x9View.Fields.Amount {
                      Label = "Item Amount",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 10
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2507_ExternalPECSequenceNumber, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record25_Fields.ECEItemSequenceNumber, new Field {
                      Label = "Item Sequence Number",
                      JustificationFieldType = JustificationFieldType.ItemSequenceNumber,
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = NumericBlank,
                      DataLength = 15
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2508_DocumentationTypeIndicator, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record25_Fields.DocumentationTypeIndicator, new Field {
                      Label = "Documentation Type Indicator",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      Validator = IsValid_DocumentationType,
                      DataType = AlphaNumeric,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2509_ReturnAcceptanceIndicator, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record25_Fields.ReturnAcceptanceIndicator, new Field {
                      Label = "Return Acceptance Indicator",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2510_MICRValidIndicator, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record25_Fields.MICRValidIndicator, new x9View.Fields.Number {
                      Label = "MICR Valid Indicator",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2511_BOFDIndicator, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record25_Fields.BOFDIndicator, new Field {
                      Label = "BOFD Indicator",
                      Default = "U",
                      ConvertValue = "U",
@@ -599,7 +600,7 @@ namespace Specification {
                      DataType = Alpha,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2512_ECEInstitutionExternalProcessingCode, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record25_Fields.CheckDetailAddendumCount, new x9View.Fields.Number {
                      Label = "Check Detail Record Addendum Count",
                      ValidationCriteria = ValidationCriteria.Required,  // no addenda
                      Validator = Standard.IsValid_0,
@@ -607,13 +608,13 @@ namespace Specification {
                      DataType = Numeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2513_ReservedForEceInstitutionUse, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record25_Fields.CorrectionIndicator, new Field {
                      Label = "Correction Indicator",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F2514_YourReferenceNumber, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record25_Fields.ArchiveTypeIndicator, new Field {
                      Label = "Archive Type Indicator",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
@@ -627,13 +628,13 @@ namespace Specification {
                Type = typeof(Record50),
                ValidParents = new List<string> { "x9CheckView" },
                FieldDescriptors = new List<KeyValuePair<int, x9View.Field>> {
-                  { new KeyValuePair<int, x9View.Field>(x9.F5000_RecordType, new Field {
+                  { new KeyValuePair<int, x9View.Field>((int)Record50_Fields.RecordType, new Field {
                      Label = "Record Type",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F5001_ImageViewIndicator, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record50_Fields.ImageIndicator, new x9View.Fields.Number {
                      Label = "Image Indicator",
                      Default = "1",
                      ValidationCriteria = ValidationCriteria.Required,
@@ -641,20 +642,20 @@ namespace Specification {
                      DataType = Numeric,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F5002_ImageCreatorRoutingNumber, new x9View.Fields.RoutingNumber {
+                  { new KeyValuePair<int,x9View.Field>((int)Record50_Fields.ImageCreatorRoutingNumber, new x9View.Fields.RoutingNumber {
                      Label = "Image Creator Routing Number",
                      ValidationCriteria = ValidationCriteria.Required,
                      Validator = IsValid_RoutingNumber,
                      DataType = Numeric,
                      DataLength = 9
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F5003_ImageCreatorDate, new x9View.Fields.Date {
+                  { new KeyValuePair<int,x9View.Field>((int)Record50_Fields.ImageCreatorDate, new x9View.Fields.Date {
                      Label = "Image Creator Date",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 8
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F5004_ImageViewFormatIndicator, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record50_Fields.ImageViewFormatIndicator, new Field {
                      Label = "Image View Format Indicator",
                      Default = "00",
                      ValidationCriteria = ValidationCriteria.Required,  // == "00" for TIFF
@@ -662,7 +663,7 @@ namespace Specification {
                      DataType = NumericBlank,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F5005_ImageViewCompressionAlgorithmIdentifier, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record50_Fields.ImageViewCompressionAlgorithmIdentifier, new Field {
                      Label = "Image View Compression Algorithm Identifier",
                      Default = "00",
                      ValidationCriteria = ValidationCriteria.Required,  // == "00" for CCITTFAX4
@@ -670,27 +671,27 @@ namespace Specification {
                      DataType = NumericBlank,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F5006_ImageViewDataSize, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record50_Fields.ImageViewDataSize, new x9View.Fields.Number {
                      Label = "Image View Data Size",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      DataType = Numeric,
                      DataLength = 7
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F5007_ViewSide, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record50_Fields.ViewSideIndicator, new x9View.Fields.Number {
                      Label = "View Side Indicator",
                      ValidationCriteria = ValidationCriteria.Required,
                      Validator = Standard.IsValid_0to1,
                      DataType = Numeric,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F5008_ViewDescriptor, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record50_Fields.ViewDescriptor, new Field {
                      Label = "View Descriptor",
                      ValidationCriteria = ValidationCriteria.Required,
                      Validator = Standard.IsValid_0,
                      DataType = Numeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F5009_DigitalSignatureIndicator, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record50_Fields.DigitalSignatureIndicator, new x9View.Fields.Number {
                      Label = "Digital Signature Indicator",
                      Default = "0",
                      ValidationCriteria = ValidationCriteria.Required,
@@ -698,43 +699,43 @@ namespace Specification {
                      DataType = NumericBlank,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F5016_DigitalSignatureMethod, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record50_Fields.DigitalSignatureMethod, new x9View.Fields.Number {
                      Label = "Digital Signature Method",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F5012_SecurityKeySize, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record50_Fields.KeySize, new Field {
                      Label = "Security Key Size",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 5
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F5017_StartOfProtectedData, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record50_Fields.StartOfProtectedData, new x9View.Fields.Number {
                      Label = "Start Of Protected Data",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 7
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F5018_LengthOfProtectedData, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record50_Fields.LengthOfProtectedData, new x9View.Fields.Number {
                      Label = "Length Of Protected Data",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 7
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F5019_ImageRecreateIndicator, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record50_Fields.ImageRecreateIndicator, new x9View.Fields.Number {
                      Label = "Image Recreate Indicator",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F5023_UserField, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record50_Fields.UserField, new Field {
                      Label = "User Field",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 8
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F5024_Reserved, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record50_Fields.Reserved, new Field {
                      Label = "Reserved",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
@@ -748,7 +749,7 @@ namespace Specification {
                Type = typeof(Record52),
                ValidParents = new List<string> { "x9CheckView" },
                FieldDescriptors = new List<KeyValuePair<int, x9View.Field>> {
-                  { new KeyValuePair<int, x9View.Field>(x9.F5200_RecordType, new Field {
+                  { new KeyValuePair<int, x9View.Field>((int)Record52_Fields.RecordType, new Field {
                      Label = "Record Type",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
@@ -880,80 +881,80 @@ namespace Specification {
                Type = typeof(Record61),
                ValidParents = new List<string> { "x9CreditItem_61" },
                FieldDescriptors = new List<KeyValuePair<int, x9View.Field>> {
-                  { new KeyValuePair<int, x9View.Field>(x9.F6100_RecordType, new Field {
+                  { new KeyValuePair<int, x9View.Field>((int)Record61_Fields.RecordType, new Field {
                      Label = "Record Type",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F6101_RecordUsage, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record61_Fields.RecordUsageIndicator, new Field {
                      Label = "Record Usage Indicator",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      Validator = IsValid_RecordUsage,
                      DataType = AlphaNumeric,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F6102_ExternalAuxiliaryOnUs, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record61_Fields.AuxOnUs, new Field {
                      Label = "Auxiliary On-Us",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      DataType = NBMcd,
                      DataLength = 15
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F6103_ExternalProcessingCode, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record61_Fields.ExternalProcessingCode, new x9View.Fields.Number {
                      Label = "External Processing Code (EPC)",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F6104_PostingAccountRoutingNumber, new x9View.Fields.RoutingNumber {
+                  { new KeyValuePair<int,x9View.Field>((int)Record61_Fields.PostingBankRoutingNumber, new x9View.Fields.RoutingNumber {
                      Label = "Posting Account Routing Number",
                      ValidationCriteria = ValidationCriteria.Required,
                      Style = x9View.Fields.RoutingNumberStyle.TTTTAAAAC,
                      DataType = NBMcd,
                      DataLength = 9
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F6105_PostingAccountBank, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record61_Fields.PostingBankAccountNumber, new Field {
                      Label = "Posting Account Bank (On-Us)",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      DataType = NBMcdo,
                      DataLength = 20
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F6106_ItemAmount, new x9View.Fields.Amount {
+                  { new KeyValuePair<int,x9View.Field>((int)Record61_Fields.ItemAmount, new x9View.Fields.Amount {
                      Label = "Item Amount",
                      ValidationCriteria = ValidationCriteria.Required,
                      Code = draleTro.AmountMismatch,
                      DataType = Numeric,
                      DataLength = 10
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F6107_EceInstitutionItemSequenceNumber, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record61_Fields.ItemSequenceNumber, new Field {
                      Label = "ECE Institution Sequence Number",
                      ValidationCriteria = ValidationCriteria.Required,
                      JustificationFieldType = JustificationFieldType.ItemSequenceNumber,
                      DataType = NumericBlank,
                      DataLength = 15
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F6108_DocumentationTypeIndicator, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record61_Fields.DocumentationTypeIndicator, new Field {
                      Label = "Documentation Type Indicator",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      Validator = IsValid_DocumentationType,
                      DataType = AlphaNumeric,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F6109_ExternalReserved, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record61_Fields.AccountTypeCode, new Field {
                      Label = "Type Of Account Code",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      Validator = Standard.IsValid_0,
                      DataType = Numeric,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F6110_ExternalReserved, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record61_Fields.SourceOfWorkCode, new Field {
                      Label = "Source Of Work",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      Validator = IsValid_02,
                      DataType = Numeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F6113_ReservedForEceInstitutionUse, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record61_Fields.Reserved, new Field {
                      Label = "Reserved",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
@@ -967,49 +968,49 @@ namespace Specification {
                Type = typeof(Record61),
                ValidParents = new List<string> { "x9ForwardItem" },
                FieldDescriptors = new List<KeyValuePair<int, x9View.Field>> {
-                  { new KeyValuePair<int, x9View.Field>(x9.F6800_RecordType, new Field {
+                  { new KeyValuePair<int, x9View.Field>((int)Record68_Fields.RecordType, new Field {
                      Label = "Record Type",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F6801_OwnerIdentifierIndicator, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record68_Fields.OwnerIdentifierIndicator, new x9View.Fields.Number {
                      Label = "Owner Identifier Indicator",
                      ValidationCriteria = ValidationCriteria.Required,
                      Validator = IsValid_OwnerIdentifierIndicator,
                      DataType = Numeric,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F6802_OwnerIdentifier, new x9View.Fields.RoutingNumber {
+                  { new KeyValuePair<int,x9View.Field>((int)Record68_Fields.OwnerIdentifier, new x9View.Fields.RoutingNumber {
                      Label = "Owner Identifier",
                      ValidationCriteria = ValidationCriteria.Required,
-                     FieldTypeField = x9.F6801_OwnerIdentifierIndicator,
+                     FieldTypeField = (int)Record68_Fields.OwnerIdentifierIndicator,
                      Validator = IsValid_OwnerIdentifier,
                      DataType = Numeric,
                      DataLength = 9
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F6803_OwnerIdentifierModifier, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record68_Fields.OwnerIdentifierModifier, new Field {
                      Label = "Owner Identifier Modifier",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      Validator = IsValid_OwnerIdentifierModifier,
                      DataType = AlphaNumeric,
                      DataLength = 20
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F6804_UserDataFormatType, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record68_Fields.UserRecordFormatType, new Field {
                      Label = "User Data Format Type",
                      ValidationCriteria = ValidationCriteria.Required,
                      Validator = IsValid_DataFormatType,
                      DataType = AlphaNumeric,
                      DataLength = 3
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F6805_FormatTypeVersionLevel, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record68_Fields.FormatTypeVersionLevel, new Field {
                      Label = "Format Type Version Level",
                      ValidationCriteria = ValidationCriteria.Required,
                      Validator = IsValid_FormatTypeVersionLevel,
                      DataType = AlphaNumeric,
                      DataLength = 3
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F6806_UserDataLength, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record68_Fields.UserDataLength, new x9View.Fields.Number {
                      Label = "Length Of User Data",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
@@ -1042,20 +1043,20 @@ namespace Specification {
                Type = typeof(Record70),
                ValidParents = new List<string> { "x9Bundle" },
                FieldDescriptors = new List<KeyValuePair<int, x9View.Field>> {
-                  { new KeyValuePair<int, x9View.Field>(x9.F7000_RecordType, new Field {
+                  { new KeyValuePair<int, x9View.Field>((int)Record70_Fields.RecordType, new Field {
                      Label = "Record Type",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F7001_BundleItemCount, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record70_Fields.ItemsWithinBundleCount, new x9View.Fields.Number {
                      Label = "Items Within Bundle Count",
                      ValidationCriteria = ValidationCriteria.Required,
                      Code = draleTro.CountMismatch,
                      DataType = Numeric,
                      DataLength = 4
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F7002_BundleTotalAmount, new x9View.Fields.Amount {
+                  { new KeyValuePair<int,x9View.Field>((int)Record70_Fields.BundleTotalAmount, new x9View.Fields.Amount {
                      Label = "Bundle Total Amount",
                      ValidationCriteria = ValidationCriteria.Required,
                      Code = draleTro.AmountMismatch,
@@ -1096,13 +1097,13 @@ namespace Specification {
                Type = typeof(Record90),
                ValidParents = new List<string> { "x9CashLetter" },
                FieldDescriptors = new List<KeyValuePair<int, x9View.Field>> {
-                  { new KeyValuePair<int, x9View.Field>(x9.F9000_RecordType, new Field {
+                  { new KeyValuePair<int, x9View.Field>((int)Record90_Fields.RecordType, new Field {
                      Label = "Record Type",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F9001_BundleCount, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record90_Fields.BundleCount, new x9View.Fields.Number {
                      Label = "Bundle Count",
                      ValidationCriteria = ValidationCriteria.Required,
                      Code = draleTro.BundleCountMismatch,
@@ -1156,27 +1157,27 @@ namespace Specification {
                Type = typeof(Record99),
                ValidParents = new List<string> { "x9File" },
                FieldDescriptors = new List<KeyValuePair<int, x9View.Field>> {
-                  { new KeyValuePair<int, x9View.Field>(x9.F9900_RecordType, new Field {
+                  { new KeyValuePair<int, x9View.Field>((int)Record99_Fields.RecordType, new Field {
                      Label = "Record Type",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F9901_CashLetterCount, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record99_Fields.CashLetterCount, new x9View.Fields.Number {
                      Label = "Cash Letter Count",
                      ValidationCriteria = ValidationCriteria.Required,
                      Code = draleTro.CountMismatch,
                      DataType = Numeric,
                      DataLength = 6
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F9902_TotalRecordCount, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record99_Fields.TotalRecordCount, new x9View.Fields.Number {
                      Label = "Total Record Count",
                      ValidationCriteria = ValidationCriteria.Required,
                      Code = draleTro.CountMismatch,
                      DataType = Numeric,
                      DataLength = 8
                   })},
-                  { new KeyValuePair<int,x9View.Field>(x9.F9903_TotalItemCount, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record99_Fields.TotalItemCount, new x9View.Fields.Number {
                      Label = "Total Item Count",
                      ValidationCriteria = ValidationCriteria.Required,
                      Code = draleTro.CountMismatch,
@@ -1269,7 +1270,7 @@ namespace Specification {
                x9Bundle a = (x9Bundle)target;
                // Only Item Amount edits change the bundle total. The count stays fixed because an
                // edit neither adds nor removes an item.
-               if (field == x9.F2506_ItemAmount)
+               if (field == (int)Record25_Fields.ItemAmount)
                   a.Amount_Calculated = StaticObjectData.AdjustAmount(a.Amount_Calculated, oldValue, newValue);
             },
             OnDelete = delegate(x9EnumerableObject target, x9EnumerableObject obj) {
@@ -1350,7 +1351,7 @@ namespace Specification {
             },
             OnModify = delegate(x9EnumerableObject target, BaseRecord rec, int field, string oldValue, string newValue) {
                x9CashLetter a = (x9CashLetter)target;
-               if (field == x9.F2506_ItemAmount)
+               if (field == (int)Record25_Fields.ItemAmount)
                {
                   a.Amount_Calculated = StaticObjectData.AdjustAmount(a.Amount_Calculated, oldValue, newValue);
 
@@ -1470,7 +1471,7 @@ namespace Specification {
                // Edits to two fields matter at file level: the processing code, which drives the
                // RCC counts, and the item amount.
                x9File a = (x9File)target;
-               if (field == x9.F2502_ExternalProcessingCode)
+               if (field == (int)Record25_Fields.ExternalProcessingCode)
                {
                   // Update a.RCC
                   x9Item obj = rec.Parent as x9Item;
@@ -1494,7 +1495,7 @@ namespace Specification {
                      a.RCC++;
                   }
                }
-               else if (field == x9.F2506_ItemAmount)
+               else if (field == (int)Record25_Fields.ItemAmount)
                {
                   // Only the amount total changes on an edit. Item counts are unaffected.
                   a.Amount_Calculated = StaticObjectData.AdjustAmount(a.Amount_Calculated, oldValue, newValue);

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 
 using x9View;
+using Fields = x9View.Fields;
+using Validation_Rules = x9View.Validation_Rules;
 
 namespace Specification
 {
@@ -772,7 +774,7 @@ namespace Specification
                     {
                         Label = "Payor Bank Routing Number",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Style = Fields.RoutingNumberStyle.CheckDigit,
+                        Style = Fields.RoutingNumberStyle.TTTTAAAAC,
                         CheckDigitField = 6404,
                         BelongsToItem = true,
                         DataType = NumericBlankSpecialMICR,
@@ -938,7 +940,7 @@ namespace Specification
                     {
                         Label = "Return Location Routing Number",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Style = Fields.RoutingNumberStyle.NonPayableOnly,
+                        Style = Fields.RoutingNumberStyle.TTTTT_FFF,
                         BelongsToItem = true,
                         DataType = NumericBlankSpecialMICR,
                         DataLength = 9,
@@ -1192,7 +1194,7 @@ namespace Specification
                     {
                         Label = "Endorsing Bank Routing Number",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Style = Fields.RoutingNumberStyle.CheckDigit,
+                        Style = Fields.RoutingNumberStyle.TTTTAAAAC,
                         BelongsToItem = true,
                         DataType = NumericBlankSpecialMICR,
                         DataLength = 9,
@@ -1326,7 +1328,7 @@ namespace Specification
                     {
                         Label = "Payor Bank Routing Number",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Style = Fields.RoutingNumberStyle.CheckDigit,
+                        Style = Fields.RoutingNumberStyle.TTTTAAAAC,
                         CheckDigitField = 7938,
                         BelongsToItem = true,
                         DataType = NumericBlankSpecialMICR,
@@ -1510,7 +1512,7 @@ namespace Specification
                     {
                         Label = "Return Location Routing Number",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Style = Fields.RoutingNumberStyle.NonPayableOnly,
+                        Style = Fields.RoutingNumberStyle.TTTTT_FFF,
                         BelongsToItem = true,
                         DataType = NumericBlankSpecialMICR,
                         DataLength = 9,
@@ -1841,7 +1843,7 @@ namespace Specification
                     {
                         Label = "Endorsing Bank Routing Number",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Style = Fields.RoutingNumberStyle.NonPayableOnly,
+                        Style = Fields.RoutingNumberStyle.TTTTT_FFF,
                         BelongsToItem = true,
                         DataType = NumericBlankSpecialMICR,
                         DataLength = 9,
@@ -1988,7 +1990,7 @@ namespace Specification
                     {
                         Label = "Image Creator Routing Number",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Style = Fields.RoutingNumberStyle.CheckDigit,
+                        Style = Fields.RoutingNumberStyle.TTTTAAAAC,
                         DataType = NumericBlankSpecialMICR,
                         DataLength = 9,
                     }

@@ -5,6 +5,7 @@ namespace Specification
 {
   using x9View;
   using x9View.Fields;
+  using Validation_Rules = x9View.Validation_Rules;
 
   /// <summary>
   /// Record layouts, field formats and cross-record rules for the Canadian ZALVOLOR file; everything is
@@ -253,7 +254,7 @@ namespace Specification
           new KeyValuePair<int, Field> (260, new RoutingNumber () {
                   Label="Immediate Origin Routing Number",
                   ValidationCriteria = ValidationCriteria.Required, 
-                  Style = RoutingNumberStyle.URBV | RoutingNumberStyle.CPOORSNNN,
+                  Style = RoutingNumberStyle.TTTTAAAAC | RoutingNumberStyle.CPOORSNNN,
                   DataType = NumericBlankSpecialMICR, DataLength = 9
           }),
           new KeyValuePair<int, Field> (261, new Date () {
@@ -362,7 +363,7 @@ namespace Specification
           new KeyValuePair<int, Field> (2563, new RoutingNumber () {
                   Label="ECE Institution Routing Number",
                   ValidationCriteria = ValidationCriteria.Required, 
-                  Style = RoutingNumberStyle.URBV | RoutingNumberStyle.CPOORSNNN,
+                  Style = RoutingNumberStyle.TTTTAAAAC | RoutingNumberStyle.CPOORSNNN,
                   DataType = NumericBlankSpecialMICR, DataLength = 9
           }),
           new KeyValuePair<int, Field> (2564, new Date () {
@@ -486,7 +487,7 @@ namespace Specification
           new KeyValuePair<int, Field> (5123, new RoutingNumber () {
                   Label="ECE Institution Routing Number",
                   ValidationCriteria = ValidationCriteria.Required, 
-                  Style = RoutingNumberStyle.URBV | RoutingNumberStyle.CPOORSNNN,
+                  Style = RoutingNumberStyle.TTTTAAAAC | RoutingNumberStyle.CPOORSNNN,
                   DataType = NumericBlankSpecialMICR, DataLength = 9
           }),
           new KeyValuePair<int, Field> (5124, new Date () {
@@ -615,7 +616,7 @@ namespace Specification
           new KeyValuePair<int, Field> (6403, new RoutingNumber () {
                   Label="Payor Bank Routing Number",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Style = RoutingNumberStyle.URBV,
+                  Style = RoutingNumberStyle.TTTTAAAAC,
                   CheckDigitField = 6404, BelongsToItem = true,
                   DataType = NumericBlankSpecialMICR, DataLength = 8
           }),
@@ -729,7 +730,7 @@ namespace Specification
           new KeyValuePair<int, Field> (6658, new RoutingNumber () {
                   Label="Return Location Routing Number",
                   ValidationCriteria = ValidationCriteria.Required, 
-                  Style = RoutingNumberStyle.URBVNNN, BelongsToItem = true,
+                  Style = RoutingNumberStyle.TTTTT_FFF, BelongsToItem = true,
                   DataType = NumericBlankSpecialMICR, DataLength = 9
           }),
           new KeyValuePair<int, Field> (6659, new Date () {
@@ -876,7 +877,7 @@ namespace Specification
           new KeyValuePair<int, Field> (7170, new RoutingNumber () {
                   Label="Endorsing Bank Routing Number",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Style = RoutingNumberStyle.URBV, BelongsToItem = true,
+                  Style = RoutingNumberStyle.TTTTAAAAC, BelongsToItem = true,
                   DataType = NumericBlankSpecialMICR, DataLength = 9
           }),
           new KeyValuePair<int, Field> (7171, new Date () {
@@ -954,7 +955,7 @@ namespace Specification
           new KeyValuePair<int, Field> (7937, new RoutingNumber () {
                   Label="Payor Bank Routing Number",
                   ValidationCriteria = ValidationCriteria.Required, 
-                  Style = RoutingNumberStyle.URBV,
+                  Style = RoutingNumberStyle.TTTTAAAAC,
                   CheckDigitField = 7938, BelongsToItem = true,
                   DataType = NumericBlankSpecialMICR, DataLength = 8
           }),
@@ -1059,7 +1060,7 @@ namespace Specification
           new KeyValuePair<int, Field> (8194, new RoutingNumber () {
                   Label="Return Location Routing Number",
                   ValidationCriteria = ValidationCriteria.Required, 
-                  Style = RoutingNumberStyle.URBVNNN, BelongsToItem = true,
+                  Style = RoutingNumberStyle.TTTTT_FFF, BelongsToItem = true,
                   DataType = NumericBlankSpecialMICR, DataLength = 9
           }),
           new KeyValuePair<int, Field> (8195, new Date () {
@@ -1256,7 +1257,7 @@ namespace Specification
           new KeyValuePair<int, Field> (8962, new RoutingNumber () {
                   Label="Endorsing Bank Routing Number",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Style = RoutingNumberStyle.URBVNNN, BelongsToItem = true,
+                  Style = RoutingNumberStyle.TTTTT_FFF, BelongsToItem = true,
                   DataType = NumericBlankSpecialMICR, DataLength = 9
           }),
           new KeyValuePair<int, Field> (8963, new Date () {
@@ -1340,7 +1341,7 @@ namespace Specification
           new KeyValuePair<int, Field> (12802, new RoutingNumber () {
                   Label="Image Creator Routing Number",
                   ValidationCriteria = ValidationCriteria.Required, 
-                  Style = RoutingNumberStyle.URBV,
+                  Style = RoutingNumberStyle.TTTTAAAAC,
                   DataType = NumericBlankSpecialMICR, DataLength = 9
           }),
           new KeyValuePair<int, Field> (12803, new Date () {
@@ -1459,7 +1460,7 @@ namespace Specification
           new KeyValuePair<int, Field> (13313, new RoutingNumber () {
                   Label="ECE Institution Routing Number",
                   ValidationCriteria = ValidationCriteria.Required, 
-                  Style = RoutingNumberStyle.URBV | RoutingNumberStyle.CPOORSNNN, BelongsToItem = true,
+                  Style = RoutingNumberStyle.TTTTAAAAC | RoutingNumberStyle.CPOORSNNN, BelongsToItem = true,
                   DataType = NumericBlankSpecialMICR, DataLength = 9
           }),
           new KeyValuePair<int, Field> (13314, new Date () {

@@ -81,7 +81,7 @@ namespace Specification
                 {
                   Label = "Immediate Destination Routing Number",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Style = Fields.RoutingNumberStyle.Fed | Fields.RoutingNumberStyle.RT,
+                  Style = Fields.RoutingNumberStyle.TTTTAAAAC,
                   DataType = Numeric,
                   DataLength = 9
                 }
@@ -92,7 +92,7 @@ namespace Specification
                 {
                   Label = "Immediate Origin Routing Number",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Style = Fields.RoutingNumberStyle.Fed | Fields.RoutingNumberStyle.RT,
+                  Style = Fields.RoutingNumberStyle.TTTTAAAAC,
                   DataType = Numeric,
                   DataLength = 9
                 }
@@ -229,7 +229,7 @@ namespace Specification
                 {
                   Label = "Destination Routing Number",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Style = Fields.RoutingNumberStyle.Fed | Fields.RoutingNumberStyle.RT,
+                  Style = Fields.RoutingNumberStyle.TTTTAAAAC,
                   DataType = Numeric,
                   DataLength = 9
                 }
@@ -240,7 +240,7 @@ namespace Specification
                 {
                   Label = "ECE Institution Routing Number",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Style = Fields.RoutingNumberStyle.Fed | Fields.RoutingNumberStyle.RT,
+                  Style = Fields.RoutingNumberStyle.TTTTAAAAC,
                   DataType = Numeric,
                   DataLength = 9
                 }
@@ -420,7 +420,7 @@ namespace Specification
                 {
                   Label = "Destination Routing Number",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Style = Fields.RoutingNumberStyle.Fed | Fields.RoutingNumberStyle.RT,
+                  Style = Fields.RoutingNumberStyle.TTTTAAAAC,
                   DataType = Numeric,
                   DataLength = 9
                 }
@@ -431,7 +431,7 @@ namespace Specification
                 {
                   Label = "BOFD Institution Routing Number",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Style = Fields.RoutingNumberStyle.Fed | Fields.RoutingNumberStyle.RT,
+                  Style = Fields.RoutingNumberStyle.TTTTAAAAC,
                   DataType = Numeric,
                   DataLength = 9
                 }
@@ -493,7 +493,7 @@ namespace Specification
                 {
                   Label = "Return Location Routing Number",
                   ValidationCriteria = ValidationCriteria.RequiredIfPresent,
-                  Style = Fields.RoutingNumberStyle.Fed | Fields.RoutingNumberStyle.RT,
+                  Style = Fields.RoutingNumberStyle.TTTTAAAAC,
                   DataType = Numeric,
                   DataLength = 9
                 }
@@ -567,7 +567,7 @@ namespace Specification
                   Label = "Payor Bank Routing Number",
                   ValidationCriteria = ValidationCriteria.Required,
                   CheckDigitField = (int)CheckField.CheckDetail_PayorBankRoutingNumberCheckDigit,
-                  Style = Fields.RoutingNumberStyle.Fed | Fields.RoutingNumberStyle.RT,
+                  Style = Fields.RoutingNumberStyle.TTTTAAAAC,
                   DataType = NumericBlankDash,
                   DataLength = 8
                 }
@@ -726,7 +726,7 @@ namespace Specification
                 {
                   Label = "Image Creator Routing Number",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Style = Fields.RoutingNumberStyle.Fed | Fields.RoutingNumberStyle.RT,
+                  Style = Fields.RoutingNumberStyle.TTTTAAAAC,
                   DataType = Numeric,
                   DataLength = 9
                 }
@@ -916,7 +916,7 @@ namespace Specification
                 {
                   Label = "Image Creator Routing Number",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Style = Fields.RoutingNumberStyle.Fed | Fields.RoutingNumberStyle.RT,
+                  Style = Fields.RoutingNumberStyle.TTTTAAAAC,
                   DataType = Numeric,
                   DataLength = 9
                 }
@@ -1630,5 +1630,131 @@ namespace Specification
     /// The standard level in record 01 must be exactly "03".
     /// </summary>
     private static Validator IsValid_Version = new Validator { Fail = new Test { Pattern = "^03$", Message = "03" } };
+  }
+
+  /// <summary>
+  /// The Fenrotix layouts name their fields by this enum. Each value is the field key of the
+  /// matching RecordNN_Fields member (record type * 0x100 + field id), which the record classes
+  /// and the rules read the fields by.
+  /// </summary>
+  enum CheckField
+  {
+    File_RecordType = (int)Record01_Fields.RecordType,
+    File_x9StandardLevel = (int)Record01_Fields.StandardLevel,
+    File_TestFileIndicator = (int)Record01_Fields.TestFileIndicator,
+    File_DestinationRoutingNumber = (int)Record01_Fields.ImmediateDestinationRoutingNumber,
+    File_OriginRoutingNumber = (int)Record01_Fields.ImmediateOriginRoutingNumber,
+    File_Date = (int)Record01_Fields.FileCreationDate,
+    File_Time = (int)Record01_Fields.FileCreationTime,
+    File_ResendIndic = (int)Record01_Fields.ResendIndicator,
+    File_DestinationName = (int)Record01_Fields.ImmediateDestinationName,
+    File_OriginName = (int)Record01_Fields.ImmediateOriginName,
+    File_ID_Modifier = (int)Record01_Fields.FileIDModifier,
+    File_CountryCode = (int)Record01_Fields.CountryCode,
+    File_UserField = (int)Record01_Fields.UserField,
+    File_Reserved = (int)Record01_Fields.Reserved,
+    CashLetterHeader_RecordType = (int)Record10_Fields.RecordType,
+    CashLetterHeader_CollectionTypeIndicator = (int)Record10_Fields.CollectionTypeIndicator,
+    CashLetterHeader_DestinationRoutingNumber = (int)Record10_Fields.DestinationRoutingNumber,
+    CashLetterHeader_ECEInstitution = (int)Record10_Fields.ECEInstitutionRoutingNumber,
+    CashLetterHeader_Date = (int)Record10_Fields.CashLetterBusinessDate,
+    CashLetterHeader_CreationDate = (int)Record10_Fields.CashLetterCreationDate,
+    CashLetterHeader_CreationTime = (int)Record10_Fields.CashLetterCreationTime,
+    CashLetterHeader_RecordTypeIndicator = (int)Record10_Fields.CashLetterRecordTypeIndicator,
+    CashLetterHeader_DocumentationTypeIndicator = (int)Record10_Fields.CashLetterDocumentationTypeIndicator,
+    CashLetterHeader_CashLetterID = (int)Record10_Fields.CashLetterID,
+    CashLetterHeader_OriginatorContactName = (int)Record10_Fields.OriginatorContactName,
+    CashLetterHeader_CreditOnUs = (int)Record10_Fields.CreditOnUs,
+    CashLetterHeader_OriginatorContactPhoneNumber = (int)Record10_Fields.OriginatorContactPhoneNumber,
+    CashLetterHeader_AuxiliaryOnUs = (int)Record10_Fields.AuxOnUs,
+    CashLetterHeader_FedWorkType = (int)Record10_Fields.FedWorkType,
+    CashLetterHeader_UserField = (int)Record10_Fields.UserField,
+    CashLetterHeader_Reserved = (int)Record10_Fields.Reserved,
+    BundleHeader_RecordType = (int)Record20_Fields.RecordType,
+    BundleHeader_CollectionTypeIndicator = (int)Record20_Fields.CollectionTypeIndicator,
+    BundleHeader_DestinationRoutingNumber = (int)Record20_Fields.DestinationRoutingNumber,
+    BundleHeader_OriginalBankRoutingNumber = (int)Record20_Fields.ECEInstitutionRoutingNumber,
+    BundleHeader_Date = (int)Record20_Fields.BundleBusinessDate,
+    BundleHeader_CreationDate = (int)Record20_Fields.BundleCreationDate,
+    BundleHeader_ID = (int)Record20_Fields.BundleID,
+    BundleHeader_SequenceNr = (int)Record20_Fields.BundleSequenceNumber,
+    BundleHeader_NumberOfCheckTruncated = (int)Record20_Fields.CycleNumber,
+    BundleHeader_ReturnDestination = (int)Record20_Fields.ReturnLocationRoutingNumber,
+    BundleHeader_UserField = (int)Record20_Fields.UserField,
+    BundleHeader_Reserved = (int)Record20_Fields.Reserved,
+    CheckDetail_RecordType = (int)Record25_Fields.RecordType,
+    CheckDetail_X9None = (int)Record25_Fields.AuxOnUs,
+    CheckDetail_ExternalProcCode = (int)Record25_Fields.ExternalProcessingCode,
+    CheckDetail_PayorBankRoutingNumber = (int)Record25_Fields.PayorBankRoutingNumber,
+    CheckDetail_PayorBankRoutingNumberCheckDigit = (int)Record25_Fields.PayorBankRoutingNumberCheckDigit,
+    CheckDetail_x9ItemField = (int)Record25_Fields.OnUs,
+    CheckDetail_ItemAmount = (int)Record25_Fields.ItemAmount,
+    CheckDetail_ECEInstitutionItemSequenceNumber = (int)Record25_Fields.ECEItemSequenceNumber,
+    CheckDetail_DocumentationTypeIndicator = (int)Record25_Fields.DocumentationTypeIndicator,
+    CheckDetail_ReturnAcceptanceIndicator = (int)Record25_Fields.ReturnAcceptanceIndicator,
+    CheckDetail_MicrValidIndicator = (int)Record25_Fields.MICRValidIndicator,
+    CheckDetail_BOFD_Indicator = (int)Record25_Fields.BOFDIndicator,
+    CheckDetail_AddendumCount = (int)Record25_Fields.CheckDetailAddendumCount,
+    CheckDetail_CorrectionIndicator = (int)Record25_Fields.CorrectionIndicator,
+    CheckDetail_ArchiveTypeIndic = (int)Record25_Fields.ArchiveTypeIndicator,
+    ImageViewData_RecordType = (int)Record50_Fields.RecordType,
+    ImageViewData_ImageIndicator = (int)Record50_Fields.ImageIndicator,
+    ImageViewData_ImageCreatorRoutingNumber = (int)Record50_Fields.ImageCreatorRoutingNumber,
+    ImageViewData_ImageCreatorDate = (int)Record50_Fields.ImageCreatorDate,
+    ImageViewData_ImageViewFormatIndic = (int)Record50_Fields.ImageViewFormatIndicator,
+    ImageViewData_ImageViewCompAlgorIdent = (int)Record50_Fields.ImageViewCompressionAlgorithmIdentifier,
+    ImageViewData_ImageViewDataSize = (int)Record50_Fields.ImageViewDataSize,
+    ImageViewData_ViewSideIndicator = (int)Record50_Fields.ViewSideIndicator,
+    ImageViewData_ViewDescriptor = (int)Record50_Fields.ViewDescriptor,
+    ImageViewData_DigitalSignatureIndic = (int)Record50_Fields.DigitalSignatureIndicator,
+    ImageViewData_DigitalSignatureMethod = (int)Record50_Fields.DigitalSignatureMethod,
+    ImageViewData_SecurityKeySize = (int)Record50_Fields.KeySize,
+    ImageViewData_StartProtectedData = (int)Record50_Fields.StartOfProtectedData,
+    ImageViewData_LengthProtectedData = (int)Record50_Fields.LengthOfProtectedData,
+    ImageViewData_ImageRecreateIndic = (int)Record50_Fields.ImageRecreateIndicator,
+    ImageViewData_UserField = (int)Record50_Fields.UserField,
+    ImageViewData_Reserved = (int)Record50_Fields.Reserved,
+    ImageViewAnalysis_RecordType = (int)Record52_Fields.RecordType,
+    ImageViewAnalysis_ImageCreatorRoutingNumber = (int)Record52_Fields.ECEInstitutionRoutingNumber,
+    ImageViewAnalysis_BundleBusinessDate = (int)Record52_Fields.BundleBusinessDate,
+    ImageViewAnalysis_CycleNumber = (int)Record52_Fields.CycleNumber,
+    ImageViewAnalysis_ECEInstitutionItemSequenceNumber = (int)Record52_Fields.ECEInstitutionItemSequenceNumber,
+    ImageViewAnalysis_SecurityOriginatorName = (int)Record52_Fields.SecurityOriginatorName,
+    ImageViewAnalysis_SecurityAuthenticatorName = (int)Record52_Fields.SecurityAuthenticatorName,
+    ImageViewAnalysis_SecurityKeyName = (int)Record52_Fields.SecurityKeyName,
+    ImageViewAnalysis_ClippingOrigin = (int)Record52_Fields.ClippingOrigin,
+    ImageViewAnalysis_ClippingCoordinateH1 = (int)Record52_Fields.ClippingCoordH1,
+    ImageViewAnalysis_ClippingCoordinateH2 = (int)Record52_Fields.ClippingCoordH2,
+    ImageViewAnalysis_ClippingCoordinateV1 = (int)Record52_Fields.ClippingCoordV1,
+    ImageViewAnalysis_ClippingCoordinateV2 = (int)Record52_Fields.ClippingCoordV2,
+    ImageViewAnalysis_ImageReferenceKeyLength = (int)Record52_Fields.ImageReferenceKeyLength,
+    ImageViewAnalysis_ImageReferenceKey = (int)Record52_Fields.ImageReferenceKey,
+    ImageViewAnalysis_DigitalSignatureLength = (int)Record52_Fields.DigitalSignatureLength,
+    ImageViewAnalysis_DigitalSignature = (int)Record52_Fields.DigitalSignature,
+    ImageViewAnalysis_ImageDataLength = (int)Record52_Fields.ImageDataLength,
+    ImageViewAnalysis_ImageData = (int)Record52_Fields.ImageData,
+    BundleControl_RecordType = (int)Record70_Fields.RecordType,
+    BundleControl_ItemCount = (int)Record70_Fields.ItemsWithinBundleCount,
+    BundleControl_AmountTotal = (int)Record70_Fields.BundleTotalAmount,
+    BundleControl_CheckDetailTotal = (int)Record70_Fields.MICRValidTotalAmount,
+    BundleControl_Image_View_Count = (int)Record70_Fields.ImagesWithinBundleCount,
+    BundleControl_UserField = (int)Record70_Fields.UserField,
+    BundleControl_Reserved = (int)Record70_Fields.Reserved,
+    CashLetterControl_RecordType = (int)Record90_Fields.RecordType,
+    CashLetterControl_BundleCount = (int)Record90_Fields.BundleCount,
+    CashLetterControl_ItemCount = (int)Record90_Fields.ItemsWithinCashLetterCount,
+    CashLetterControl_Total = (int)Record90_Fields.CashLetterTotalAmount,
+    CashLetterControl_Image_ViewCount = (int)Record90_Fields.ImagesWithinCashLetterCount,
+    CashLetterControl_ECE_InstitutionNameName = (int)Record90_Fields.ECEInstitutionName,
+    CashLetterControl_SettlementDate = (int)Record90_Fields.SettlementDate,
+    CashLetterControl_Reserved = (int)Record90_Fields.Reserved,
+    FileControl_RecordType = (int)Record99_Fields.RecordType,
+    FileControl_CashLetterCount = (int)Record99_Fields.CashLetterCount,
+    FileControl_RecordCount = (int)Record99_Fields.TotalRecordCount,
+    FileControl_ItemCount = (int)Record99_Fields.TotalItemCount,
+    FileControl_Total = (int)Record99_Fields.FileTotalAmount,
+    FileControl_OriginContactName = (int)Record99_Fields.ImmediateOriginContactName,
+    FileControl_OriginContactPhoneNum = (int)Record99_Fields.ImmediateOriginPhoneNumber,
+    FileControl_Reserved = (int)Record99_Fields.Reserved,
   }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using x9View.Fields;
 using x9View;
+using Validation_Rules = x9View.Validation_Rules;
 
 namespace Specification
 {

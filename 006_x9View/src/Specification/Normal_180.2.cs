@@ -1,20 +1,9 @@
 using System;
-using x9View.Collections;
-using x9View.Collections.x9Definitions;
-using x9View.Collections.x9Definitions.x9Records;
 
 namespace Specification
 {
 	internal partial class Normal_180 : x9View.Standard
 	{
-		public override string Name
-		{
-			get
-			{
-				return "Normal_180";
-			}
-		}
-
 		/// <summary>
 		/// Keeps no state of its own. The field types and validators are static and shared.
 		/// </summary>

@@ -6,15 +6,11 @@ namespace Specification
     /// One file specification: the shared field character sets and justification rules, plus the
     /// coded values each field may hold, each paired with the text shown when a value fails.
     /// </summary>
-    internal class Normal_937 : Standard
+    internal partial class Normal_937 : Standard
     {
         public Normal_937()
         {
         }
-        /// <summary>
-        /// This is the name that identifies the specification.
-        /// </summary>
-        public override string Name { get { return "Normal.937"; } }
         private static Field.Type Alpha = new Field.Type { Name = "Alpha", Pattern = "^[a-z ]+$", JustifyType = JustifyType.LeftJustifyBlankFilled, Message="A-Z or blank" };
         private static Field.Type AlphaNumeric = new Field.Type { Name = "AlphaNumeric", Pattern = "^[a-z\\d ]+$", JustifyType = JustifyType.LeftJustifyBlankFilled, Message="A-Z, 0-9 or blank" };
         private static Field.Type AlphaNumericComma = new Field.Type { Name = "AlphaNumericComma", Pattern = "^[a-z\\d, ]+$", JustifyType = JustifyType.LeftJustifyBlankFilled, Message="A-Z, 0-9, comma or blank" };

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using x9View;
+using Fields = x9View.Fields;
+using Validation_Rules = x9View.Validation_Rules;
 
 namespace Specification
 {

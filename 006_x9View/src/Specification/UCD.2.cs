@@ -1,6 +1,7 @@
 using x9View;
 using x9View.Fields;
 using x9View.Validation_Rules;
+using FieldDataType = Specification.UCD;
 
 using System;
 using System.Collections.Generic;
@@ -9,7 +10,7 @@ using System.Collections.Generic;
 
 namespace Specification
 {
-	class UCD : Standard
+	partial class UCD : Standard
 	{
 		protected override void Load()
 		{
@@ -306,7 +307,7 @@ namespace Specification
 					           {
 					             // The start value is the style the routing number normally
 					             // allows. When the cash letter's Fed Work Type is "z", the
-					             // RTTAAAACR layout is used instead. ToLower makes "Z" and "z"
+					             // TTTTAAAAC layout is used instead. ToLower makes "Z" and "z"
 					             // behave the same.
 					             RoutingNumberStyle style = rn.StylesAllowed;
 					             // This reaches from the field up through its parent record to the
@@ -314,7 +315,7 @@ namespace Specification
 					             // and that FedWorkType is not null.
 					             if (rn.Parent.CashLetter.FedWorkType.ToLower() == "z")
 					             {
-					               style = RoutingNumberStyle.RTTAAAACR;
+					               style = RoutingNumberStyle.TTTTAAAAC;
 					             }
 					             return style;
 					           }
@@ -742,7 +743,7 @@ namespace Specification
 					             RoutingNumberStyle style = rn.StylesAllowed;
 					             if (rn.Parent.CashLetter.FedWorkType.ToLower() == "z")
 					             {
-					               style = RoutingNumberStyle.RTTAAAACR;
+					               style = RoutingNumberStyle.TTTTAAAAC;
 					             }
 					             return style;
 					           }

@@ -5,7 +5,6 @@ namespace Specification
 {
 	partial class UCD : x9View.Standard
 	{
-		public override string Name { get; }
 		public UCD()
 		{
 		}

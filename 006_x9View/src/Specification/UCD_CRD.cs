@@ -10,7 +10,7 @@ namespace Specification
 	using Validation_Rules = x9View.Validation_Rules;
 
     /// <summary>
-    /// This is the Canadian layout: routing numbers follow the CPOORSNNN and CCCCCCORR styles
+    /// This is the Canadian layout: routing numbers follow the CPOORSNNN and TTTTT-FFF styles
     /// rather than the nine-digit check-digit form, except where a record says otherwise. Only the
     /// record types in Records are laid out.
     /// </summary>
@@ -444,7 +444,7 @@ namespace Specification
 						{
 							Label = "Payor Bank Routing Number",
 							ValidationCriteria = ValidationCriteria.Required,
-							Style = RoutingNumberStyle.NNNNNNNNC,
+							Style = RoutingNumberStyle.TTTTAAAAC,
 							CheckDigitField = 6404,
 							BelongsToItem = true,
 							DataType = NumericBlankSpecialMICR,
@@ -564,7 +564,7 @@ namespace Specification
 						{
 							Label = "Return Location Routing Number",
 							ValidationCriteria = ValidationCriteria.Required,
-							Style = RoutingNumberStyle.CCCCCCORR,
+							Style = RoutingNumberStyle.TTTTT_FFF,
 							BelongsToItem = true,
 							DataType = NumericBlankDash,
 							DataLength = 9,
@@ -750,7 +750,7 @@ namespace Specification
 						{
 							Label = "Endorsing Bank Routing Number",
 							ValidationCriteria = ValidationCriteria.Required,
-							Style = RoutingNumberStyle.CCCCCCORR,
+							Style = RoutingNumberStyle.TTTTT_FFF,
 							BelongsToItem = true,
 							DataType = NumericBlankSpecialMICR,
 							DataLength = 9,
@@ -857,7 +857,7 @@ namespace Specification
 						{
 							Label = "Image Creator Routing Number",
 							ValidationCriteria = ValidationCriteria.Required,
-							Style = RoutingNumberStyle.CCCCCCORR,
+							Style = RoutingNumberStyle.TTTTT_FFF,
 							DataType = NumericBlankSpecialMICR,
 							DataLength = 9,
 						}),

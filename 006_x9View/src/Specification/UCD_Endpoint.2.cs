@@ -3,6 +3,8 @@ using System.Drawing;
 using System.IO;
 using x9View;
 using x9View.Fields;
+using Fields = x9View.Fields;
+using Validation_Rules = x9View.Validation_Rules;
 using FieldEntry = System.Collections.Generic.KeyValuePair<int, x9View.Field>;
 using FieldList = System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<int, x9View.Field>>;
 
@@ -1227,7 +1229,7 @@ namespace Specification
             this.IsLoaded = true;
             // Compiling comes last because the rule text names records and fields that must
             // already be defined above.
-            x9View.RuleEngine.Compile(this, rules);
+            RuleEngine.Compile(this, rules);
         }
     }
 }

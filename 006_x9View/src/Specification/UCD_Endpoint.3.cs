@@ -149,11 +149,6 @@ namespace Specification {
       , Message = "03"
       }
     };
-    /// <summary>
-    /// This name identifies the specification, so it must stay in step with the name the
-    /// specification is loaded by.
-    /// </summary>
-    public override string Name { get { return "UniversalCD.xml"; } }
     public UCD_Endpoint() {
     }
   }

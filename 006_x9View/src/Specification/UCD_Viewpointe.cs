@@ -2096,7 +2096,7 @@ namespace Specification
             // The rule expressions name records and fields such as
             // Record10.CollectionTypeIndicator. They are compiled against the tables built above,
             // so every record they mention has to be present in Records.
-            x9View.Validation_Rules.RuleEngine.Compile(this, strings);
+            RuleEngine.Compile(this, strings);
         }
 
         /// <summary>

@@ -16,30 +16,30 @@ namespace x9View
         /// nothing is cached. The public ones can be used by callers that need the typed field
         /// object, not just its value.
         /// </summary>
-        public FieldData AuxOnUsFieldData { get { return GetFieldData((int)IndexEnum.AuxOnUs); } }
+        public FieldData AuxOnUsFieldData { get { return GetFieldData((int)Record25_Fields.AuxOnUs); } }
         /// <summary>
         /// The "as" cast gives null if the field at this index is not a NumberData, and any
         /// property read through it then throws NullReferenceException. The same holds for every
         /// "as" accessor in these records.
         /// </summary>
-        public Fields.NumberData ExternalProcessingCodeFieldData { get { return GetFieldData((int)IndexEnum.ExternalProcessingCode) as Fields.NumberData; } }
-        public Fields.RoutingNumberData PayorBankRoutingNumberFieldData { get { return GetFieldData((int)IndexEnum.PayorBankRoutingNumber) as Fields.RoutingNumberData; } }
+        public Fields.NumberData ExternalProcessingCodeFieldData { get { return GetFieldData((int)Record25_Fields.ExternalProcessingCode) as Fields.NumberData; } }
+        public Fields.RoutingNumberData PayorBankRoutingNumberFieldData { get { return GetFieldData((int)Record25_Fields.PayorBankRoutingNumber) as Fields.RoutingNumberData; } }
         /// <summary>
         /// The check digit is held in a NumberData, but the PayorBankRoutingNumberCheckDigit
         /// property below reads and writes it through Text, not Number.
         /// </summary>
-        public Fields.NumberData PayorBankRoutingNumberCheckDigitFieldData { get { return GetFieldData((int)IndexEnum.PayorBankRoutingNumberCheckDigit) as Fields.NumberData; } }
-        public FieldData OnUsFieldData { get { return GetFieldData((int)IndexEnum.OnUs); } }
-        public Fields.AmountData ItemAmountFieldData { get { return GetFieldData((int)IndexEnum.ItemAmount) as Fields.AmountData; } }
-        FieldData ECEItemSequenceNumberFieldData { get { return GetFieldData((int)IndexEnum.ECEItemSequenceNumber); } }
-        FieldData DocumentationTypeIndicatorFieldData { get { return GetFieldData((int)IndexEnum.DocumentationTypeIndicator); } }
-        FieldData ReturnAcceptanceIndicatorFieldData { get { return GetFieldData((int)IndexEnum.ReturnAcceptanceIndicator); } }
-        Fields.NumberData MICRValidIndicatorFieldData { get { return GetFieldData((int)IndexEnum.MICRValidIndicator) as Fields.NumberData; } }
-        FieldData BOFDIndicatorFieldData { get { return GetFieldData((int)IndexEnum.BOFDIndicator); } }
-        Fields.NumberData CheckDetailAddendumCountFieldData { get { return GetFieldData((int)IndexEnum.CheckDetailAddendumCount) as Fields.NumberData; } }
-        FieldData CorrectionIndicatorFieldData { get { return GetFieldData((int)IndexEnum.CorrectionIndicator); } }
-        FieldData ArchiveTypeIndicatorFieldData { get { return GetFieldData((int)IndexEnum.ArchiveTypeIndicator); } }
-        Fields.NumberData ConversionIndicatorFieldData { get { return GetFieldData((int)IndexEnum.ConversionIndicator) as Fields.NumberData; } }
+        public Fields.NumberData PayorBankRoutingNumberCheckDigitFieldData { get { return GetFieldData((int)Record25_Fields.PayorBankRoutingNumberCheckDigit) as Fields.NumberData; } }
+        public FieldData OnUsFieldData { get { return GetFieldData((int)Record25_Fields.OnUs); } }
+        public Fields.AmountData ItemAmountFieldData { get { return GetFieldData((int)Record25_Fields.ItemAmount) as Fields.AmountData; } }
+        FieldData ECEItemSequenceNumberFieldData { get { return GetFieldData((int)Record25_Fields.ECEItemSequenceNumber); } }
+        FieldData DocumentationTypeIndicatorFieldData { get { return GetFieldData((int)Record25_Fields.DocumentationTypeIndicator); } }
+        FieldData ReturnAcceptanceIndicatorFieldData { get { return GetFieldData((int)Record25_Fields.ReturnAcceptanceIndicator); } }
+        Fields.NumberData MICRValidIndicatorFieldData { get { return GetFieldData((int)Record25_Fields.MICRValidIndicator) as Fields.NumberData; } }
+        FieldData BOFDIndicatorFieldData { get { return GetFieldData((int)Record25_Fields.BOFDIndicator); } }
+        Fields.NumberData CheckDetailAddendumCountFieldData { get { return GetFieldData((int)Record25_Fields.CheckDetailAddendumCount) as Fields.NumberData; } }
+        FieldData CorrectionIndicatorFieldData { get { return GetFieldData((int)Record25_Fields.CorrectionIndicator); } }
+        FieldData ArchiveTypeIndicatorFieldData { get { return GetFieldData((int)Record25_Fields.ArchiveTypeIndicator); } }
+        Fields.NumberData ConversionIndicatorFieldData { get { return GetFieldData((int)Record25_Fields.ConversionIndicator) as Fields.NumberData; } }
 
         #endregion
 
@@ -228,7 +228,7 @@ namespace x9View
         {
             // IsValidField works on the field index, so this answer follows the same IndexEnum
             // member that DocumentationTypeIndicatorFieldData uses.
-            get { return IsValidField((int)IndexEnum.DocumentationTypeIndicator); }
+            get { return IsValidField((int)Record25_Fields.DocumentationTypeIndicator); }
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace x9View
         /// </summary>
         public bool HasSeparatePayorBankCheckDigit
         {
-            get { return IsValidField((int)IndexEnum.PayorBankRoutingNumberCheckDigit); }
+            get { return IsValidField((int)Record25_Fields.PayorBankRoutingNumberCheckDigit); }
         }
 
         /// <summary>
@@ -246,7 +246,7 @@ namespace x9View
         /// </summary>
         public bool HasMicrValidField
         {
-            get { return IsValidField((int)IndexEnum.MICRValidIndicator); }
+            get { return IsValidField((int)Record25_Fields.MICRValidIndicator); }
         }
         #endregion
 
@@ -286,27 +286,27 @@ namespace x9View
         /// All of this record's field accessors are private, so callers work only through the typed
         /// properties below.
         /// </summary>
-        Fields.NumberData CheckDetailAddendumRecordNumberFieldData { get { return GetFieldData((int)IndexEnum.CheckDetailAddendumRecordNumber) as Fields.NumberData; } }
-        Fields.RoutingNumberData BOFDRoutingNumberFieldData { get { return GetFieldData((int)IndexEnum.BOFDRoutingNumber) as Fields.RoutingNumberData; } }
+        Fields.NumberData CheckDetailAddendumRecordNumberFieldData { get { return GetFieldData((int)Record26_Fields.CheckDetailAddendumRecordNumber) as Fields.NumberData; } }
+        Fields.RoutingNumberData BOFDRoutingNumberFieldData { get { return GetFieldData((int)Record26_Fields.BOFDRoutingNumber) as Fields.RoutingNumberData; } }
         /// <summary>
         /// A DateData accessor. If the field at BOFDBusinessDate is not a DateData, BusinessDate
         /// throws NullReferenceException.
         /// </summary>
-        Fields.DateData BOFDBusinessDateFieldData { get { return GetFieldData((int)IndexEnum.BOFDBusinessDate) as Fields.DateData; } }
-        FieldData BOFDItemSequenceNumberFieldData { get { return GetFieldData((int)IndexEnum.BOFDItemSequenceNumber); } }
-        FieldData BOFDDepositAccountNumberFieldData { get { return GetFieldData((int)IndexEnum.BOFDDepositAccountNumber); } }
+        Fields.DateData BOFDBusinessDateFieldData { get { return GetFieldData((int)Record26_Fields.BOFDBusinessDate) as Fields.DateData; } }
+        FieldData BOFDItemSequenceNumberFieldData { get { return GetFieldData((int)Record26_Fields.BOFDItemSequenceNumber); } }
+        FieldData BOFDDepositAccountNumberFieldData { get { return GetFieldData((int)Record26_Fields.BOFDDepositAccountNumber); } }
         /// <summary>
         /// The accessor keeps the enum member's spelling as it stands. The public property is named
         /// DepositBranch.
         /// </summary>
-        FieldData BOFDDespositBranchFieldData { get { return GetFieldData((int)IndexEnum.BOFDDespositBranch); } }
-        FieldData PayeeNameFieldData { get { return GetFieldData((int)IndexEnum.PayeeName); } }
-        FieldData TruncationIndicatorFieldData { get { return GetFieldData((int)IndexEnum.TruncationIndicator); } }
-        FieldData BOFDConversionIndicatorFieldData { get { return GetFieldData((int)IndexEnum.BOFDConversionIndicator); } }
-        FieldData BOFDCorrectionIndicatorFieldData { get { return GetFieldData((int)IndexEnum.BOFDCorrectionIndicator); } }
-        FieldData BOFDMagneticReadIndicatorFieldData { get { return GetFieldData((int)IndexEnum.BOFDMagneticReadIndicator); } }
-        FieldData UserFieldFieldData { get { return GetFieldData((int)IndexEnum.UserField); } }
-        FieldData ReservedFieldData { get { return GetFieldData((int)IndexEnum.Reserved); } }
+        FieldData BOFDDespositBranchFieldData { get { return GetFieldData((int)Record26_Fields.BOFDDepositBranch); } }
+        FieldData PayeeNameFieldData { get { return GetFieldData((int)Record26_Fields.PayeeName); } }
+        FieldData TruncationIndicatorFieldData { get { return GetFieldData((int)Record26_Fields.TruncationIndicator); } }
+        FieldData BOFDConversionIndicatorFieldData { get { return GetFieldData((int)Record26_Fields.BOFDConversionIndicator); } }
+        FieldData BOFDCorrectionIndicatorFieldData { get { return GetFieldData((int)Record26_Fields.BOFDCorrectionIndicator); } }
+        FieldData BOFDMagneticReadIndicatorFieldData { get { return GetFieldData((int)Record26_Fields.BOFDMagneticReadIndicator); } }
+        FieldData UserFieldFieldData { get { return GetFieldData((int)Record26_Fields.UserField); } }
+        FieldData ReservedFieldData { get { return GetFieldData((int)Record26_Fields.Reserved); } }
 
         #endregion
 
@@ -472,34 +472,34 @@ namespace x9View
         /// such as LengthOfImageArchiveLocator and ImageArchiveLocator. None of these accessors
         /// keep a length and its data in step.
         /// </summary>
-        Fields.NumberData VariableSizeRecordIndicatorFieldData { get { return GetFieldData((int)IndexEnum.VariableSizeRecordIndicator) as Fields.NumberData; } }
-        FieldData MicrofilmArchiveSequenceNumberFieldData { get { return GetFieldData((int)IndexEnum.MicrofilmArchiveSequenceNumber); } }
-        Fields.NumberData LengthOfImageArchiveSequenceFieldData { get { return GetFieldData((int)IndexEnum.LengthOfImageArchiveSequence) as Fields.NumberData; } }
-        FieldData ImageArchiveSequenceNumberFieldData { get { return GetFieldData((int)IndexEnum.ImageArchiveSequenceNumber); } }
-        FieldData UserFieldFieldData { get { return GetFieldData((int)IndexEnum.UserField); } }
-        FieldData ReservedFieldData { get { return GetFieldData((int)IndexEnum.Reserved); } }
-        FieldData DescriptionFieldData { get { return GetFieldData((int)IndexEnum.Description); } }
-        Fields.DateData ItemCaptureDateFieldData { get { return GetFieldData((int)IndexEnum.ItemCaptureDate) as Fields.DateData; } }
-        Fields.TimeData ItemCaptureTimeFieldData { get { return GetFieldData((int)IndexEnum.ItemCaptureTime) as Fields.TimeData; } }
-        Fields.NumberData LengthOfImageArchiveLocatorFieldData { get { return GetFieldData((int)IndexEnum.LengthOfImageArchiveLocator) as Fields.NumberData; } }
-        Fields.NumberData LengthOfCapturedUnparsedMICRDataFieldData { get { return GetFieldData((int)IndexEnum.LengthOfCapturedUnparsedMICRData) as Fields.NumberData; } }
-        Fields.NumberData LengthOfCapturedHighUnparsedMICRDataFieldData { get { return GetFieldData((int)IndexEnum.LengthOfCapturedHighUnparsedMICRData) as Fields.NumberData; } }
-        Fields.NumberData LengthOfCorrectedUnparsedMICRDataFieldData { get { return GetFieldData((int)IndexEnum.LengthOfCorrectedUnparsedMICRData) as Fields.NumberData; } }
-        Fields.NumberData LengthOfCorrectedHighUnparsedMICRDataFieldData { get { return GetFieldData((int)IndexEnum.LengthOfCorrectedHighUnparsedMICRData) as Fields.NumberData; } }
-        Fields.NumberData LengthOfUserFieldFieldData { get { return GetFieldData((int)IndexEnum.LengthOfUserField) as Fields.NumberData; } }
-        FieldData ImageArchiveLocatorFieldData { get { return GetFieldData((int)IndexEnum.ImageArchiveLocator); } }
-        FieldData CapturedUnparsedMICRDataFieldData { get { return GetFieldData((int)IndexEnum.CapturedUnparsedMICRData); } }
-        FieldData CapturedHighUnparsedMICRDataFieldData { get { return GetFieldData((int)IndexEnum.CapturedHighUnparsedMICRData); } }
-        FieldData CorrectedUnparsedMICRDataFieldData { get { return GetFieldData((int)IndexEnum.CorrectedUnparsedMICRData); } }
-        FieldData CorrectedHighUnparsedMICRDataFieldData { get { return GetFieldData((int)IndexEnum.CorrectedHighUnparsedMICRData); } }
-        Fields.RoutingNumberData SuspenseAccountTransitNumberFieldData { get { return GetFieldData((int)IndexEnum.SuspenseAccountTransitNumber) as Fields.RoutingNumberData; } }
-        FieldData SuspenseAccountOnUsFieldData { get { return GetFieldData((int)IndexEnum.SuspenseAccountOnUs); } }
-        FieldData SuspenseAccountSerialNumberFieldData { get { return GetFieldData((int)IndexEnum.SuspenseAccountSerialNumber); } }
-        Fields.NumberData RePresentmentIndicatorFieldData { get { return GetFieldData((int)IndexEnum.RePresentmentIndicator) as Fields.NumberData; } }
-        Fields.DateData FirstPresentmentDateFieldData { get { return GetFieldData((int)IndexEnum.FirstPresentmentDate) as Fields.DateData; } }
-        FieldData FirstPresentmentItemSequenceNumberFieldData { get { return GetFieldData((int)IndexEnum.FirstPresentmentItemSequenceNumber); } }
-        FieldData ReturnReasonFieldData { get { return GetFieldData((int)IndexEnum.ReturnReason); } }
-        FieldData UserFieldReservedFieldData { get { return GetFieldData((int)IndexEnum.UserFieldReserved); } }
+        Fields.NumberData VariableSizeRecordIndicatorFieldData { get { return GetFieldData((int)Record27_Fields.VariableSizeRecordIndicator) as Fields.NumberData; } }
+        FieldData MicrofilmArchiveSequenceNumberFieldData { get { return GetFieldData((int)Record27_Fields.MicrofilmArchiveSequenceNumber); } }
+        Fields.NumberData LengthOfImageArchiveSequenceFieldData { get { return GetFieldData((int)Record27_Fields.LengthOfImageArchiveSequence) as Fields.NumberData; } }
+        FieldData ImageArchiveSequenceNumberFieldData { get { return GetFieldData((int)Record27_Fields.ImageArchiveSequenceNumber); } }
+        FieldData UserFieldFieldData { get { return GetFieldData((int)Record27_Fields.UserField); } }
+        FieldData ReservedFieldData { get { return GetFieldData((int)Record27_Fields.Reserved); } }
+        FieldData DescriptionFieldData { get { return GetFieldData((int)Record27_Fields.Description); } }
+        Fields.DateData ItemCaptureDateFieldData { get { return GetFieldData((int)Record27_Fields.ItemCaptureDate) as Fields.DateData; } }
+        Fields.TimeData ItemCaptureTimeFieldData { get { return GetFieldData((int)Record27_Fields.ItemCaptureTime) as Fields.TimeData; } }
+        Fields.NumberData LengthOfImageArchiveLocatorFieldData { get { return GetFieldData((int)Record27_Fields.LengthOfImageArchiveLocator) as Fields.NumberData; } }
+        Fields.NumberData LengthOfCapturedUnparsedMICRDataFieldData { get { return GetFieldData((int)Record27_Fields.LengthOfCapturedUnparsedMICRData) as Fields.NumberData; } }
+        Fields.NumberData LengthOfCapturedHighUnparsedMICRDataFieldData { get { return GetFieldData((int)Record27_Fields.LengthOfCapturedHighUnparsedMICRData) as Fields.NumberData; } }
+        Fields.NumberData LengthOfCorrectedUnparsedMICRDataFieldData { get { return GetFieldData((int)Record27_Fields.LengthOfCorrectedUnparsedMICRData) as Fields.NumberData; } }
+        Fields.NumberData LengthOfCorrectedHighUnparsedMICRDataFieldData { get { return GetFieldData((int)Record27_Fields.LengthOfCorrectedHighUnparsedMICRData) as Fields.NumberData; } }
+        Fields.NumberData LengthOfUserFieldFieldData { get { return GetFieldData((int)Record27_Fields.LengthOfUserField) as Fields.NumberData; } }
+        FieldData ImageArchiveLocatorFieldData { get { return GetFieldData((int)Record27_Fields.ImageArchiveLocator); } }
+        FieldData CapturedUnparsedMICRDataFieldData { get { return GetFieldData((int)Record27_Fields.CapturedUnparsedMICRData); } }
+        FieldData CapturedHighUnparsedMICRDataFieldData { get { return GetFieldData((int)Record27_Fields.CapturedHighUnparsedMICRData); } }
+        FieldData CorrectedUnparsedMICRDataFieldData { get { return GetFieldData((int)Record27_Fields.CorrectedUnparsedMICRData); } }
+        FieldData CorrectedHighUnparsedMICRDataFieldData { get { return GetFieldData((int)Record27_Fields.CorrectedHighUnparsedMICRData); } }
+        Fields.RoutingNumberData SuspenseAccountTransitNumberFieldData { get { return GetFieldData((int)Record27_Fields.SuspenseAccountTransitNumber) as Fields.RoutingNumberData; } }
+        FieldData SuspenseAccountOnUsFieldData { get { return GetFieldData((int)Record27_Fields.SuspenseAccountOnUs); } }
+        FieldData SuspenseAccountSerialNumberFieldData { get { return GetFieldData((int)Record27_Fields.SuspenseAccountSerialNumber); } }
+        Fields.NumberData RePresentmentIndicatorFieldData { get { return GetFieldData((int)Record27_Fields.RePresentmentIndicator) as Fields.NumberData; } }
+        Fields.DateData FirstPresentmentDateFieldData { get { return GetFieldData((int)Record27_Fields.FirstPresentmentDate) as Fields.DateData; } }
+        FieldData FirstPresentmentItemSequenceNumberFieldData { get { return GetFieldData((int)Record27_Fields.FirstPresentmentItemSequenceNumber); } }
+        FieldData ReturnReasonFieldData { get { return GetFieldData((int)Record27_Fields.ReturnReason); } }
+        FieldData UserFieldReservedFieldData { get { return GetFieldData((int)Record27_Fields.UserFieldReserved); } }
 
         #endregion
 
@@ -803,19 +803,19 @@ namespace x9View
         /// This mirrors the bundle return record but uses the addendum C record number. Every
         /// accessor is private.
         /// </summary>
-        Fields.NumberData CheckDetailAddendumCRecordNumberFieldData { get { return GetFieldData((int)IndexEnum.CheckDetailAddendumCRecordNumber) as Fields.NumberData; } }
-        Fields.RoutingNumberData EndorsingBankRoutingNumberFieldData { get { return GetFieldData((int)IndexEnum.EndorsingBankRoutingNumber) as Fields.RoutingNumberData; } }
-        Fields.DateData EndorsingBankEndorsementDateFieldData { get { return GetFieldData((int)IndexEnum.EndorsingBankEndorsementDate) as Fields.DateData; } }
-        FieldData EndorsingBankItemSequenceNumberFieldData { get { return GetFieldData((int)IndexEnum.EndorsingBankItemSequenceNumber); } }
-        FieldData TruncationIndicatorFieldData { get { return GetFieldData((int)IndexEnum.TruncationIndicator); } }
-        FieldData EndorsingBankConversionIndicatorFieldData { get { return GetFieldData((int)IndexEnum.EndorsingBankConversionIndicator); } }
-        FieldData EndorsingBankCorrectionIndicatorFieldData { get { return GetFieldData((int)IndexEnum.EndorsingBankCorrectionIndicator); } }
-        FieldData ReturnReasonFieldData { get { return GetFieldData((int)IndexEnum.ReturnReason); } }
-        FieldData EndorsingBankMagneticReadIndicatorFieldData { get { return GetFieldData((int)IndexEnum.EndorsingBankMagneticReadIndicator); } }
-        FieldData EndorsingBankIdentifierFieldData { get { return GetFieldData((int)IndexEnum.EndorsingBankIdentifier); } }
-        FieldData BOFDDepositAccountNumberFieldData { get { return GetFieldData((int)IndexEnum.BOFDDepositAccountNumber); } }
-        FieldData UserFieldFieldData { get { return GetFieldData((int)IndexEnum.UserField); } }
-        FieldData ReservedFieldData { get { return GetFieldData((int)IndexEnum.Reserved); } }
+        Fields.NumberData CheckDetailAddendumCRecordNumberFieldData { get { return GetFieldData((int)Record28_Fields.CheckDetailAddendumCRecordNumber) as Fields.NumberData; } }
+        Fields.RoutingNumberData EndorsingBankRoutingNumberFieldData { get { return GetFieldData((int)Record28_Fields.EndorsingBankRoutingNumber) as Fields.RoutingNumberData; } }
+        Fields.DateData EndorsingBankEndorsementDateFieldData { get { return GetFieldData((int)Record28_Fields.EndorsingBankEndorsementDate) as Fields.DateData; } }
+        FieldData EndorsingBankItemSequenceNumberFieldData { get { return GetFieldData((int)Record28_Fields.EndorsingBankItemSequenceNumber); } }
+        FieldData TruncationIndicatorFieldData { get { return GetFieldData((int)Record28_Fields.TruncationIndicator); } }
+        FieldData EndorsingBankConversionIndicatorFieldData { get { return GetFieldData((int)Record28_Fields.EndorsingBankConversionIndicator); } }
+        FieldData EndorsingBankCorrectionIndicatorFieldData { get { return GetFieldData((int)Record28_Fields.EndorsingBankCorrectionIndicator); } }
+        FieldData ReturnReasonFieldData { get { return GetFieldData((int)Record28_Fields.ReturnReason); } }
+        FieldData EndorsingBankMagneticReadIndicatorFieldData { get { return GetFieldData((int)Record28_Fields.EndorsingBankMagneticReadIndicator); } }
+        FieldData EndorsingBankIdentifierFieldData { get { return GetFieldData((int)Record28_Fields.EndorsingBankIdentifier); } }
+        FieldData BOFDDepositAccountNumberFieldData { get { return GetFieldData((int)Record28_Fields.BOFDDepositAccountNumber); } }
+        FieldData UserFieldFieldData { get { return GetFieldData((int)Record28_Fields.UserField); } }
+        FieldData ReservedFieldData { get { return GetFieldData((int)Record28_Fields.Reserved); } }
 
         #endregion
 
@@ -978,33 +978,33 @@ namespace x9View
         /// record 25. The field numbers differ, for example the routing number is 31.001 here and
         /// 25.003 there. So code that handles both should go by property name, not by position.
         /// </summary>
-        public Fields.RoutingNumberData PayorBankRoutingNumberFieldData { get { return GetFieldData((int)IndexEnum.PayorBankRoutingNumber) as Fields.RoutingNumberData; } }
+        public Fields.RoutingNumberData PayorBankRoutingNumberFieldData { get { return GetFieldData((int)Record31_Fields.PayorBankRoutingNumber) as Fields.RoutingNumberData; } }
         /// <summary>
         /// The check digit is numeric in storage but read as Text by its property. Check
         /// HasSeparatePayorBankCheckDigit before using it.
         /// </summary>
-        public Fields.NumberData PayorBankRoutingNumberCheckDigitFieldData { get { return GetFieldData((int)IndexEnum.PayorBankRoutingNumberCheckDigit) as Fields.NumberData; } }
-        public FieldData OnUsFieldData { get { return GetFieldData((int)IndexEnum.OnUs); } }
-        public Fields.AmountData ItemAmountFieldData { get { return GetFieldData((int)IndexEnum.ItemAmount) as Fields.AmountData; } }
-        FieldData ReturnReasonFieldData { get { return GetFieldData((int)IndexEnum.ReturnReason); } }
+        public Fields.NumberData PayorBankRoutingNumberCheckDigitFieldData { get { return GetFieldData((int)Record31_Fields.PayorBankRoutingNumberCheckDigit) as Fields.NumberData; } }
+        public FieldData OnUsFieldData { get { return GetFieldData((int)Record31_Fields.OnUs); } }
+        public Fields.AmountData ItemAmountFieldData { get { return GetFieldData((int)Record31_Fields.ItemAmount) as Fields.AmountData; } }
+        FieldData ReturnReasonFieldData { get { return GetFieldData((int)Record31_Fields.ReturnReason); } }
         /// <summary>
         /// The count is narrowed to int by AddendumCount. AddendumCount_Calculated uses the
         /// calculated value on this same field.
         /// </summary>
-        Fields.NumberData ReturnAddendumCountFieldData { get { return GetFieldData((int)IndexEnum.ReturnAddendumCount) as Fields.NumberData; } }
-        FieldData DocumentationTypeFieldData { get { return GetFieldData((int)IndexEnum.DocumentationType); } }
-        Fields.DateData ForwardBundleDateFieldData { get { return GetFieldData((int)IndexEnum.ForwardBundleDate) as Fields.DateData; } }
-        FieldData ECEItemSequenceNumberFieldData { get { return GetFieldData((int)IndexEnum.ECEItemSequenceNumber); } }
+        Fields.NumberData ReturnAddendumCountFieldData { get { return GetFieldData((int)Record31_Fields.ReturnAddendumCount) as Fields.NumberData; } }
+        FieldData DocumentationTypeFieldData { get { return GetFieldData((int)Record31_Fields.DocumentationType); } }
+        Fields.DateData ForwardBundleDateFieldData { get { return GetFieldData((int)Record31_Fields.ForwardBundleDate) as Fields.DateData; } }
+        FieldData ECEItemSequenceNumberFieldData { get { return GetFieldData((int)Record31_Fields.ECEItemSequenceNumber); } }
         /// <summary>
         /// This accessor is public like the payor bank ones, although it comes later in this
         /// record's field order.
         /// </summary>
-        public Fields.NumberData ExternalProcessingCodeFieldData { get { return GetFieldData((int)IndexEnum.ExternalProcessingCode) as Fields.NumberData; } }
-        Fields.NumberData ReturnNotificationIndicatorFieldData { get { return GetFieldData((int)IndexEnum.ReturnNotificationIndicator) as Fields.NumberData; } }
-        FieldData ReturnArchiveTypeIndicatorFieldData { get { return GetFieldData((int)IndexEnum.ReturnArchiveTypeIndicator); } }
-        FieldData ReservedFieldData { get { return GetFieldData((int)IndexEnum.Reserved); } }
-        FieldData AuxOnUsFieldData { get { return GetFieldData((int)IndexEnum.AuxOnUs); } }
-        Fields.NumberData NumberOfTimesReturnedFieldData { get { return GetFieldData((int)IndexEnum.NumberOfTimesReturned) as Fields.NumberData; } }
+        public Fields.NumberData ExternalProcessingCodeFieldData { get { return GetFieldData((int)Record31_Fields.ExternalProcessingCode) as Fields.NumberData; } }
+        Fields.NumberData ReturnNotificationIndicatorFieldData { get { return GetFieldData((int)Record31_Fields.ReturnNotificationIndicator) as Fields.NumberData; } }
+        FieldData ReturnArchiveTypeIndicatorFieldData { get { return GetFieldData((int)Record31_Fields.ReturnArchiveTypeIndicator); } }
+        FieldData ReservedFieldData { get { return GetFieldData((int)Record31_Fields.Reserved); } }
+        FieldData AuxOnUsFieldData { get { return GetFieldData((int)Record31_Fields.AuxOnUs); } }
+        Fields.NumberData NumberOfTimesReturnedFieldData { get { return GetFieldData((int)Record31_Fields.NumberOfTimesReturned) as Fields.NumberData; } }
 
         #endregion
 
@@ -1180,7 +1180,7 @@ namespace x9View
         /// </summary>
         public bool HasSeparatePayorBankCheckDigit
         {
-            get { return IsValidField((int)IndexEnum.PayorBankRoutingNumberCheckDigit); }
+            get { return IsValidField((int)Record31_Fields.PayorBankRoutingNumberCheckDigit); }
         }
         #endregion
 

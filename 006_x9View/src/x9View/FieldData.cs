@@ -66,7 +66,7 @@ namespace x9View
 
         private byte[] JustifyForWrite(byte[] src)
         {
-            if (this.JustifyType != JustifyType.NotJustified && DataLength != -1)
+            if (this.JustifyType != JustifyType.None && DataLength != -1)
             {
                 return m_data.Justify(src, DataLength, true);
             }
@@ -76,7 +76,7 @@ namespace x9View
 
         private byte[] JustifyForDisplay(byte[] src)
         {
-            if (this.JustifyType != JustifyType.NotJustified && DataLength != -1)
+            if (this.JustifyType != JustifyType.None && DataLength != -1)
             {
                 return m_data.Justify(src, DataLength, false);
             }
@@ -608,7 +608,7 @@ namespace x9View
 
             ValidationCriteria vc = m_data.ValidationCriteria;
 
-            if (vc != ValidationCriteria.None && Parent.RecordValidation != RecordValidatationType.None)
+            if (vc != ValidationCriteria.None && Parent.RecordValidation != ValidationCriteria.None)
             {
                 // Variable binary data is exempt because its bytes may legitimately fall below
                 // 0x20.
@@ -769,7 +769,7 @@ namespace x9View
             {
                 // Empty input becomes DataLength spaces only for these criteria or for unjustified
                 // fields. Otherwise it stays empty and is justified below.
-                if (this.ValidationCriteria == ValidationCriteria.RequiredIfPresent || this.ValidationCriteria == ValidationCriteria.None || m_data.JustifyType == JustifyType.NotJustified)
+                if (this.ValidationCriteria == ValidationCriteria.RequiredIfPresent || this.ValidationCriteria == ValidationCriteria.None || m_data.JustifyType == JustifyType.None)
                 {
                     value = new string(' ', DataLength);
                 }
@@ -843,7 +843,7 @@ namespace x9View
             if (Parent != null)
             {
                 int index = Parent.FieldIndex(this);
-                FieldData fd = Parent.GetFieldFromPosition(index);
+                int fd = Parent.GetFieldFromPosition(index);
                 
                 Parent.OnEdit(fd, oldValue, newValue);
             }

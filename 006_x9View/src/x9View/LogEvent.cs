@@ -1,5 +1,4 @@
 using System;
-using x9utils;
 
 namespace x9View
 {

@@ -52,7 +52,7 @@ namespace x9View
                 {
                     RoutingNumber = GetFieldData((int)Record66_Fields.BOFD_RoutingNumber).Text,
                     ItemSequenceNumber = GetFieldData((int)Record66_Fields.BOFD_ItemSequenceNumber).Text,
-                    BusinessDate = ((Fields.DateData)GetFieldData((int)Record66_Fields.BOFD_Date)).DateTime
+                    BusinessDate = ((Fields.DateData)GetFieldData((int)Record66_Fields.BOFD_Date)).Date
                 };
                 return ret;
             }
@@ -65,7 +65,7 @@ namespace x9View
                 {
                     RoutingNumber = GetFieldData((int)Record66_Fields.Truncating_RoutingNumber).Text,
                     ItemSequenceNumber = GetFieldData((int)Record66_Fields.Truncating_ItemSequenceNumber).Text,
-                    BusinessDate = ((Fields.DateData)GetFieldData((int)Record66_Fields.Truncating_Date)).DateTime
+                    BusinessDate = ((Fields.DateData)GetFieldData((int)Record66_Fields.Truncating_Date)).Date
                 };
                 return ret;
             }
@@ -78,7 +78,7 @@ namespace x9View
                 {
                     RoutingNumber = GetFieldData((int)Record66_Fields.Creator_RoutingNumber).Text,
                     ItemSequenceNumber = GetFieldData((int)Record66_Fields.Creator_ItemSequenceNumber).Text,
-                    BusinessDate = ((Fields.DateData)GetFieldData((int)Record66_Fields.Creator_Date)).DateTime
+                    BusinessDate = ((Fields.DateData)GetFieldData((int)Record66_Fields.Creator_Date)).Date
                 };
                 return ret;
             }
@@ -125,7 +125,7 @@ namespace x9View
                     {
                         RoutingNumber = checkField,
                         ItemSequenceNumber = this.GetFieldData((int)Record66_Fields.Endorsement1_ItemSequenceNumber).Text,
-                        BusinessDate = ((Fields.DateData)GetFieldData((int)Record66_Fields.Endorsement1_Date)).DateTime
+                        BusinessDate = ((Fields.DateData)GetFieldData((int)Record66_Fields.Endorsement1_Date)).Date
                     });
                 }
 
@@ -137,7 +137,7 @@ namespace x9View
                     {
                         RoutingNumber = checkField,
                         ItemSequenceNumber = this.GetFieldData((int)Record66_Fields.Endorsement2_ItemSequenceNumber).Text,
-                        BusinessDate = ((Fields.DateData)GetFieldData((int)Record66_Fields.Endorsement2_Date)).DateTime
+                        BusinessDate = ((Fields.DateData)GetFieldData((int)Record66_Fields.Endorsement2_Date)).Date
                     });
                 }
 
@@ -149,7 +149,7 @@ namespace x9View
                     {
                         RoutingNumber = checkField,
                         ItemSequenceNumber = this.GetFieldData((int)Record66_Fields.Endorsement3_ItemSequenceNumber).Text,
-                        BusinessDate = ((Fields.DateData)GetFieldData((int)Record66_Fields.Endorsement3_Date)).DateTime
+                        BusinessDate = ((Fields.DateData)GetFieldData((int)Record66_Fields.Endorsement3_Date)).Date
                     });
                 }
 
@@ -161,7 +161,7 @@ namespace x9View
                     {
                         RoutingNumber = checkField,
                         ItemSequenceNumber = this.GetFieldData((int)Record66_Fields.Endorsement4_ItemSequenceNumber).Text,
-                        BusinessDate = ((Fields.DateData)GetFieldData((int)Record66_Fields.Endorsement4_Date)).DateTime
+                        BusinessDate = ((Fields.DateData)GetFieldData((int)Record66_Fields.Endorsement4_Date)).Date
                     });
                 }
 

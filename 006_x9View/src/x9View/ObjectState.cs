@@ -1,5 +1,3 @@
-using x9View.Validations;
-
 namespace x9View
 {
     class ObjectState

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Fields = x9View.Fields;
 using File_Types;
-using x9View.Views;
 
 namespace x9View
 {

@@ -9,23 +9,23 @@ namespace x9View
         /// field whose data object is not of the named type comes back as null from the "as" cast,
         /// and the first property read on it then throws NullReferenceException.
         /// </summary>
-        NumberData ReturnAddendumARecordNumberFieldData { get { return GetFieldData((int)x9View.Record32.Fields.ReturnAddendumARecordNumber) as NumberData; } }
-        RoutingNumberData RoutingNumberFieldData { get { return GetFieldData((int)x9View.Record32.Fields.RoutingNumber) as RoutingNumberData; } }
-        DateData BOFDBusinessDateFieldData { get { return GetFieldData((int)x9View.Record32.Fields.BOFDBusinessDate) as DateData; } }
+        NumberData ReturnAddendumARecordNumberFieldData { get { return GetFieldData((int)Record32_Fields.ReturnAddendumARecordNumber) as NumberData; } }
+        RoutingNumberData RoutingNumberFieldData { get { return GetFieldData((int)Record32_Fields.RoutingNumber) as RoutingNumberData; } }
+        DateData BOFDBusinessDateFieldData { get { return GetFieldData((int)Record32_Fields.BOFDBusinessDate) as DateData; } }
         /// <summary>
         /// Fields that are not converted to a specific data type are read and written as raw text
         /// through the base FieldData.
         /// </summary>
-        FieldData BOFDItemSequenceNumberFieldData { get { return GetFieldData((int)x9View.Record32.Fields.BOFDItemSequenceNumber); } }
-        FieldData BOFDDepositAccountNumberFieldData { get { return GetFieldData((int)x9View.Record32.Fields.BOFDDepositAccountNumber); } }
-        FieldData BOFDDepositBranchFieldData { get { return GetFieldData((int)x9View.Record32.Fields.BOFDDepositBranch); } }
-        FieldData PayeeNameFieldData { get { return GetFieldData((int)x9View.Record32.Fields.PayeeName); } }
-        FieldData TruncationIndicatorFieldData { get { return GetFieldData((int)x9View.Record32.Fields.TruncationIndicator); } }
-        FieldData BOFDConversionIndicatorFieldData { get { return GetFieldData((int)x9View.Record32.Fields.BOFDConversionIndicator); } }
-        FieldData BOFDCorrectionIndicatorFieldData { get { return GetFieldData((int)x9View.Record32.Fields.BOFDCorrectionIndicator); } }
-        FieldData BOFDMagneticReadIndicatorFieldData { get { return GetFieldData((int)x9View.Record32.Fields.BOFDMagneticReadIndicator); } }
-        FieldData UserFieldFieldData { get { return GetFieldData((int)x9View.Record32.Fields.UserField); } }
-        FieldData ReservedFieldData { get { return GetFieldData((int)x9View.Record32.Fields.Reserved); } }
+        FieldData BOFDItemSequenceNumberFieldData { get { return GetFieldData((int)Record32_Fields.BOFDItemSequenceNumber); } }
+        FieldData BOFDDepositAccountNumberFieldData { get { return GetFieldData((int)Record32_Fields.BOFDDepositAccountNumber); } }
+        FieldData BOFDDepositBranchFieldData { get { return GetFieldData((int)Record32_Fields.BOFDDepositBranch); } }
+        FieldData PayeeNameFieldData { get { return GetFieldData((int)Record32_Fields.PayeeName); } }
+        FieldData TruncationIndicatorFieldData { get { return GetFieldData((int)Record32_Fields.TruncationIndicator); } }
+        FieldData BOFDConversionIndicatorFieldData { get { return GetFieldData((int)Record32_Fields.BOFDConversionIndicator); } }
+        FieldData BOFDCorrectionIndicatorFieldData { get { return GetFieldData((int)Record32_Fields.BOFDCorrectionIndicator); } }
+        FieldData BOFDMagneticReadIndicatorFieldData { get { return GetFieldData((int)Record32_Fields.BOFDMagneticReadIndicator); } }
+        FieldData UserFieldFieldData { get { return GetFieldData((int)Record32_Fields.UserField); } }
+        FieldData ReservedFieldData { get { return GetFieldData((int)Record32_Fields.Reserved); } }
 
         /// <summary>
         /// The Number value is narrowed to int, so a stored value beyond the int range does not

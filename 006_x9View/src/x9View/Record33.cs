@@ -8,29 +8,29 @@ namespace x9View
         /// Text fields go through the base FieldData. Only the dates and the return count use typed
         /// data.
         /// </summary>
-        FieldData PayorBankNameFieldData { get { return GetFieldData((int)x9View.Record33.Fields.PayorBankName); } }
+        FieldData PayorBankNameFieldData { get { return GetFieldData((int)Record33_Fields.PayorBankName); } }
         /// <summary>
         /// Public, unlike the other field accessors, so callers outside the record can work with
         /// the AuxOnUs field object directly.
         /// </summary>
-        public FieldData AuxOnUsFieldData { get { return GetFieldData((int)x9View.Record33.Fields.AuxOnUs); } }
-        FieldData PayorBankItemSequenceNumberFieldData { get { return GetFieldData((int)x9View.Record33.Fields.PayorBankItemSequenceNumber); } }
+        public FieldData AuxOnUsFieldData { get { return GetFieldData((int)Record33_Fields.AuxOnUs); } }
+        FieldData PayorBankItemSequenceNumberFieldData { get { return GetFieldData((int)Record33_Fields.PayorBankItemSequenceNumber); } }
         /// <summary>
         /// Backs PayorBankBusinessDate through the PayorBankBusinessDate enum entry, despite the
         /// "Data" in this accessor's name.
         /// </summary>
-        DateData PayorBankBusinessDataFieldData { get { return GetFieldData((int)x9View.Record33.Fields.PayorBankBusinessDate) as DateData; } }
-        FieldData PayorAccountNameFieldData { get { return GetFieldData((int)x9View.Record33.Fields.PayorAccountName); } }
-        FieldData ReturnReasonFieldData { get { return GetFieldData((int)x9View.Record33.Fields.ReturnReason); } }
-        DateData ForwardBundleDateFieldData { get { return GetFieldData((int)x9View.Record33.Fields.ForwardBundleDate) as DateData; } }
-        FieldData AdditionalReturnReasonFieldData { get { return GetFieldData((int)x9View.Record33.Fields.AdditionalReturnReason); } }
-        NumberData NumberOfTimesReturnedFieldData { get { return GetFieldData((int)x9View.Record33.Fields.NumberOfTimesReturned) as NumberData; } }
+        DateData PayorBankBusinessDataFieldData { get { return GetFieldData((int)Record33_Fields.PayorBankBusinessDate) as DateData; } }
+        FieldData PayorAccountNameFieldData { get { return GetFieldData((int)Record33_Fields.PayorAccountName); } }
+        FieldData ReturnReasonFieldData { get { return GetFieldData((int)Record33_Fields.ReturnReason); } }
+        DateData ForwardBundleDateFieldData { get { return GetFieldData((int)Record33_Fields.ForwardBundleDate) as DateData; } }
+        FieldData AdditionalReturnReasonFieldData { get { return GetFieldData((int)Record33_Fields.AdditionalReturnReason); } }
+        NumberData NumberOfTimesReturnedFieldData { get { return GetFieldData((int)Record33_Fields.NumberOfTimesReturned) as NumberData; } }
         /// <summary>
         /// Exposed publicly as DocumentationType, mapped from the ReturnDocumentationType enum
         /// entry.
         /// </summary>
-        FieldData ReturnDocumentationTypeIndicatorFieldData { get { return GetFieldData((int)x9View.Record33.Fields.ReturnDocumentationType); } }
-        FieldData ArchiveTypeIndicatorFieldData { get { return GetFieldData((int)x9View.Record33.Fields.ArchiveTypeIndicator); } }
+        FieldData ReturnDocumentationTypeIndicatorFieldData { get { return GetFieldData((int)Record33_Fields.ReturnDocumentationTypeIndicator); } }
+        FieldData ArchiveTypeIndicatorFieldData { get { return GetFieldData((int)Record33_Fields.ArchiveTypeIndicator); } }
 
         public string PayorBankName
         {

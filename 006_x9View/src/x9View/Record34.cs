@@ -8,46 +8,46 @@ namespace x9View
         /// A null result from any of these "as" casts, when the field is not of the named type,
         /// surfaces as a NullReferenceException in the matching public property.
         /// </summary>
-        NumberData VariableSizeRecordIndicatorFieldData { get { return GetFieldData((int)x9View.Record34.Fields.VariableSizeRecordIndicator) as NumberData; } }
-        FieldData MicrofilmArchiveSequenceNumberFieldData { get { return GetFieldData((int)x9View.Record34.Fields.MicrofilmArchiveSequenceNumber); } }
+        NumberData VariableSizeRecordIndicatorFieldData { get { return GetFieldData((int)Record34_Fields.VariableSizeRecordIndicator) as NumberData; } }
+        FieldData MicrofilmArchiveSequenceNumberFieldData { get { return GetFieldData((int)Record34_Fields.MicrofilmArchiveSequenceNumber); } }
         /// <summary>
         /// The length fields are NumberData and are exposed as long without narrowing. The
         /// indicator fields below are cast to int.
         /// </summary>
-        NumberData LengthOfImageArchiveSequenceFieldData { get { return GetFieldData((int)x9View.Record34.Fields.LengthOfImageArchiveSequence) as NumberData; } }
-        FieldData ImageArchiveSequenceNumberFieldData { get { return GetFieldData((int)x9View.Record34.Fields.ImageArchiveSequenceNumber); } }
-        FieldData UserFieldFieldData { get { return GetFieldData((int)x9View.Record34.Fields.UserField); } }
-        FieldData ReservedFieldData { get { return GetFieldData((int)x9View.Record34.Fields.Reserved); } }
-        FieldData DescriptionFieldData { get { return GetFieldData((int)x9View.Record34.Fields.Description); } }
-        DateData ItemCaptureDateFieldData { get { return GetFieldData((int)x9View.Record34.Fields.ItemCaptureDate) as DateData; } }
+        NumberData LengthOfImageArchiveSequenceFieldData { get { return GetFieldData((int)Record34_Fields.LengthOfImageArchiveSequence) as NumberData; } }
+        FieldData ImageArchiveSequenceNumberFieldData { get { return GetFieldData((int)Record34_Fields.ImageArchiveSequenceNumber); } }
+        FieldData UserFieldFieldData { get { return GetFieldData((int)Record34_Fields.UserField); } }
+        FieldData ReservedFieldData { get { return GetFieldData((int)Record34_Fields.Reserved); } }
+        FieldData DescriptionFieldData { get { return GetFieldData((int)Record34_Fields.Description); } }
+        DateData ItemCaptureDateFieldData { get { return GetFieldData((int)Record34_Fields.ItemCaptureDate) as DateData; } }
         /// <summary>
         /// The capture time uses TimeData and x9Time, the only time-typed field in these records.
         /// </summary>
-        TimeData ItemCaptureTimeFieldData { get { return GetFieldData((int)x9View.Record34.Fields.ItemCaptureTime) as TimeData; } }
-        NumberData LengthOfImageArchiveLocatorFieldData { get { return GetFieldData((int)x9View.Record34.Fields.LengthOfImageArchiveLocator) as NumberData; } }
-        NumberData LengthOfCapturedUnparsedMICRDataFieldData { get { return GetFieldData((int)x9View.Record34.Fields.LengthOfCapturedUnparsedMICRData) as NumberData; } }
-        NumberData LengthOfCapturedHighUnparsedMICRDataFieldData { get { return GetFieldData((int)x9View.Record34.Fields.LengthOfCapturedHighUnparsedMICRData) as NumberData; } }
-        NumberData LengthOfCorrectedUnparsedMICRDataFieldData { get { return GetFieldData((int)x9View.Record34.Fields.LengthOfCorrectedUnparsedMICRData) as NumberData; } }
-        NumberData LengthOfCorrectedHighUnparsedMICRDataFieldData { get { return GetFieldData((int)x9View.Record34.Fields.LengthOfCorrectedHighUnparsedMICRData) as NumberData; } }
-        NumberData LengthOfUserFieldFieldData { get { return GetFieldData((int)x9View.Record34.Fields.LengthOfUserField) as NumberData; } }
-        FieldData ImageArchiveLocatorFieldData { get { return GetFieldData((int)x9View.Record34.Fields.ImageArchiveLocator); } }
-        FieldData CapturedUnparsedMICRDataFieldData { get { return GetFieldData((int)x9View.Record34.Fields.CapturedUnparsedMICRData); } }
-        FieldData CapturedHighUnparsedMICRDataFieldData { get { return GetFieldData((int)x9View.Record34.Fields.CapturedHighUnparsedMICRData); } }
-        FieldData CorrectedUnparsedMICRDataFieldData { get { return GetFieldData((int)x9View.Record34.Fields.CorrectedUnparsedMICRData); } }
-        FieldData CorrectedHighUnparsedMICRDataFieldData { get { return GetFieldData((int)x9View.Record34.Fields.CorrectedHighUnparsedMICRData); } }
+        TimeData ItemCaptureTimeFieldData { get { return GetFieldData((int)Record34_Fields.ItemCaptureTime) as TimeData; } }
+        NumberData LengthOfImageArchiveLocatorFieldData { get { return GetFieldData((int)Record34_Fields.LengthOfImageArchiveLocator) as NumberData; } }
+        NumberData LengthOfCapturedUnparsedMICRDataFieldData { get { return GetFieldData((int)Record34_Fields.LengthOfCapturedUnparsedMICRData) as NumberData; } }
+        NumberData LengthOfCapturedHighUnparsedMICRDataFieldData { get { return GetFieldData((int)Record34_Fields.LengthOfCapturedHighUnparsedMICRData) as NumberData; } }
+        NumberData LengthOfCorrectedUnparsedMICRDataFieldData { get { return GetFieldData((int)Record34_Fields.LengthOfCorrectedUnparsedMICRData) as NumberData; } }
+        NumberData LengthOfCorrectedHighUnparsedMICRDataFieldData { get { return GetFieldData((int)Record34_Fields.LengthOfCorrectedHighUnparsedMICRData) as NumberData; } }
+        NumberData LengthOfUserFieldFieldData { get { return GetFieldData((int)Record34_Fields.LengthOfUserField) as NumberData; } }
+        FieldData ImageArchiveLocatorFieldData { get { return GetFieldData((int)Record34_Fields.ImageArchiveLocator); } }
+        FieldData CapturedUnparsedMICRDataFieldData { get { return GetFieldData((int)Record34_Fields.CapturedUnparsedMICRData); } }
+        FieldData CapturedHighUnparsedMICRDataFieldData { get { return GetFieldData((int)Record34_Fields.CapturedHighUnparsedMICRData); } }
+        FieldData CorrectedUnparsedMICRDataFieldData { get { return GetFieldData((int)Record34_Fields.CorrectedUnparsedMICRData); } }
+        FieldData CorrectedHighUnparsedMICRDataFieldData { get { return GetFieldData((int)Record34_Fields.CorrectedHighUnparsedMICRData); } }
         /// <summary>
         /// Stored as RoutingNumberData but exposed only as text. The setter assigns Text, not a
         /// parsed routing value.
         /// </summary>
-        RoutingNumberData SuspenseAccountTransitNumberFieldData { get { return GetFieldData((int)x9View.Record34.Fields.SuspenseAccountTransitNumber) as RoutingNumberData; } }
-        FieldData SuspenseAccountOnUsFieldData { get { return GetFieldData((int)x9View.Record34.Fields.SuspenseAccountOnUs); } }
-        FieldData SuspenseAccountSerialNumberFieldData { get { return GetFieldData((int)x9View.Record34.Fields.SuspenseAccountSerialNumber); } }
-        NumberData RePresentmentIndicatorFieldData { get { return GetFieldData((int)x9View.Record34.Fields.RePresentmentIndicator) as NumberData; } }
-        DateData FirstPresentmentDateFieldData { get { return GetFieldData((int)x9View.Record34.Fields.FirstPresentmentDate) as DateData; } }
-        FieldData FirstPresentmentItemSequenceNumberFieldData { get { return GetFieldData((int)x9View.Record34.Fields.FirstPresentmentItemSequenceNumber); } }
-        FieldData ReturnReasonFieldData { get { return GetFieldData((int)x9View.Record34.Fields.ReturnReason); } }
-        FieldData ReturnReasonOtherFieldData { get { return GetFieldData((int)x9View.Record34.Fields.ReturnReasonOther); } }
-        FieldData UserFieldReservedFieldData { get { return GetFieldData((int)x9View.Record34.Fields.UserFieldReserved); } }
+        RoutingNumberData SuspenseAccountTransitNumberFieldData { get { return GetFieldData((int)Record34_Fields.SuspenseAccountTransitNumber) as RoutingNumberData; } }
+        FieldData SuspenseAccountOnUsFieldData { get { return GetFieldData((int)Record34_Fields.SuspenseAccountOnUs); } }
+        FieldData SuspenseAccountSerialNumberFieldData { get { return GetFieldData((int)Record34_Fields.SuspenseAccountSerialNumber); } }
+        NumberData RePresentmentIndicatorFieldData { get { return GetFieldData((int)Record34_Fields.RePresentmentIndicator) as NumberData; } }
+        DateData FirstPresentmentDateFieldData { get { return GetFieldData((int)Record34_Fields.FirstPresentmentDate) as DateData; } }
+        FieldData FirstPresentmentItemSequenceNumberFieldData { get { return GetFieldData((int)Record34_Fields.FirstPresentmentItemSequenceNumber); } }
+        FieldData ReturnReasonFieldData { get { return GetFieldData((int)Record34_Fields.ReturnReason); } }
+        FieldData ReturnReasonOtherFieldData { get { return GetFieldData((int)Record34_Fields.ReturnReasonOther); } }
+        FieldData UserFieldReservedFieldData { get { return GetFieldData((int)Record34_Fields.UserFieldReserved); } }
 
 
 

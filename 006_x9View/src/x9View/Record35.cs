@@ -8,23 +8,23 @@ namespace x9View
         /// This accessor backs both ReturnAddendumDRecordNumber and its _Calculated twin. Any
         /// change to the enum entry it reads affects both properties.
         /// </summary>
-        NumberData ReturnAddendumDRecordNumberFieldData { get { return GetFieldData((int)x9View.Record35.Fields.ReturnAddendumBRecordNumber) as NumberData; } }
+        NumberData ReturnAddendumDRecordNumberFieldData { get { return GetFieldData((int)Record35_Fields.ReturnAddendumDRecordNumber) as NumberData; } }
         /// <summary>
         /// A null from this "as" cast, when the field is not RoutingNumberData, throws as soon as
         /// EndorsingBankRoutingNumber is read or set.
         /// </summary>
-        RoutingNumberData EndorsingBankRoutingNumberFieldData { get { return GetFieldData((int)x9View.Record35.Fields.EndorsingBankRoutingNumber) as RoutingNumberData; } }
-        DateData EndorsingBankEndorsementDateFieldData { get { return GetFieldData((int)x9View.Record35.Fields.EndorsingBankEndorsementDate) as DateData; } }
-        FieldData EndorsingBankItemSequenceNumberFieldData { get { return GetFieldData((int)x9View.Record35.Fields.EndorsingBankItemSequenceNumber); } }
-        FieldData TruncationIndicatorFieldData { get { return GetFieldData((int)x9View.Record35.Fields.TruncationIndicator); } }
-        FieldData EndorsingBankConversionIndicatorFieldData { get { return GetFieldData((int)x9View.Record35.Fields.EndorsingBankConversionIndicator); } }
-        FieldData EndorsingBankCorrectionIndicatorFieldData { get { return GetFieldData((int)x9View.Record35.Fields.EndorsingBankCorrectionIndicator); } }
-        FieldData ReturnReasonFieldData { get { return GetFieldData((int)x9View.Record35.Fields.ReturnReason); } }
-        FieldData EndorsingBankMagneticReadIndicatorFieldData { get { return GetFieldData((int)x9View.Record35.Fields.EndorsingBankMagneticReadIndicator); } }
-        FieldData EndorsingBankIdentifierFieldData { get { return GetFieldData((int)x9View.Record35.Fields.EndorsingBankIdentifier); } }
-        FieldData BOFDDepositAccountNumberFieldData { get { return GetFieldData((int)x9View.Record35.Fields.BOFDDepositAccountNumber); } }
-        FieldData UserFieldFieldData { get { return GetFieldData((int)x9View.Record35.Fields.UserField); } }
-        FieldData ReservedFieldData { get { return GetFieldData((int)x9View.Record35.Fields.Reserved); } }
+        RoutingNumberData EndorsingBankRoutingNumberFieldData { get { return GetFieldData((int)Record35_Fields.EndorsingBankRoutingNumber) as RoutingNumberData; } }
+        DateData EndorsingBankEndorsementDateFieldData { get { return GetFieldData((int)Record35_Fields.EndorsingBankEndorsementDate) as DateData; } }
+        FieldData EndorsingBankItemSequenceNumberFieldData { get { return GetFieldData((int)Record35_Fields.EndorsingBankItemSequenceNumber); } }
+        FieldData TruncationIndicatorFieldData { get { return GetFieldData((int)Record35_Fields.TruncationIndicator); } }
+        FieldData EndorsingBankConversionIndicatorFieldData { get { return GetFieldData((int)Record35_Fields.EndorsingBankConversionIndicator); } }
+        FieldData EndorsingBankCorrectionIndicatorFieldData { get { return GetFieldData((int)Record35_Fields.EndorsingBankCorrectionIndicator); } }
+        FieldData ReturnReasonFieldData { get { return GetFieldData((int)Record35_Fields.ReturnReason); } }
+        FieldData EndorsingBankMagneticReadIndicatorFieldData { get { return GetFieldData((int)Record35_Fields.EndorsingBankMagneticReadIndicator); } }
+        FieldData EndorsingBankIdentifierFieldData { get { return GetFieldData((int)Record35_Fields.EndorsingBankIdentifier); } }
+        FieldData BOFDDepositAccountNumberFieldData { get { return GetFieldData((int)Record35_Fields.BOFDDepositAccountNumber); } }
+        FieldData UserFieldFieldData { get { return GetFieldData((int)Record35_Fields.UserField); } }
+        FieldData ReservedFieldData { get { return GetFieldData((int)Record35_Fields.Reserved); } }
 
         /// <summary>
         /// The Number value is narrowed to int. Stored values outside the int range do not

@@ -8,13 +8,13 @@ namespace x9View
         /// Only the routing number, count and amount use typed data. The key accounts and user
         /// fields are plain text.
         /// </summary>
-        RoutingNumberData DestinationRoutingNumberFieldData { get { return GetFieldData((int)x9View.Record40.Fields.DestinationRoutingNumber) as RoutingNumberData; } }
-        FieldData LowKeyAccountFieldData { get { return GetFieldData((int)x9View.Record40.Fields.LowKeyAccount); } }
-        FieldData HighKeyAccountFieldData { get { return GetFieldData((int)x9View.Record40.Fields.HighKeyAccount); } }
-        NumberData TotalItemCountFieldData { get { return GetFieldData((int)x9View.Record40.Fields.TotalItemCount) as NumberData; } }
-        AmountData TotalItemAmountFieldData { get { return GetFieldData((int)x9View.Record40.Fields.TotalItemAmount) as AmountData; } }
-        FieldData UserFieldFieldData { get { return GetFieldData((int)x9View.Record40.Fields.UserField); } }
-        FieldData ReservedFieldData { get { return GetFieldData((int)x9View.Record40.Fields.Reserved); } }
+        RoutingNumberData DestinationRoutingNumberFieldData { get { return GetFieldData((int)Record40_Fields.DestinationRoutingNumber) as RoutingNumberData; } }
+        FieldData LowKeyAccountFieldData { get { return GetFieldData((int)Record40_Fields.LowKeyAccount); } }
+        FieldData HighKeyAccountFieldData { get { return GetFieldData((int)Record40_Fields.HighKeyAccount); } }
+        NumberData TotalItemCountFieldData { get { return GetFieldData((int)Record40_Fields.TotalItemCount) as NumberData; } }
+        AmountData TotalItemAmountFieldData { get { return GetFieldData((int)Record40_Fields.TotalItemAmount) as AmountData; } }
+        FieldData UserFieldFieldData { get { return GetFieldData((int)Record40_Fields.UserField); } }
+        FieldData ReservedFieldData { get { return GetFieldData((int)Record40_Fields.Reserved); } }
 
 
 

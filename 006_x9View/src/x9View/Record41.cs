@@ -8,12 +8,12 @@ namespace x9View
         /// A field that is not of the named type makes the "as" cast return null, and the matching
         /// property then throws.
         /// </summary>
-        RoutingNumberData DestinationRoutingNumberFieldData { get { return GetFieldData((int)x9View.Record41.Fields.DestinationRoutingNumber) as RoutingNumberData; } }
-        FieldData NonHitIndicatorFieldData { get { return GetFieldData((int)x9View.Record41.Fields.NonHitIndicator); } }
-        NumberData TotalItemCountFieldData { get { return GetFieldData((int)x9View.Record41.Fields.TotalItemCount) as NumberData; } }
-        AmountData TotalItemAmountFieldData { get { return GetFieldData((int)x9View.Record41.Fields.TotalItemAmount) as AmountData; } }
-        FieldData UserFieldFieldData { get { return GetFieldData((int)x9View.Record41.Fields.UserField); } }
-        FieldData ReservedFieldData { get { return GetFieldData((int)x9View.Record41.Fields.Reserved); } }
+        RoutingNumberData DestinationRoutingNumberFieldData { get { return GetFieldData((int)Record41_Fields.DestinationRoutingNumber) as RoutingNumberData; } }
+        FieldData NonHitIndicatorFieldData { get { return GetFieldData((int)Record41_Fields.NonHitIndicator); } }
+        NumberData TotalItemCountFieldData { get { return GetFieldData((int)Record41_Fields.TotalItemCount) as NumberData; } }
+        AmountData TotalItemAmountFieldData { get { return GetFieldData((int)Record41_Fields.TotalItemAmount) as AmountData; } }
+        FieldData UserFieldFieldData { get { return GetFieldData((int)Record41_Fields.UserField); } }
+        FieldData ReservedFieldData { get { return GetFieldData((int)Record41_Fields.Reserved); } }
 
 
 

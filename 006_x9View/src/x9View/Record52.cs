@@ -1,6 +1,6 @@
 using System;
 using x9View.Fields;
-using MelsaRia.File_Types;
+using File_Types;
 using MelsaRia.x9IF;
 
 namespace x9View

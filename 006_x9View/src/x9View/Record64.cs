@@ -9,18 +9,18 @@ namespace x9View
     /// </summary>
     class Record64 : BaseRecord, IRecord64
     {
-        FieldData DigitalCertFormatFieldData { get { return GetFieldData((int)D2EFields.DigitalCertificateFormat); } }
+        FieldData DigitalCertFormatFieldData { get { return GetFieldData((int)Record64_Fields.DigitalCertFormat); } }
         /// <summary>
         /// The three length fields are fetched with "as", so a field registered under another type
         /// yields null and the property getter throws a NullReferenceException rather than
         /// returning zero.
         /// </summary>
-        Fields.NumberData DigitalCertDNLengthFieldData { get { return GetFieldData((int)D2EFields.LengthOfDigitalCertificateDistinguishedName) as Fields.NumberData; } }
-        Fields.NumberData DigitalCertSNLengthFieldData { get { return GetFieldData((int)D2EFields.LengthOfDigitalCertificateSerialNumber) as Fields.NumberData; } }
-        Fields.NumberData DigitalCertLengthFieldData { get { return GetFieldData((int)D2EFields.LengthOfDigitalCertificateData) as Fields.NumberData; } }
-        Fields.VariableStringData DigitalCertDNFieldData { get { return GetFieldData((int)D2EFields.DigitalCertificateDistinguishedName) as Fields.VariableStringData; } }
-        Fields.VariableStringData DigitalCertSNFieldData { get { return GetFieldData((int)D2EFields.DigitalCertificateSerialNumber) as Fields.VariableStringData; } }
-        Fields.VariableBinaryData DigitalCertFieldData { get { return GetFieldData((int)D2EFields.DigitalCertificateData) as Fields.VariableBinaryData; } }
+        Fields.NumberData DigitalCertDNLengthFieldData { get { return GetFieldData((int)Record64_Fields.DigitalCertDNLength) as Fields.NumberData; } }
+        Fields.NumberData DigitalCertSNLengthFieldData { get { return GetFieldData((int)Record64_Fields.DigitalCertSNLength) as Fields.NumberData; } }
+        Fields.NumberData DigitalCertLengthFieldData { get { return GetFieldData((int)Record64_Fields.DigitalCertLength) as Fields.NumberData; } }
+        Fields.VariableStringData DigitalCertDNFieldData { get { return GetFieldData((int)Record64_Fields.DigitalCertDN) as Fields.VariableStringData; } }
+        Fields.VariableStringData DigitalCertSNFieldData { get { return GetFieldData((int)Record64_Fields.DigitalCertSN) as Fields.VariableStringData; } }
+        Fields.VariableBinaryData DigitalCertFieldData { get { return GetFieldData((int)Record64_Fields.DigitalCert) as Fields.VariableBinaryData; } }
 
         public string DigitalCertFormat
         {

@@ -13,60 +13,60 @@ namespace x9View
         /// the underlying field is of a different type, the cast yields null and the matching
         /// property throws on first use.
         /// </summary>
-        Fields.NumberData OwnerIdentifierIndicatorFieldData { get { return GetFieldData((int)D2EFields.OwnerIdentifierIndicator) as Fields.NumberData; } }
+        Fields.NumberData OwnerIdentifierIndicatorFieldData { get { return GetFieldData((int)Record68_Fields.OwnerIdentifierIndicator) as Fields.NumberData; } }
         /// <summary>
         /// The owner identifier is held as routing number data, but it is exposed only as text, so
         /// any routing-specific behaviour of that field type applies on set.
         /// </summary>
-        Fields.RoutingNumberData OwnerIdentifierFieldData { get { return GetFieldData((int)D2EFields.OwnerIdentifier) as Fields.RoutingNumberData; } }
-        FieldData OwnerIdentifierModifierFieldData { get { return GetFieldData((int)D2EFields.OwnerIdentifierModifier); } }
-        FieldData UserRecordFormatTypeFieldData { get { return GetFieldData((int)D2EFields.UserRecordFormatType); } }
-        FieldData FormatTypeVersionLevelFieldData { get { return GetFieldData((int)D2EFields.FormatTypeVersionLevel); } }
-        Fields.NumberData UserDataLengthFieldData { get { return GetFieldData((int)D2EFields.UserDataLength) as Fields.NumberData; } }
-        FieldData UserDataFieldData { get { return GetFieldData((int)D2EFields.UserData); } }
-        FieldData PayeeNameFieldData { get { return GetFieldData((int)D2EFields.PayeeName); } }
-        Fields.DateData EndorsementDateFieldData { get { return GetFieldData((int)D2EFields.EndorsementDate) as Fields.DateData; } }
-        Fields.RoutingNumberData BankRoutingNumberFieldData { get { return GetFieldData((int)D2EFields.BankRoutingNumber) as Fields.RoutingNumberData; } }
-        FieldData BankAccountNumberFieldData { get { return GetFieldData((int)D2EFields.BankAccountNumber); } }
-        FieldData CustomerIdentifierFieldData { get { return GetFieldData((int)D2EFields.CustomerIdentifier); } }
-        FieldData CustomerContactFieldData { get { return GetFieldData((int)D2EFields.CustomerContact); } }
-        FieldData StoreNumberFieldData { get { return GetFieldData((int)D2EFields.StoreNumber); } }
-        FieldData InternalSequenceNumberFieldData { get { return GetFieldData((int)D2EFields.InternalSequenceNumber); } }
-        Fields.TimeData TimeFieldData { get { return GetFieldData((int)D2EFields.Time) as Fields.TimeData; } }
-        FieldData OperatorNameFieldData { get { return GetFieldData((int)D2EFields.OperatorName); } }
-        FieldData OperatorNumberFieldData { get { return GetFieldData((int)D2EFields.OperatorNumber); } }
-        FieldData MgrNameFieldData { get { return GetFieldData((int)D2EFields.MgrName); } }
-        FieldData MgrNumberFieldData { get { return GetFieldData((int)D2EFields.MgrNumber); } }
-        FieldData EquipmentNumberFieldData { get { return GetFieldData((int)D2EFields.EquipmentNumber); } }
-        FieldData EndorsementIndicatorFieldData { get { return GetFieldData((int)D2EFields.EndorsementIndicator); } }
-        FieldData DestinationNameFieldData { get { return GetFieldData((int)D2EFields.DestinationName); } }
-        FieldData DestinationAddress1FieldData { get { return GetFieldData((int)D2EFields.DestinationAddress1); } }
-        FieldData DestinationAddress2FieldData { get { return GetFieldData((int)D2EFields.DestinationAddress2); } }
-        FieldData DestinationAddress3FieldData { get { return GetFieldData((int)D2EFields.DestinationAddress3); } }
-        FieldData ZipCodeFieldData { get { return GetFieldData((int)D2EFields.ZipCode); } }
-        FieldData UserFieldFieldData { get { return GetFieldData((int)D2EFields.UserField); } }
-        Fields.NumberData AddendaSequenceFieldData { get { return GetFieldData((int)D2EFields.AddendaSequence) as Fields.NumberData; } }
-        FieldData CustomerNumberFieldData { get { return GetFieldData((int)D2EFields.CustomerNumber); } }
-        FieldData InvoiceNumberFieldData { get { return GetFieldData((int)D2EFields.InvoiceNumber); } }
-        Fields.DateData CheckDateFieldData { get { return GetFieldData((int)D2EFields.CheckDate) as Fields.DateData; } }
-        FieldData CustomerNameFieldData { get { return GetFieldData((int)D2EFields.CustomerName); } }
-        Fields.AmountData PaymentAmountFieldData { get { return GetFieldData((int)D2EFields.PaymentAmount) as Fields.AmountData; } }
-        FieldData ItemReferenceNumberFieldData { get { return GetFieldData((int)D2EFields.ItemReferenceNumber); } }
-        FieldData ACH_CompanyNameFieldData { get { return GetFieldData((int)D2EFields.ACH_CompanyName); } }
-        FieldData ACH_EntryDescriptionFieldData { get { return GetFieldData((int)D2EFields.ACH_EntryDescription); } }
-        FieldData ACH_IndividualNameFieldData { get { return GetFieldData((int)D2EFields.ACH_IndividualName); } }
-        FieldData ACH_CompanyIDFieldData { get { return GetFieldData((int)D2EFields.ACH_CompanyID); } }
-        FieldData DepositBagNumberFieldData { get { return GetFieldData((int)D2EFields.DepositBagNumber); } }
-        Fields.AmountData CouponAmountFieldData { get { return GetFieldData((int)D2EFields.CouponAmount) as Fields.AmountData; } }
-        FieldData CouponScanlineFieldData { get { return GetFieldData((int)D2EFields.CouponScanline); } }
+        Fields.RoutingNumberData OwnerIdentifierFieldData { get { return GetFieldData((int)Record68_Fields.OwnerIdentifier) as Fields.RoutingNumberData; } }
+        FieldData OwnerIdentifierModifierFieldData { get { return GetFieldData((int)Record68_Fields.OwnerIdentifierModifier); } }
+        FieldData UserRecordFormatTypeFieldData { get { return GetFieldData((int)Record68_Fields.UserRecordFormatType); } }
+        FieldData FormatTypeVersionLevelFieldData { get { return GetFieldData((int)Record68_Fields.FormatTypeVersionLevel); } }
+        Fields.NumberData UserDataLengthFieldData { get { return GetFieldData((int)Record68_Fields.UserDataLength) as Fields.NumberData; } }
+        FieldData UserDataFieldData { get { return GetFieldData((int)Record68_Fields.UserData); } }
+        FieldData PayeeNameFieldData { get { return GetFieldData((int)Record68_Fields.PayeeName); } }
+        Fields.DateData EndorsementDateFieldData { get { return GetFieldData((int)Record68_Fields.EndorsementDate) as Fields.DateData; } }
+        Fields.RoutingNumberData BankRoutingNumberFieldData { get { return GetFieldData((int)Record68_Fields.BankRoutingNumber) as Fields.RoutingNumberData; } }
+        FieldData BankAccountNumberFieldData { get { return GetFieldData((int)Record68_Fields.BankAccountNumber); } }
+        FieldData CustomerIdentifierFieldData { get { return GetFieldData((int)Record68_Fields.CustomerIdentifier); } }
+        FieldData CustomerContactFieldData { get { return GetFieldData((int)Record68_Fields.CustomerContact); } }
+        FieldData StoreNumberFieldData { get { return GetFieldData((int)Record68_Fields.StoreNumber); } }
+        FieldData InternalSequenceNumberFieldData { get { return GetFieldData((int)Record68_Fields.InternalSequenceNumber); } }
+        Fields.TimeData TimeFieldData { get { return GetFieldData((int)Record68_Fields.Time) as Fields.TimeData; } }
+        FieldData OperatorNameFieldData { get { return GetFieldData((int)Record68_Fields.OperatorName); } }
+        FieldData OperatorNumberFieldData { get { return GetFieldData((int)Record68_Fields.OperatorNumber); } }
+        FieldData MgrNameFieldData { get { return GetFieldData((int)Record68_Fields.MgrName); } }
+        FieldData MgrNumberFieldData { get { return GetFieldData((int)Record68_Fields.MgrNumber); } }
+        FieldData EquipmentNumberFieldData { get { return GetFieldData((int)Record68_Fields.EquipmentNumber); } }
+        FieldData EndorsementIndicatorFieldData { get { return GetFieldData((int)Record68_Fields.EndorsementIndicator); } }
+        FieldData DestinationNameFieldData { get { return GetFieldData((int)Record68_Fields.DestinationName); } }
+        FieldData DestinationAddress1FieldData { get { return GetFieldData((int)Record68_Fields.DestinationAddress1); } }
+        FieldData DestinationAddress2FieldData { get { return GetFieldData((int)Record68_Fields.DestinationAddress2); } }
+        FieldData DestinationAddress3FieldData { get { return GetFieldData((int)Record68_Fields.DestinationAddress3); } }
+        FieldData ZipCodeFieldData { get { return GetFieldData((int)Record68_Fields.ZipCode); } }
+        FieldData UserFieldFieldData { get { return GetFieldData((int)Record68_Fields.UserField); } }
+        Fields.NumberData AddendaSequenceFieldData { get { return GetFieldData((int)Record68_Fields.AddendaSequence) as Fields.NumberData; } }
+        FieldData CustomerNumberFieldData { get { return GetFieldData((int)Record68_Fields.CustomerNumber); } }
+        FieldData InvoiceNumberFieldData { get { return GetFieldData((int)Record68_Fields.InvoiceNumber); } }
+        Fields.DateData CheckDateFieldData { get { return GetFieldData((int)Record68_Fields.CheckDate) as Fields.DateData; } }
+        FieldData CustomerNameFieldData { get { return GetFieldData((int)Record68_Fields.CustomerName); } }
+        Fields.AmountData PaymentAmountFieldData { get { return GetFieldData((int)Record68_Fields.PaymentAmount) as Fields.AmountData; } }
+        FieldData ItemReferenceNumberFieldData { get { return GetFieldData((int)Record68_Fields.ItemReferenceNumber); } }
+        FieldData ACH_CompanyNameFieldData { get { return GetFieldData((int)Record68_Fields.ACH_CompanyName); } }
+        FieldData ACH_EntryDescriptionFieldData { get { return GetFieldData((int)Record68_Fields.ACH_EntryDescription); } }
+        FieldData ACH_IndividualNameFieldData { get { return GetFieldData((int)Record68_Fields.ACH_IndividualName); } }
+        FieldData ACH_CompanyIDFieldData { get { return GetFieldData((int)Record68_Fields.ACH_CompanyID); } }
+        FieldData DepositBagNumberFieldData { get { return GetFieldData((int)Record68_Fields.DepositBagNumber); } }
+        Fields.AmountData CouponAmountFieldData { get { return GetFieldData((int)Record68_Fields.CouponAmount) as Fields.AmountData; } }
+        FieldData CouponScanlineFieldData { get { return GetFieldData((int)Record68_Fields.CouponScanline); } }
         /// <summary>
         /// Reserved is exposed read and write like any other field, so callers can overwrite
         /// whatever the file carried there.
         /// </summary>
-        FieldData ReservedFieldData { get { return GetFieldData((int)D2EFields.Reserved); } }
-        FieldData ItemSequenceNumberFieldData { get { return GetFieldData((int)D2EFields.ItemSequenceNumber); } }
-        Fields.NumberData ACHOptOutFlagFieldData { get { return GetFieldData((int)D2EFields.ACHOptOutFlag) as Fields.NumberData; } }
-        Fields.NumberData BillerTraceIDFieldData { get { return GetFieldData((int)D2EFields.BillerTraceID) as Fields.NumberData; } }
+        FieldData ReservedFieldData { get { return GetFieldData((int)Record68_Fields.Reserved); } }
+        FieldData ItemSequenceNumberFieldData { get { return GetFieldData((int)Record68_Fields.ItemSequenceNumber); } }
+        Fields.NumberData ACHOptOutFlagFieldData { get { return GetFieldData((int)Record68_Fields.ACHOptOutFlag) as Fields.NumberData; } }
+        Fields.NumberData BillerTraceIDFieldData { get { return GetFieldData((int)Record68_Fields.BillerTraceID) as Fields.NumberData; } }
 
         public int OwnerIdentifierIndicator
         {

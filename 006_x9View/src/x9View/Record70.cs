@@ -14,19 +14,19 @@ namespace x9View
         /// Fetched by "as" cast; if the field is missing or has another type, the result is null
         /// and property access throws.
         /// </summary>
-        Fields.NumberData ItemsWithinBundleCountFieldData { get { return GetFieldData((int)D2EFields.ItemsWithinBundleCount) as Fields.NumberData; } }
+        Fields.NumberData ItemsWithinBundleCountFieldData { get { return GetFieldData((int)Record70_Fields.ItemsWithinBundleCount) as Fields.NumberData; } }
 
-        Fields.AmountData BundleTotalAmountFieldData { get { return GetFieldData((int)D2EFields.BundleTotalAmount) as Fields.AmountData; } }
-        Fields.AmountData MICRValidTotalAmountFieldData { get { return GetFieldData((int)D2EFields.MICRValidTotalAmount) as Fields.AmountData; } }
-        Fields.NumberData ImagesWithinBundleCountFieldData { get { return GetFieldData((int)D2EFields.ImagesWithinBundleCount) as Fields.NumberData; } }
-        FieldData UserFieldFieldData { get { return GetFieldData((int)D2EFields.UserField); } }
-        FieldData ReservedFieldData { get { return GetFieldData((int)D2EFields.Reserved); } }
-        Fields.NumberData BundleDebitItemCountFieldData { get { return GetFieldData((int)D2EFields.BundleDebitItemCount) as Fields.NumberData; } }
+        Fields.AmountData BundleTotalAmountFieldData { get { return GetFieldData((int)Record70_Fields.BundleTotalAmount) as Fields.AmountData; } }
+        Fields.AmountData MICRValidTotalAmountFieldData { get { return GetFieldData((int)Record70_Fields.MICRValidTotalAmount) as Fields.AmountData; } }
+        Fields.NumberData ImagesWithinBundleCountFieldData { get { return GetFieldData((int)Record70_Fields.ImagesWithinBundleCount) as Fields.NumberData; } }
+        FieldData UserFieldFieldData { get { return GetFieldData((int)Record70_Fields.UserField); } }
+        FieldData ReservedFieldData { get { return GetFieldData((int)Record70_Fields.Reserved); } }
+        Fields.NumberData BundleDebitItemCountFieldData { get { return GetFieldData((int)Record70_Fields.BundleDebitItemCount) as Fields.NumberData; } }
 
-        Fields.AmountData BundleDebitTotalAmountFieldData { get { return GetFieldData((int)D2EFields.BundleDebitTotalAmount) as Fields.AmountData; } }
-        Fields.NumberData BundleCreditItemCountFieldData { get { return GetFieldData((int)D2EFields.BundleCreditItemCount) as Fields.NumberData; } }
+        Fields.AmountData BundleDebitTotalAmountFieldData { get { return GetFieldData((int)Record70_Fields.BundleDebitTotalAmount) as Fields.AmountData; } }
+        Fields.NumberData BundleCreditItemCountFieldData { get { return GetFieldData((int)Record70_Fields.BundleCreditItemCount) as Fields.NumberData; } }
 
-        Fields.AmountData BundleCreditTotalAmountFieldData { get { return GetFieldData((int)D2EFields.BundleCreditTotalAmount) as Fields.AmountData; } }
+        Fields.AmountData BundleCreditTotalAmountFieldData { get { return GetFieldData((int)Record70_Fields.BundleCreditTotalAmount) as Fields.AmountData; } }
 
         public int ItemCount
         {
@@ -145,32 +145,32 @@ namespace x9View
         /// </summary>
         public bool HasCreditItems
         {
-            get { return IsValidField((int)D2EFields.BundleCreditItemCount); }
+            get { return IsValidField((int)Record70_Fields.BundleCreditItemCount); }
         }
 
         public bool HasCreditAmount
         {
-            get { return IsValidField((int)D2EFields.BundleCreditTotalAmount); }
+            get { return IsValidField((int)Record70_Fields.BundleCreditTotalAmount); }
         }
 
         public bool HasDebitItems
         {
-            get { return IsValidField((int)D2EFields.BundleDebitItemCount); }
+            get { return IsValidField((int)Record70_Fields.BundleDebitItemCount); }
         }
 
         public bool HasDebitAmount
         {
-            get { return IsValidField((int)D2EFields.BundleDebitTotalAmount); }
+            get { return IsValidField((int)Record70_Fields.BundleDebitTotalAmount); }
         }
 
         public bool HasItems
         {
-            get { return IsValidField((int)D2EFields.ItemsWithinBundleCount); }
+            get { return IsValidField((int)Record70_Fields.ItemsWithinBundleCount); }
         }
 
         public bool HasAmount
         {
-            get { return IsValidField((int)D2EFields.BundleTotalAmount); }
+            get { return IsValidField((int)Record70_Fields.BundleTotalAmount); }
         }
 
 

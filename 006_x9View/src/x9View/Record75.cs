@@ -9,14 +9,14 @@ namespace x9View
     /// </summary>
     public class Record75 : BaseRecord, IRecord75
     {
-        Fields.RoutingNumberData DestinationRoutingNumberFieldData { get { return GetFieldData((int)D2EFields.DestinationRoutingNumber) as Fields.RoutingNumberData; } }
-        Fields.NumberData BoxSequenceNumberFieldData { get { return GetFieldData((int)D2EFields.BoxSequenceNumber) as Fields.NumberData; } }
-        Fields.NumberData BoxBundleCountFieldData { get { return GetFieldData((int)D2EFields.BoxBundleCount) as Fields.NumberData; } }
-        Fields.NumberData BoxNumberIDFieldData { get { return GetFieldData((int)D2EFields.BoxNumberID) as Fields.NumberData; } }
-        Fields.AmountData BoxDebitTotalAmountFieldData { get { return GetFieldData((int)D2EFields.BoxDebitTotalAmount) as Fields.AmountData; } }
-        Fields.AmountData BoxCreditTotalAmountFieldData { get { return GetFieldData((int)D2EFields.BoxCreditTotalAmount) as Fields.AmountData; } }
-        Fields.AmountData BoxTotalAmountFieldData { get { return GetFieldData((int)D2EFields.BoxTotalAmount) as Fields.AmountData; } }
-        FieldData ReservedFieldData { get { return GetFieldData((int)D2EFields.Reserved); } }
+        Fields.RoutingNumberData DestinationRoutingNumberFieldData { get { return GetFieldData((int)Record75_Fields.DestinationRoutingNumber) as Fields.RoutingNumberData; } }
+        Fields.NumberData BoxSequenceNumberFieldData { get { return GetFieldData((int)Record75_Fields.BoxSequenceNumber) as Fields.NumberData; } }
+        Fields.NumberData BoxBundleCountFieldData { get { return GetFieldData((int)Record75_Fields.BoxBundleCount) as Fields.NumberData; } }
+        Fields.NumberData BoxNumberIDFieldData { get { return GetFieldData((int)Record75_Fields.BoxNumberID) as Fields.NumberData; } }
+        Fields.AmountData BoxDebitTotalAmountFieldData { get { return GetFieldData((int)Record75_Fields.BoxDebitTotalAmount) as Fields.AmountData; } }
+        Fields.AmountData BoxCreditTotalAmountFieldData { get { return GetFieldData((int)Record75_Fields.BoxCreditTotalAmount) as Fields.AmountData; } }
+        Fields.AmountData BoxTotalAmountFieldData { get { return GetFieldData((int)Record75_Fields.BoxTotalAmount) as Fields.AmountData; } }
+        FieldData ReservedFieldData { get { return GetFieldData((int)Record75_Fields.Reserved); } }
 
         public string RoutingNumber
         {

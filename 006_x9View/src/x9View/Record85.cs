@@ -12,14 +12,14 @@ namespace x9View
         /// Each accessor casts with "as", so a field of an unexpected type gives null and the
         /// property that uses it throws.
         /// </summary>
-        Fields.RoutingNumberData RoutingNumberWithinCashLetterFieldData { get { return GetFieldData((int)D2EFields.RoutingNoWithinCashLetter) as Fields.RoutingNumberData; } }
-        Fields.AmountData RoutingNumberTotalAmountFieldData { get { return GetFieldData((int)D2EFields.RoutingNoTotalAmount) as Fields.AmountData; } }
-        Fields.NumberData RoutingNumberItemCountFieldData { get { return GetFieldData((int)D2EFields.RoutingNoItemCount) as Fields.NumberData; } }
-        Fields.AmountData RoutingNumberTotalDebitAmountFieldData { get { return GetFieldData((int)D2EFields.RoutingNoTotalDebitAmount) as Fields.AmountData; } }
+        Fields.RoutingNumberData RoutingNumberWithinCashLetterFieldData { get { return GetFieldData((int)Record85_Fields.RoutingNumberWithinCashLetter) as Fields.RoutingNumberData; } }
+        Fields.AmountData RoutingNumberTotalAmountFieldData { get { return GetFieldData((int)Record85_Fields.RoutingNumberTotalAmount) as Fields.AmountData; } }
+        Fields.NumberData RoutingNumberItemCountFieldData { get { return GetFieldData((int)Record85_Fields.RoutingNumberItemCount) as Fields.NumberData; } }
+        Fields.AmountData RoutingNumberTotalDebitAmountFieldData { get { return GetFieldData((int)Record85_Fields.RoutingNumberTotalDebitAmount) as Fields.AmountData; } }
 
-        Fields.AmountData RoutingNumberTotalCreditAmountFieldData { get { return GetFieldData((int)D2EFields.RoutingNoTotalCreditAmount) as Fields.AmountData; } }
-        FieldData UserFieldFieldData { get { return GetFieldData((int)D2EFields.UserField); } }
-        FieldData ReservedFieldData { get { return GetFieldData((int)D2EFields.Reserved); } }
+        Fields.AmountData RoutingNumberTotalCreditAmountFieldData { get { return GetFieldData((int)Record85_Fields.RoutingNumberTotalCreditAmount) as Fields.AmountData; } }
+        FieldData UserFieldFieldData { get { return GetFieldData((int)Record85_Fields.UserField); } }
+        FieldData ReservedFieldData { get { return GetFieldData((int)Record85_Fields.Reserved); } }
 
         public string RoutingNumber
         {

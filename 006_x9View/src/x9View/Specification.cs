@@ -285,7 +285,6 @@ protected static Validator IsValid_YNU =
       UCD			  = new Specification.UCD();
       UCD_Endpoint		  = new Specification.UCD_Endpoint();
       UCD_FRB			  = new Specification.UCD_FRB();
-      UCD_SVPCO			  = new Specification.UCD_SVPCO();
       UCD_Viewpointe		  = new Specification.UCD_Viewpointe();
       Fenrotix_937_with61	  = new Specification.Fenrotix_937_with61();
       Fenrotix_937_without61 = new Specification.Fenrotix_937_without61();
@@ -375,7 +374,7 @@ protected static Validator IsValid_YNU =
   /*--------------------------------------------------------------------*
    * GetRecord										*
    *--------------------------------------------------------------------*/
-  public BaseRecord GetRecord (string recType, bool initialize)
+  public BaseRecord GetRecord (string recType, bool onDemandOnly)
     {
     bool         isSupported = true;
     if (!IsLoaded)
@@ -411,7 +410,7 @@ protected static Validator IsValid_YNU =
         if (record != null)
           {
           record.IsSupported = isSupported;
-          if (initialize)
+          if (onDemandOnly)
             {
             /*
              * Preload the common  fields, (Record Type, Record Format, Count,
@@ -763,6 +762,18 @@ public class StaticRecordData : ParseObject
 
   public Field RecordLengthFieldDetails { get { return s_recordLengthField; } }
   }	// x9View.StaticRecordData
+
+/// <summary>
+/// Lets a field descriptor list be written as a collection initializer of { key, field } pairs.
+/// Keys may repeat (alternatives chosen by UseField), so the list is not a dictionary.
+/// </summary>
+public static class FieldDescriptorList
+  {
+  public static void Add (this List<KeyValuePair<int, Field>> list, int key, Field field)
+    {
+    list.Add (new KeyValuePair<int, Field> (key, field));
+    }
+  }
 
 // ***********************************************************************
 // ***********************************************************************

@@ -2,8 +2,6 @@ using File_Types;
 using System;
 using System.Collections.Generic;
 using x9View;
-using x9View.TemplateFile;
-using x9View.Views;
 
 namespace x9View
 {

@@ -13,5 +13,6 @@ namespace x9View
         RequiredIfPresent, // Only validate if present
         Required, // Report error if value missing
         WarnIfNotPresent, // Only report as warning if missing
+        Ignored, // Record is not validated at all
     };
 }

@@ -8,7 +8,11 @@ namespace x9View
         Undefined,
         Valid,
         Warning,
-        Error
+        Error,
+        /// <summary>
+        /// The check has nothing to look at; ObjectState accepts any new state from here.
+        /// </summary>
+        DoesNotApply
     };
 
 }

@@ -13,6 +13,7 @@ namespace x9View.Fields
         private bool m_validated;
         private bool m_conforms;
         private x9Stream m_stream;
+        private byte[] m_setData;
 
         public string Ext
         {
@@ -127,6 +128,9 @@ namespace x9View.Fields
         {
             get
             {
+              // Bytes given through the setter replace what the file holds.
+              if (m_setData != null)
+                return m_setData;
               byte[] value = null;
               // Returns null when the data is out of bounds or the file is missing; read errors
               // are logged and also return null.
@@ -144,6 +148,7 @@ namespace x9View.Fields
               }
               return value;
             }
+            set { m_setData = value; }
         }
 
         public bool IsEmbedded

@@ -177,7 +177,7 @@ namespace x9View.Parsers
                 {new StatePair<ParserState>(ParserState.S52_2, 54), new StateTransition<ParserState>(ParserState.S52_2,  new StateDelegate(Keep))},
                 {new StatePair<ParserState>(ParserState.S52_2, 55), new StateTransition<ParserState>(ParserState.S52_2,  new StateDelegate(Keep))},
                 {new StatePair<ParserState>(ParserState.S52_2, 56), new StateTransition<ParserState>(ParserState.S52_2,  new StateDelegate(Keep))},
-                {new StatePair<ParserState>(ParserState.S52_2, 61), new StateTransition<ParserState>(ParserState.S61, new StateDelegate(Keep))},
+                {new StatePair<ParserState>(ParserState.S52_2, 61), new StateTransition<ParserState>(ParserState.S61, new StateDelegate(SaveState))},
                 {new StatePair<ParserState>(ParserState.S52_2, 70), new StateTransition<ParserState>(ParserState.S10,    new StateDelegate(Bundle_End))},
                 {new StatePair<ParserState>(ParserState.S52_2, -1), new StateTransition<ParserState>(ParserState.S52_2,  new StateDelegate(Missing_70))},
 

@@ -777,6 +777,15 @@ namespace x9View.Selection
 						break;
 				}
 			}
+			// A field specifier that ends the expression has no following token to fold it.
+			if (fieldState == FieldState.FieldIndex)
+			{
+				for (int j = constructs.Count - 1; j >= pa; j--)
+				{
+					constructs.RemoveAt(j);
+				}
+				constructs.Insert(pa, currentFieldSpecifier);
+			}
 
 			// Binds the operators one type at a time in precedence order. Operators of the same
 			// type bind left to right, each absorbing its neighbours. For example, "a = b and c =

@@ -144,7 +144,7 @@ namespace x9View.Selection
                     }
                 }
 
-                if (fd is x9View.Fields.AmountData) return (double)((x9View.Fields.AmountData)fd).Amount;
+                if (fd is x9View.Fields.AmountData) return (double)(decimal)((x9View.Fields.AmountData)fd).Amount;
                 if (fd is x9View.Fields.NumberData) return ((x9View.Fields.NumberData)fd).Number;
                 // Field types other than amount or number cannot be read as double, and neither
                 // can a missing record.
@@ -227,7 +227,6 @@ namespace x9View.Selection
             bool isONUS;
             BaseRecord br;
             FieldData fd = this.GetFD(components, out br, out isONUS);
-            if (br != null) Console.WriteLine(br.RecordNumber + " -> " + isONUS);
 
             // OnUs segments report as convertible before their text is seen, so parsing can still
             // fail later.

@@ -40,5 +40,10 @@ namespace x9View.Validation_Rules
             m_l.OnDelete(rec);
             m_r.OnDelete(rec);
         }
+        public override void OnRestore(BaseRecord rec)
+        {
+            m_l.OnRestore(rec);
+            m_r.OnRestore(rec);
+        }
     }
 }

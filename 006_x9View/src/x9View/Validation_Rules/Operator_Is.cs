@@ -533,7 +533,7 @@ namespace x9View.Validation_Rules
                             DateData latestDate =
                                 (DateData)latest.GetFieldData((int)fIndex);
 
-                            if (latestDate.Date < date.Date)
+                            if ((DateTime)latestDate.Date < date.Date)
                             {
                                 m_latest[root] = rec;
                             }
@@ -711,7 +711,7 @@ namespace x9View.Validation_Rules
                                 DateData latestDate =
                                     (DateData)latest.GetFieldData((int)field);
 
-                                if (date.Date > latestDate.Date)
+                                if ((DateTime)date.Date > latestDate.Date)
                                 {
                                     m_latest[root] = rec;
 
@@ -814,7 +814,7 @@ namespace x9View.Validation_Rules
                             DateData oldestDate =
                                 (DateData)oldest.GetFieldData((int)fIndex);
 
-                            if (oldestDate.Date > date.Date)
+                            if ((DateTime)oldestDate.Date > date.Date)
                             {
                                 m_oldest[root] = rec;
                             }
@@ -979,7 +979,7 @@ namespace x9View.Validation_Rules
                                 DateData oldestDate =
                                     (DateData)oldest.GetFieldData((int)field);
 
-                                if (date.Date < oldestDate.Date)
+                                if ((DateTime)date.Date < oldestDate.Date)
                                 {
                                     m_oldest[root] = rec;
 
@@ -1338,8 +1338,6 @@ namespace x9View.Validation_Rules
                                                     fnGotPath fn)
         {
             m_target = target;
-
-            Expression expr = m_l;
 
             switch (m_root)
             {

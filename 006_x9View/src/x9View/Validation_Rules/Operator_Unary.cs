@@ -1,7 +1,7 @@
 namespace x9View.Validation_Rules
 {
 	/// <summary>
-	/// Wraps a single operand and forwards propagation-path and record add, modify and delete
+	/// Wraps a single operand and forwards propagation-path and record add, modify, delete and restore
 	/// notifications to it, so subclasses only add their own evaluation.
 	/// </summary>
 	internal abstract class Operator_Unary : RuleComponent
@@ -34,6 +34,11 @@ namespace x9View.Validation_Rules
 		public override void OnDelete(BaseRecord rec)
 		{
 			m_l.OnDelete(rec);
+		}
+
+		public override void OnRestore(BaseRecord rec)
+		{
+			m_l.OnRestore(rec);
 		}
 	}
 }

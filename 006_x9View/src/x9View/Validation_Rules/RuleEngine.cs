@@ -471,7 +471,7 @@ namespace x9View.Validation_Rules
 
             int index = rec.FieldIndex(fieldData);
 
-            uint tagField = rec.GetFieldFromPosition(index);
+            int tagField = rec.GetFieldFromPosition(index);
             FieldIndex tag = (FieldIndex)tagField;
 
             // The handler is attached only while the checks run, so field state changes raised by

@@ -197,7 +197,7 @@ namespace x9View.Validation_Rules
         /// </summary>
         public void Begin()
         {
-            this.FieldIndex = FieldIndex.None;
+            this.FieldIndex = null;
             // A value of -1 means no length has been decoded yet. Start uses the same convention.
             this.Length = -1;
             this.Not = false;

@@ -34,7 +34,7 @@ namespace x9View.Validation_Rules
 			if (standard.GetRecordData(recordNumberString, out staticRecordData) ||
 				standard.GetUnsupportedRecordData(recordNumberString, out staticRecordData))
 			{
-				foreach (x9View.Fields.Field field in staticRecordData.FieldDefinitions)
+				foreach (Field field in staticRecordData.FieldDefinitions)
 				{
 					if (field.Index == (int)index)
 					{
