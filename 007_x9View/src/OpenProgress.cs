@@ -26,8 +26,6 @@ namespace x9View
 
         private IContainer components;
 
-        private Label m_status;
-
         private ProgressBar m_progress;
 
         private Button m_cancel;
@@ -135,7 +133,6 @@ namespace x9View
         private void OnTick(object sender, EventArgs e)
         {
             base.Text = m_text;
-            m_status.Text = m_totalRecords > 0 ? string.Format("{0} of {1}", m_item, m_totalRecords) : "";
             m_progress.Value = Math.Max(0, Math.Min(100, m_percentComplete));
             if (m_isHidden)
             {
@@ -175,27 +172,22 @@ namespace x9View
         private void InitializeComponent()
         {
             components = new Container();
-            m_status = new Label();
             m_progress = new ProgressBar();
             m_cancel = new Button();
             m_timer = new Timer(components);
             SuspendLayout();
-            m_status.Location = new Point(12, 9);
-            m_status.Name = "m_status";
-            m_status.Size = new Size(296, 17);
-            m_progress.Location = new Point(12, 29);
+            m_progress.Location = new Point(12, 12);
             m_progress.Name = "m_progress";
             m_progress.Size = new Size(296, 20);
-            m_cancel.Location = new Point(122, 58);
+            m_cancel.Location = new Point(122, 41);
             m_cancel.Name = "m_cancel";
             m_cancel.Size = new Size(75, 23);
             m_cancel.Text = "Cancel";
             m_cancel.Click += new EventHandler(m_cancel_Click);
             m_timer.Interval = 100;
             m_timer.Tick += new EventHandler(OnTick);
-            ClientSize = new Size(320, 93);
+            ClientSize = new Size(320, 76);
             ControlBox = false;
-            Controls.Add(m_status);
             Controls.Add(m_progress);
             Controls.Add(m_cancel);
             FormBorderStyle = FormBorderStyle.FixedDialog;

@@ -89,13 +89,16 @@ namespace x9View
         /// <summary>
         /// Undoes Delete for this object and its children. The objects above it come back too,
         /// with their header and control records only, so a saved file keeps the frame around it.
+        /// An object that came back as such a frame still brings back its deleted children.
         /// </summary>
         public void Restore()
         {
-            if (!IsDeleted)
-                return;
-            Parent?.RestoreFrame();
-            IsDeleted = false;
+            bool wasDeleted = IsDeleted;
+            if (wasDeleted)
+            {
+                Parent?.RestoreFrame();
+                IsDeleted = false;
+            }
             foreach (x9EnumerableObject child in m_components)
             {
                 x9Obj obj = child as x9Obj;
@@ -105,7 +108,8 @@ namespace x9View
                 else if (rec != null && rec.IsDeleted)
                     rec.Restore();
             }
-            Parent?.OnRestore(this);
+            if (wasDeleted)
+                Parent?.OnRestore(this);
         }
 
         private void RestoreFrame()

@@ -1,0 +1,113 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MelsaRia.IRDPrint;
+using Xunit;
+
+namespace x9View.Tests
+{
+    /// <summary>
+    /// Printing from the main window through IRDPrintWorker and the print library, down to the
+    /// engine stand-in (stubs/x9plib), which writes an account of its job to the output file.
+    /// </summary>
+    [Collection("Forms")]
+    public class PrintTests
+    {
+        private static string Output(string extension)
+        {
+            return Path.Combine(TestFiles.Folder, Guid.NewGuid().ToString("N") + extension);
+        }
+
+        [Fact]
+        public void PrintsSelectionThenWholeFileToTheFileDevice()
+        {
+            string path = TestFiles.Write(new long[] { 100, 200, 300 });
+            string selected = Output(".pdf"), whole = Output(".pdf");
+            MelsaRia.IRDPrint.Settings.Default.ImageResolution = 300;
+            MelsaRia.IRDPrint.Settings.Default.RoutingNumber = "111000025";
+            MelsaRia.IRDPrint.Settings.Default.PrinterSettings["PDF File"] = new IRD_SETTINGS { nUp = 2, VOID = true };
+            Sta.Run(() =>
+            {
+                using (MainForm form = new MainForm(path))
+                {
+                    form.Show();
+                    TreeView tree = Sta.Find<TreeView>(form, "m_tree");
+                    tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0].Nodes[1];
+                    form.Print("PDF File", selected);
+                    tree.SelectedNode = tree.Nodes[0];
+                    form.Print("PDF File", whole);
+
+                    TreeNode bundle = tree.Nodes[0].Nodes[0].Nodes[0];
+                    Assert.Equal(3, bundle.Nodes.Count);
+                    Assert.All(new[] { tree.Nodes[0], tree.Nodes[0].Nodes[0], bundle }.Concat(bundle.Nodes.Cast<TreeNode>()),
+                        n => Assert.False(((x9Obj)n.Tag).IsDeleted));
+                    form.Close();
+                }
+            });
+            Assert.Equal("PDF File", MelsaRia.IRDPrint.Settings.Default.Destination);
+
+            string account = File.ReadAllText(selected);
+            Assert.Contains("items: 1\n", account);
+            foreach (string header in new[] { "01", "10", "20", "70", "90", "99" })
+                Assert.Contains("type " + header + ": 1\n", account);
+            Assert.Contains("output: PDF file://" + selected + "\n", account);
+            Assert.Contains("nUp: 2\nDPI: 300\n", account);
+            Assert.Contains("creator: 111000025 " + DateTime.Now.ToString("yyyyMMdd") + "\n", account);
+            Assert.Contains("void=1 crd=0", account);
+
+            Assert.Contains("items: 3\n", File.ReadAllText(whole));
+        }
+
+        [Fact]
+        public void EngineErrorGivesResultMinusOneAndItsText()
+        {
+            string path = TestFiles.Write();
+            string trace = Output(".log");
+            Sta.Run(() =>
+            {
+                using (MainForm form = new MainForm(path))
+                {
+                    form.Show();
+                    form.TraceLog.File = trace;
+                    form.Print("PDF File", Path.Combine(TestFiles.Folder, "no such folder", "out.pdf"));
+                    form.Close();
+                }
+            });
+            string text = File.ReadAllText(trace);
+            Assert.Contains("  result: -1", text);
+            Assert.Contains("unable to create file", text);
+        }
+
+        [Fact]
+        public void DestinationNotInstalledStopsWithTheWorkersMessage()
+        {
+            string path = TestFiles.Write();
+            string trace = Output(".log");
+            string message = null;
+            Sta.Run(() =>
+            {
+                using (MainForm form = new MainForm(path))
+                using (Timer timer = new Timer())
+                {
+                    form.Show();
+                    form.TraceLog.File = trace;
+                    timer.Interval = 50;
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (MessageBoxEx box in Application.OpenForms.OfType<MessageBoxEx>().ToList())
+                        {
+                            message = box.Text + ": " + box.Controls["m_text"].Text;
+                            ((Button)box.Controls["m_ok"]).PerformClick();
+                        }
+                    };
+                    timer.Start();
+                    form.Print("No Such Printer", null);
+                    form.Close();
+                }
+            });
+            Assert.Equal("ERROR: Selected printer is no longer available.", message);
+            Assert.DoesNotContain("Printing", File.ReadAllText(trace));
+        }
+    }
+}
