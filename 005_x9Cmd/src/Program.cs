@@ -424,6 +424,7 @@ namespace x9Cmd {
 
 // Wire-up the log-item generation mechanism
                     m_file.EventCreated += m_file_EventCreated;
+                    m_file.EventDeleted += m_file_EventDeleted;
 
                     // A null standard is passed when -v is absent; Open is then left to pick the
                     // standard itself.
@@ -527,6 +528,15 @@ namespace x9Cmd {
 // correct log structures. Therefore, we need to gracefully ignore them.
 				if (logItems != null) {
 					logItems.Add(e.logItem);
+				}
+		}
+
+ 		/// <summary>
+ 		/// A log item the file drops again (its field was analysed anew) leaves the log.
+ 		/// </summary>
+		private static void m_file_EventDeleted(object sender, LogEvent e) {
+				if (logItems != null) {
+					logItems.Remove(e.logItem);
 				}
 		}
 

@@ -85,6 +85,7 @@ namespace x9View
                 m_file = new ImageFile();
                 m_file.UpdateFields = true;
                 m_file.EventCreated += m_file_EventCreated;
+                m_file.EventDeleted += m_file_EventDeleted;
                 m_file.Open(path, null, cb, context, false);
                 if (m_file.Standard.GetParser(m_file) == null)
                 {
@@ -158,6 +159,14 @@ namespace x9View
         private void m_file_EventCreated(object sender, LogEvent e)
         {
             m_logItems.Add(e.logItem);
+        }
+
+        /// <summary>
+        /// Drops the log items the file drops.
+        /// </summary>
+        private void m_file_EventDeleted(object sender, LogEvent e)
+        {
+            m_logItems.Remove(e.logItem);
         }
 
         /// <summary>

@@ -33,7 +33,10 @@ namespace x9View.Tests
             var file = new ImageFile();
             file.UpdateFields = true;
             if (logs != null)
+            {
                 file.EventCreated += (sender, e) => logs.Add(e.logItem);
+                file.EventDeleted += (sender, e) => logs.Remove(e.logItem);
+            }
             var context = new UserContext();
             file.Open(path, standard, Progress, context, false);
             if (file.Standard.GetParser(file) == null)
@@ -92,6 +95,8 @@ namespace x9View.Tests
             file.Analyze(Progress, new UserContext());
 
             Assert.Same(draleTro.AmountMismatch, Assert.Single(logs, l => l.Record is Record70).Code);
+            // A field analysed again drops its earlier logs, so each finding stands once.
+            Assert.Equal(logs.Count, logs.Select(l => Tuple.Create(l.Field, l.Code)).Distinct().Count());
 
             string path = Path.Combine(TestFiles.Folder, Guid.NewGuid().ToString("N") + ".x9");
             file.Save(path, x9StreamType.e937, x9StreamOptions.UpdateTotals, ByteOrder.Big, CodePage.ASCII, Progress, new UserContext());

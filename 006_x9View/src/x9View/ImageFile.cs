@@ -56,9 +56,15 @@ namespace x9View
         /// </summary>
         public event LogEventHandler EventCreated;
 
+        /// <summary>
+        /// Raised for each log item that such a record drops (a field analysed again clears its logs first).
+        /// </summary>
+        public event LogEventHandler EventDeleted;
+
         public ImageFile()
         {
             BaseRecord.LogCreated += OnLogCreated;
+            BaseRecord.LogDeleted += OnLogDeleted;
         }
 
         private void OnLogCreated(x9EnumerableObject obj, AnalyzeLogItem logItem)
@@ -66,6 +72,13 @@ namespace x9View
             x9File file = obj.File;
             if (file == null || file.ImageFile == this)
                 EventCreated?.Invoke(this, new LogEvent(logItem));
+        }
+
+        private void OnLogDeleted(x9EnumerableObject obj, AnalyzeLogItem logItem)
+        {
+            x9File file = obj.File;
+            if (file == null || file.ImageFile == this)
+                EventDeleted?.Invoke(this, new LogEvent(logItem));
         }
 
         #region Items
