@@ -11,7 +11,7 @@ namespace File_Types
 		#region Properties (2) 
 
 		public string Header { get; set; }
-		private Encoding Encoding { get; set; }
+		protected Encoding Encoding { get; set; }
 		public override x9StreamType Type { get { return x9StreamType.e936; } }
 
 		#endregion Properties 

@@ -9,12 +9,12 @@ namespace File_Types
 	/// <summary>
 	/// The X9.37 file: each record is preceded by a 4-byte binary length (either byte order) that
 	/// counts the record's bytes after it. Text is ASCII or EBCDIC; binary data is never converted.
+	/// The records themselves are read field by field as in the 936 file.
 	/// </summary>
-	internal class x9_937_Stream : x9Stream
+	internal class x9_937_Stream : x9_936_Stream
 	{
-		#region Properties (2) 
+		#region Properties (1) 
 
-		private Encoding Encoding { get; set; }
 		public override x9StreamType Type { get { return x9StreamType.e937; } }
 
 		#endregion Properties 
@@ -34,23 +34,21 @@ namespace File_Types
 			// The first record type digit tells the code page, as in the 936 stream.
 			int b = m_fs.ReadByte();
 			CodePage = ((b & 0xF0) == 0xF0) ? x9View.CodePage.EBCDIC : x9View.CodePage.ASCII;
-			if (CodePage == x9View.CodePage.EBCDIC)
-				Encoding = Encoding.GetEncoding(37);
+			Encoding = (CodePage == x9View.CodePage.EBCDIC) ? Encoding.GetEncoding(37) : null;
 
 			m_fs.Position = 0;
 		}
 
 		// write access
 		public x9_937_Stream(string filename, x9View.Standard standard, x9StreamOptions options, x9View.ByteOrder byteOrder, x9View.CodePage codePage)
-			: base(filename, standard, options, byteOrder, codePage)
+			: base(filename, standard, options, codePage)
 		{
-			if (CodePage == x9View.CodePage.EBCDIC)
-				Encoding = Encoding.GetEncoding(37);
+			ByteOrder = byteOrder;
 		}
 
 		#endregion Constructors 
 
-		#region Methods (9) 
+		#region Methods (5) 
 
 		/// <summary>
 		/// A record length in either byte order: the first record of a file is short, so one order
@@ -78,11 +76,6 @@ namespace File_Types
 			if ((ByteOrder == x9View.ByteOrder.Big) == BitConverter.IsLittleEndian)
 				Array.Reverse(prefix);
 			m_fs.Write(prefix, 0, 4);
-		}
-
-		public override void Skip(int cb)
-		{
-			m_fs.Position += cb;
 		}
 
 		public override void Read(fnProcessOpenedRecord fn)
@@ -169,72 +162,6 @@ namespace File_Types
 
 				fn(r, lastSaved);
 			}
-		}
-
-		public override long ReadFields(FieldData[] fields, int start, int count)
-		{
-			long startPos = m_fs.Position;
-			for (int i = 0; i < count && i + start < fields.Length; ++i)
-			{
-				FieldData f = fields[i + start];
-				if (f is VariableBinaryData)
-				{
-					var vf = (VariableBinaryData)f;
-					vf.Offset = m_fs.Position;
-					// Binary data is only located here and read on demand.
-					m_fs.Position += vf.TotalLength;
-				}
-				else
-				{
-					long cb = f.TotalLength;
-					byte[] data = new byte[cb];
-					if (m_fs.Position + cb > m_fs.Length)
-						cb = m_fs.Length - m_fs.Position;
-
-					if (cb > 0)
-					{
-						m_fs.Read(data, 0, (int)cb);
-						if (Encoding != null)
-							data = Encoding.ASCII.GetBytes(Encoding.GetChars(data));
-
-						f.Value = data;
-					}
-				}
-			}
-
-			return m_fs.Position - startPos;
-		}
-
-		public override string ReadString(int cch)
-		{
-			string s = "";
-			byte[] data = ReadData(cch);
-
-			if (data != null)
-			{
-				if (Encoding != null)
-					data = Encoding.ASCII.GetBytes(Encoding.GetChars(data));
-
-				s = Encoding.ASCII.GetString(data);
-			}
-
-			if (s.Length < cch)
-				s = s.PadRight(cch);
-
-			return s;
-		}
-
-		public override byte[] ReadData(int cb)
-		{
-			byte[] data = null;
-			int bytesToRead = m_fs.Position + cb > m_fs.Length ? (int)(m_fs.Length - m_fs.Position) : cb;
-			if (bytesToRead > 0)
-			{
-				data = new byte[bytesToRead];
-				m_fs.Read(data, 0, bytesToRead);
-			}
-
-			return data;
 		}
 
 		#endregion Methods 
