@@ -124,6 +124,7 @@ namespace x9View
 
             IRDPrintWorker worker = new IRDPrintWorker();
             worker.File = m_file;
+            worker.IsCRD = m_file.Standard.IsCRD;
             worker.SelectedItems = new List<x9Obj>();
             if (m_tree.SelectedNode != null && m_tree.SelectedNode.Parent != null)
             {

@@ -57,6 +57,19 @@ namespace x9View.Tests
             Assert.Contains("void=1 crd=0", account);
 
             Assert.Contains("items: 3\n", File.ReadAllText(whole));
+
+            // A Level 30 file opens as the default CRD standard and prints as CRDs.
+            string crd = Output(".pdf");
+            Sta.Run(() =>
+            {
+                using (MainForm form = new MainForm(TestFiles.Write(level: "30")))
+                {
+                    form.Show();
+                    form.Print("PDF File", crd);
+                    form.Close();
+                }
+            });
+            Assert.Contains("void=1 crd=1", File.ReadAllText(crd));
         }
 
         [Fact]
