@@ -233,6 +233,8 @@ namespace x9View.Tests
             Assert.Equal(codepage == null ? (byte)'0' : (byte)0xF0, bytes[first]);
             Assert.Contains("Records: 10", Open(dst, Standard.UCD));
             Assert.Equal(1, File_.ItemCount);
+            if (format == "csv")
+                Assert.True(File.Exists(Path.ChangeExtension(dst, null) + "_1.tif"));
         }
     }
 }

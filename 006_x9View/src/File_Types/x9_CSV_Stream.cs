@@ -121,7 +121,7 @@ namespace File_Types
 							byte[] data = vf.Data;
 							if (data != null)
 							{
-								text = name + "_" + (m_binaryPaths.Count + 1) + "." + (vf.Ext ?? "bin");
+								text = name + "_" + (m_binaryPaths.Count + 1) + (vf.Ext ?? ".bin");
 								string path = System.IO.Path.Combine(folder, text);
 								File.WriteAllBytes(path, data);
 								if (!snapshot)
