@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using MelsaRia.IRDPrint;
+using MelsaRia.x9IF;
 
 namespace x9View
 {
@@ -33,6 +35,8 @@ namespace x9View
 
         private ToolStripMenuItem m_exit;
 
+        private ToolStripMenuItem m_pluginsMenu;
+
         private SplitContainer m_hSplit;
 
         private SplitContainer m_vSplit;
@@ -56,6 +60,40 @@ namespace x9View
             m_trace.EnableFile = true;
             m_trace.Title = "x9View";
             m_trace.File = Path.Combine(Path.GetTempPath(), "x9View.log");
+            foreach (IPlugin plugin in FindPlugins())
+            {
+                m_pluginsMenu.DropDownItems.Add(plugin.Name, null, m_plugin_Click).Tag = plugin;
+            }
+        }
+
+        /// <summary>
+        /// Finds the plug-ins: the public classes that implement IPlugin and have a parameterless
+        /// constructor, in the assemblies of the Plugins folder beside x9View.exe.
+        /// </summary>
+        private static List<IPlugin> FindPlugins()
+        {
+            List<IPlugin> plugins = new List<IPlugin>();
+            string folder = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "Plugins");
+            if (!Directory.Exists(folder))
+                return plugins;
+            foreach (string file in Directory.GetFiles(folder, "*.dll"))
+            {
+                Type[] types;
+                try
+                {
+                    types = Assembly.LoadFrom(file).GetExportedTypes();
+                }
+                catch (Exception)
+                {
+                    continue;
+                }
+                foreach (Type type in types)
+                {
+                    if (typeof(IPlugin).IsAssignableFrom(type) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null)
+                        plugins.Add((IPlugin)Activator.CreateInstance(type));
+                }
+            }
+            return plugins;
         }
 
         /// <summary>
@@ -103,6 +141,14 @@ namespace x9View
             }
 
             Text = "x9View - " + Path.GetFileName(path);
+            ShowFile();
+        }
+
+        /// <summary>
+        /// Shows the opened file: its tree, the bundle panel and the analysis log.
+        /// </summary>
+        private void ShowFile()
+        {
             m_tree.BeginUpdate();
             m_tree.Nodes.Clear();
             AddNode(m_tree.Nodes, m_file.Root as x9Obj);
@@ -228,6 +274,27 @@ namespace x9View
             Print(device.Description, output);
         }
 
+        /// <summary>
+        /// Enables the plug-ins while a file is open.
+        /// </summary>
+        private void m_pluginsMenu_DropDownOpening(object sender, EventArgs e)
+        {
+            foreach (ToolStripItem item in m_pluginsMenu.DropDownItems)
+            {
+                item.Enabled = m_file != null;
+            }
+        }
+
+        /// <summary>
+        /// Runs the plug-in picked against the open file, then analyzes and shows the file anew.
+        /// </summary>
+        private void m_plugin_Click(object sender, EventArgs e)
+        {
+            ((IPlugin)((ToolStripItem)sender).Tag).Execute(m_file);
+            m_file.Analyze(UpdateProgress, new UserContext());
+            ShowFile();
+        }
+
         private void m_exit_Click(object sender, EventArgs e)
         {
             Close();
@@ -280,6 +347,7 @@ namespace x9View
             m_open = new ToolStripMenuItem();
             m_print = new ToolStripMenuItem();
             m_exit = new ToolStripMenuItem();
+            m_pluginsMenu = new ToolStripMenuItem();
             m_hSplit = new SplitContainer();
             m_vSplit = new SplitContainer();
             m_tree = new TreeView();
@@ -294,6 +362,7 @@ namespace x9View
             m_vSplit.SuspendLayout();
             SuspendLayout();
             m_menu.Items.Add(m_fileMenu);
+            m_menu.Items.Add(m_pluginsMenu);
             m_menu.Name = "m_menu";
             m_fileMenu.DropDownItems.AddRange(new ToolStripItem[] { m_open, m_print, m_exit });
             m_fileMenu.Name = "m_fileMenu";
@@ -307,6 +376,9 @@ namespace x9View
             m_exit.Name = "m_exit";
             m_exit.Text = "E&xit";
             m_exit.Click += new EventHandler(m_exit_Click);
+            m_pluginsMenu.Name = "m_pluginsMenu";
+            m_pluginsMenu.Text = "&Plugins";
+            m_pluginsMenu.DropDownOpening += new EventHandler(m_pluginsMenu_DropDownOpening);
             m_hSplit.Dock = DockStyle.Fill;
             m_hSplit.Name = "m_hSplit";
             m_hSplit.Orientation = Orientation.Horizontal;

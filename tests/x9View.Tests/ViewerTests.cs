@@ -1,10 +1,13 @@
 using System;
+using System.CodeDom.Compiler;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using MelsaRia.x9IF;
 using Xunit;
 
 namespace x9View.Tests
@@ -83,6 +86,56 @@ namespace x9View.Tests
                     form.Close();
                 }
             });
+        }
+
+        [Fact]
+        public void PluginInThePluginsFolderRunsAgainstTheOpenFile()
+        {
+            string folder = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "Plugins");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "NotAnAssembly.dll"), "no assembly");
+            var options = new CompilerParameters(new[] { typeof(MainForm).Assembly.Location }, Path.Combine(folder, "TestPlugin.dll"));
+            CompilerResults built = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(options,
+                "using MelsaRia.x9IF;" +
+                "public abstract class PluginBase : IPlugin { public string Name { get { return \"Mark file X\"; } }" +
+                "  public string MinimumViewerVersion { get { return \"1\"; } } public string PluginVersion { get { return \"1\"; } }" +
+                "  public abstract void Execute(IICL icl); }" +
+                "public class MarkFileX : PluginBase { public override void Execute(IICL icl) { icl.File.TestFileIndicator = \"X\"; } }" +
+                "public class NoParameterlessConstructor : MarkFileX { public NoParameterlessConstructor(int n) { } }");
+            Assert.Empty(built.Errors);
+            string path = TestFiles.Write();
+            try
+            {
+                Sta.Run(() =>
+                {
+                    using (MainForm form = new MainForm(null))
+                    {
+                        form.Show();
+                        var plugins = (ToolStripMenuItem)form.MainMenuStrip.Items["m_pluginsMenu"];
+                        ToolStripItem plugin = Assert.Single(plugins.DropDownItems.Cast<ToolStripItem>());
+                        Assert.Equal("Mark file X", plugin.Text);
+                        plugins.ShowDropDown();
+                        Assert.False(plugin.Enabled);
+                        plugins.HideDropDown();
+
+                        form.Open(path);
+                        AnalyzeLog log = Sta.Find<AnalyzeLog>(form, "m_log");
+                        int before = log.Items.Count;
+                        plugins.ShowDropDown();
+                        Assert.True(plugin.Enabled);
+                        plugin.PerformClick();
+
+                        TreeView tree = Sta.Find<TreeView>(form, "m_tree");
+                        Assert.Equal("X", ((IICL)((x9File)tree.Nodes[0].Tag).ImageFile).File.TestFileIndicator);
+                        Assert.Equal(before + 1, log.Items.Count);
+                        form.Close();
+                    }
+                });
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]
