@@ -118,6 +118,8 @@ namespace File_Types
 						// The buffer is sized from Payload; fields whose total exceeds it make
 						// CopyTo throw.
 						byte[] data = new byte[r.Payload];
+						// The record's bytes start after its length prefix, if the format has one.
+						long recStart = startingOffset + LengthPrefixSize;
 
 						foreach (FieldData f in r.Fields)
 						{
@@ -130,7 +132,7 @@ namespace File_Types
 								// In a snapshot save the in-memory records keep their original
 								// offsets and lengths.
 								if ((Options & x9StreamOptions.SnapshotOnly) == 0) // don't update in a snapshot
-									vf.Offset = startingOffset + posInPayload; // might be modified
+									vf.Offset = recStart + posInPayload; // might be modified
 							}
 							else
 							{
@@ -146,6 +148,7 @@ namespace File_Types
 							}
 						}
 
+						WriteLengthPrefix(data.Length);
 						m_fs.Write(data, 0, data.Length);
 
 						if ((Options & x9StreamOptions.SnapshotOnly) == 0) // don't modify in a snapshot
@@ -153,10 +156,10 @@ namespace File_Types
 							int payload = (int)posInPayload;
 							r.RecordLengthIndicator.Text = payload.ToString();
 							r.ActualRecordLengthFromFile = payload;
-							r.BaseOffset = startingOffset;
+							r.BaseOffset = recStart;
 						}
 
-						startingOffset += data.Length;
+						startingOffset = recStart + data.Length;
 						
 						lastSaved = true;
 					}
@@ -169,6 +172,15 @@ namespace File_Types
 			{
 				throw e;
 			}
+		}
+
+		/// <summary>
+		/// The bytes written before each record: none here; the 937 file writes the record's length.
+		/// </summary>
+		protected virtual int LengthPrefixSize { get { return 0; } }
+
+		protected virtual void WriteLengthPrefix(int length)
+		{
 		}
 
 		public override void Read(fnProcessOpenedRecord fn)

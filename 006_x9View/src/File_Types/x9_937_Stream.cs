@@ -9,7 +9,7 @@ namespace File_Types
 	/// <summary>
 	/// The X9.37 file: each record is preceded by a 4-byte binary length (either byte order) that
 	/// counts the record's bytes after it. Text is ASCII or EBCDIC; binary data is never converted.
-	/// The records themselves are read field by field as in the 936 file.
+	/// The records themselves are read and written field by field as in the 936 file.
 	/// </summary>
 	internal class x9_937_Stream : x9_936_Stream
 	{
@@ -70,7 +70,9 @@ namespace File_Types
 			return BitConverter.ToInt32(prefix, 0);
 		}
 
-		private void WriteLength(int length)
+		protected override int LengthPrefixSize { get { return 4; } }
+
+		protected override void WriteLengthPrefix(int length)
 		{
 			byte[] prefix = BitConverter.GetBytes(length);
 			if ((ByteOrder == x9View.ByteOrder.Big) == BitConverter.IsLittleEndian)
@@ -104,63 +106,6 @@ namespace File_Types
 				m_fs.Position = recStart + actual;
 
 				fn(r);
-			}
-		}
-
-		public override void Write(x9View.RecordArrayList records, fnProcessSavedRecord fn)
-		{
-			long startingOffset = 0;
-			foreach (BaseRecord r in records)
-			{
-				bool lastSaved = false;
-				if (ShouldBeSaved(r))
-				{
-					long posInPayload = 0;
-					byte[] data = new byte[r.Payload];
-					// The record's bytes start after its length.
-					long recStart = startingOffset + 4;
-
-					foreach (FieldData f in r.Fields)
-					{
-						byte[] fieldData;
-
-						if (f is VariableBinaryData)
-						{
-							var vf = (VariableBinaryData)f;
-							fieldData = vf.Data;
-							if ((Options & x9StreamOptions.SnapshotOnly) == 0) // don't update in a snapshot
-								vf.Offset = recStart + posInPayload;
-						}
-						else
-						{
-							fieldData = f.Value;
-							if (Encoding != null && fieldData != null)
-								fieldData = Encoding.Convert(Encoding.ASCII, Encoding, fieldData);
-						}
-
-						if (fieldData != null)
-						{
-							fieldData.CopyTo(data, posInPayload);
-							posInPayload += fieldData.Length;
-						}
-					}
-
-					WriteLength(data.Length);
-					m_fs.Write(data, 0, data.Length);
-
-					if ((Options & x9StreamOptions.SnapshotOnly) == 0) // don't modify in a snapshot
-					{
-						int payload = (int)posInPayload;
-						r.RecordLengthIndicator.Text = payload.ToString();
-						r.ActualRecordLengthFromFile = payload;
-						r.BaseOffset = recStart;
-					}
-
-					startingOffset = recStart + data.Length;
-					lastSaved = true;
-				}
-
-				fn(r, lastSaved);
 			}
 		}
 

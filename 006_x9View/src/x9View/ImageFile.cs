@@ -245,7 +245,7 @@ namespace x9View
             // The writer truncates its file, so the open file is never written in place.
             bool inPlace = FileStream != null && string.Equals(System.IO.Path.GetFullPath(FileStream.Path), System.IO.Path.GetFullPath(path));
             x9Stream stream = x9Stream.Create(inPlace ? path + ".tmp" : path, Standard, type, options, byteOrder, codePage);
-            if (stream is x9_936_Stream && FileStream is x9_936_Stream)
+            if (stream.Type == x9StreamType.e936 && FileStream is x9_936_Stream)
                 ((x9_936_Stream)stream).Header = ((x9_936_Stream)FileStream).Header;
 
             try
