@@ -117,6 +117,8 @@ namespace x9View
 
             UserContext context = new UserContext();
             ProgressCallback cb = new ProgressCallback(UpdateProgress);
+            if (m_file != null)
+                m_file.Close();
             try
             {
                 m_logItems = new List<AnalyzeLogItem>();
@@ -135,6 +137,7 @@ namespace x9View
             }
             catch (Exception er)
             {
+                m_file.Close();
                 m_file = null;
                 MessageBoxEx.Show(er.Message, "x9View");
                 return;

@@ -81,6 +81,18 @@ namespace x9View
                 EventDeleted?.Invoke(this, new LogEvent(logItem));
         }
 
+        /// <summary>
+        /// Lets go of the file: it stops hearing the records' log events, which would otherwise keep
+        /// it alive, and closes its stream unless it reads through a source file's.
+        /// </summary>
+        public void Close()
+        {
+            BaseRecord.LogCreated -= OnLogCreated;
+            BaseRecord.LogDeleted -= OnLogDeleted;
+            if (!m_sharedStream && FileStream != null)
+                FileStream.Close();
+        }
+
         #region Items
 
         public x9Item GetItem(int index)
