@@ -77,7 +77,7 @@ namespace MelsaRia.IRDPrint
             byte[] PdfSig = new byte[] { 0x25, 0x50, 0x44, 0x46 };  // "%PDF"
             // FileMode.Open throws if the file is missing; a file shorter than four bytes gives a
             // short array, which simply fails the compare.
-            using ( BinaryReader reader = new BinaryReader(new FileStream(filename, FileMode.Open)) )
+            using ( BinaryReader reader = new BinaryReader(new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read)) )
             {
                 byte[] sig = reader.ReadBytes(4);
                 if ( sig.SequenceEqual(PdfSig) )
@@ -121,7 +121,7 @@ namespace MelsaRia.IRDPrint
             byte[] TifSigRevBytes = new byte[] { 0x49, 0x49, 0x2A, 0x00 }; // "II*0"
             // Big-endian TIFF header: "MM" followed by the magic 42 stored high byte first.
             byte[] TifSigFwdBytes = new byte[] { 0x4D, 0x4D, 0x00, 0x2A }; // "MM0*"
-            using ( BinaryReader reader = new BinaryReader(new FileStream(filename, FileMode.Open)) )
+            using ( BinaryReader reader = new BinaryReader(new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read)) )
             {
                 byte[] sig = reader.ReadBytes(4);
                 if ( sig.SequenceEqual(TifSigRevBytes) || sig.SequenceEqual(TifSigFwdBytes) )
