@@ -17,7 +17,7 @@ public unsafe class RichTextRenderer : Component {
     private StringAlignment verticalAlignment;
     private Color textColor;
 
-    public RichTextRenderer(IContainer container) {
+    public RichTextRenderer(IContainer container) : this() {
       ///
       /// Required for Windows.Forms Class Composition Designer support
       ///
@@ -25,8 +25,8 @@ public unsafe class RichTextRenderer : Component {
         container.Add(this);
         InitializeComponent();
       } catch {
-        // Same cleanup as the default constructor: release the base before rethrowing.
-        base.Dispose(true);
+        // Release the native host and the base before rethrowing.
+        Dispose(true);
         throw;
       }
     }
