@@ -965,7 +965,7 @@ namespace Specification {
             { "68", new StaticRecordData {
                RecordNumber = 68,
                RecordValidation = ValidationCriteria.Required,
-               Type = typeof(Record61),
+               Type = typeof(Record68),
                ValidParents = new List<string> { "x9ForwardItem" },
                FieldDescriptors = new List<KeyValuePair<int, x9View.Field>> {
                   { new KeyValuePair<int, x9View.Field>((int)Record68_Fields.RecordType, new Field {
