@@ -250,7 +250,7 @@ namespace Specification { internal class BankOfAmerica_2014 : x9View.Standard
       {
         RecordNumber = 68,
         RecordValidation = ValidationCriteria.Required,
-        Type = typeof(Record61),
+        Type = typeof(Record68),
         ValidParents = new List<string> { "x9ForwardItem" },
         FieldDescriptors = new List<KeyValuePair<int, Field>>
         {
