@@ -905,7 +905,7 @@ namespace Specification
 		/// <summary>
 		/// Applied only if the field is present, because Record33 field 8456 is RequiredIfPresent.
 		/// </summary>
-		private static Validator IsValid_AdditionalReturnReason = new Validator { Fail = new Test { Pattern = @"^0[1-9]|[1-6][0-9]|71[01]", Message = "01 - 71" } };
+		private static Validator IsValid_AdditionalReturnReason = new Validator { Fail = new Test { Pattern = @"^0[1-9]|[1-6][0-9]|7[01]", Message = "01 - 71" } };
 		/// <summary>
 		/// Both Record10 and Record20 use this check. The rules tie the Record20 value to Record10
 		/// and limit Record25 and Record31 by it.
