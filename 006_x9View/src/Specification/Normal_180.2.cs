@@ -82,7 +82,7 @@ namespace Specification
 		{
 			Name = "NumericBlankDash",
 			Pattern = "^[\\d\\-]+ *$",
-			JustifyType = x9View.JustifyType.RightJustifyZeroFilled,
+			JustifyType = x9View.JustifyType.LeftJustifyBlankFilled,
 			Message = "0-9, - or blank"
 		};
 
