@@ -48,10 +48,11 @@ namespace x9View.Tests
         /// <summary>
         /// x9Cmd -s deletes every item and restores the selected ones. A restored record must be
         /// "first in item" again for the FRB rule "Record26.CheckDetailAddendumRecordNumber is not
-        /// first in item || Record26.CheckDetailAddendumRecordNumber == 1" (here numbered 2).
+        /// first in item || Record26.CheckDetailAddendumRecordNumber == 1" (here numbered 2), and
+        /// the cash letter's calculated bundle count must match record 90 again.
         /// </summary>
         [Fact]
-        public void IsFirstHoldsAfterDeleteAndRestore()
+        public void IsFirstAndBundleCountHoldAfterDeleteAndRestore()
         {
             string path = TestFiles.Write(edit: t => t.StartsWith("261") ? "262" + t.Substring(3) : t);
             ImageFile file = new ImageFile();
@@ -61,8 +62,11 @@ namespace x9View.Tests
             file.EventCreated += (s, e) => codes.Add(e.logItem.Code);
             file.Root.Delete();
             file.GetItem(0).Restore();
+            List<x9Code> analyzed = new List<x9Code>();
+            file.EventCreated += (s, e) => analyzed.Add(e.logItem.Code);
             file.Analyze(null, null);
             Assert.Contains(frbCode.FRB260202, codes);
+            Assert.DoesNotContain(frbCode.FRB900203, analyzed);
         }
     }
 }

@@ -626,7 +626,9 @@ namespace Specification
 				{
 					x9CashLetter cl = (x9CashLetter)target;
 
-					if (obj is x9Item item)
+					if (obj is x9Bundle)
+						cl.BundleCount_Calculated--;
+					else if (obj is x9Item item)
 					{
 						cl.Amount_Calculated -= item.Amount;
 						cl.ItemCount_Calculated--;
