@@ -552,10 +552,10 @@ namespace x9View
 					// update the length field at fd.LengthFieldPosition with the new length of the
 					// field
 					pos = GetFieldPosition(fd.IndexOfLengthField);
-					fieldData = Fields[pos];
+					FieldData lengthField = Fields[pos];
 					// The length field is rewritten zero-padded to its width; for a width of 4 and
 					// a 7-character value it becomes "0007".
-					fieldData.Text = newValue.Length.ToString().PadLeft(fieldData.DataLength, '0');
+					lengthField.Text = newValue.Length.ToString().PadLeft(lengthField.DataLength, '0');
 				}
 				if (newValue != oldValue)
 				{
