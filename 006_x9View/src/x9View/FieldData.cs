@@ -577,7 +577,7 @@ namespace x9View
         {
             get
             {
-                bool isBlank = Text.Trim().Length == 0;
+                bool isBlank = (Text ?? "").Trim().Length == 0;
                 ValidationCriteria vc = m_data.ValidationCriteria;
 
                 if (vc == ValidationCriteria.Required && m_data.DataType.IsBlank == false)
@@ -744,14 +744,14 @@ namespace x9View
                 {
                     // Interned arrays let equal content often match by reference, but content is
                     // still compared here.
-                    if (CompareByteArrays(cur, CurrentValue) == false)
+                    if (CurrentValue == null || CompareByteArrays(cur, CurrentValue) == false)
                     {
                         if (IsModified == false)
                         {
                             m_oriValue = cur;
                             IsModified = true;
                         }
-                        else if (m_oriValue != null && CompareByteArrays(m_oriValue, CurrentValue) == true)
+                        else if (m_oriValue != null && CurrentValue != null && CompareByteArrays(m_oriValue, CurrentValue) == true)
                         {
                             m_oriValue = null;
                             IsModified = false;
