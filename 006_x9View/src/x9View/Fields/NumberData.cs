@@ -154,6 +154,8 @@ namespace x9View.Fields
                 var number = (Number)m_data;
 
               ClearError(ID, number.Code);
+              ClearError(ID, number.ZeroCode);
+              ClearError(ID, draleTro.UnderLimit);
               ClearError(ID, draleTro.OverLimit);
 
               if (ApplicationSettings.GetSettings().IsAnalysisEnabled && Parent.File.ImageFile.IsLoaded)
