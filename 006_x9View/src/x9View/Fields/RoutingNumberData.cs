@@ -480,7 +480,7 @@ namespace x9View.Fields
                 // With a linked check-digit field, characters after the eighth move to that field
                 // and this field keeps eight. A value of eight characters or fewer leaves a single
                 // space in the check-digit field.
-                if (value.Length > 8 && me.CheckDigitField != 0)
+                if (me.CheckDigitField != 0)
                 {
                     checkDigitField = Parent.GetFieldData(me.CheckDigitField);
                     if (value.Length > 8)
