@@ -57,10 +57,10 @@ namespace x9View.Fields
         {
             get
             {
-                // Always parsed as HHmm, so a six-character value yields default(DateTime) here
-                // even if Analyze accepts it.
+                // A six-character value is parsed as HHmmss; any other length as HHmm.
+                string fmt = (Text != null && Text.Length == 6) ? "HHmmss" : "HHmm";
                 DateTime result;
-                if (!DateTime.TryParseExact(Text, "HHmm", null,
+                if (!DateTime.TryParseExact(Text, fmt, null,
                     DateTimeStyles.AssumeLocal, out result))
                 {
                     result = default(DateTime);
