@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using x9View;
 using Xunit;
@@ -67,6 +68,15 @@ namespace x9View.Tests
             string output = Capture(() => match = rule.IsMatch(file.Standard, file.GetItem(0).Components));
             Assert.Equal(expected, match);
             Assert.Equal("", output);
+        }
+
+        [Fact]
+        public void DecimalLiteralReadsTheSameUnderACommaCulture()
+        {
+            CultureInfo old = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try { MatchesTheItem("25,7 > 123.4", true); }
+            finally { CultureInfo.CurrentCulture = old; }
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace x9View.Selection
 {
@@ -108,7 +109,7 @@ namespace x9View.Selection
 					case ListState.Double:
 						if (!char.IsDigit(ch))
 						{
-							double val = double.Parse(exp.Substring(pa, i - pa));
+							double val = double.Parse(exp.Substring(pa, i - pa), CultureInfo.InvariantCulture);
 							Items.Add(new Literal_Double(pa, val));
 							state = ListState.Comma;
 						}
@@ -382,7 +383,7 @@ namespace x9View.Selection
 					case ParseState.Double:
 						if (!char.IsDigit(ch))
 						{
-							double val = double.Parse(exp.Substring(pa, i - pa));
+							double val = double.Parse(exp.Substring(pa, i - pa), CultureInfo.InvariantCulture);
 							stack.Push(new Literal_Double(pa, val));
 							state = ParseState.Begin;
 						}
@@ -436,7 +437,7 @@ namespace x9View.Selection
 							// indexes. They stay as Words for the field-specifier pass.
 							if ((val == "0") || (val.ToLower() == "n"))
 							{
-								stack.Push(new Word(pa - 1, "[" + val + "]"));
+								stack.Push(new Word(pa - 1, "[" + val.ToLower() + "]"));
 								state = ParseState.Begin;
 								i++;
 							}
