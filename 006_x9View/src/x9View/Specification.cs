@@ -733,7 +733,7 @@ public class StaticRecordData : ParseObject
           // The map is sized from the field count of that record type. A record type of 0, or one
           // with no entry in s_FieldCounts, falls back to the number of descriptors given. A low
           // byte at or past that size throws IndexOutOfRangeException.
-          int nr = (rt > 0) ? s_FieldCounts[rt] : value.Count;
+          int nr = (rt > 0 && s_FieldCounts[rt] > 0) ? s_FieldCounts[rt] : value.Count;
           map = new byte[nr];
           for (int i = 0; i < nr; ++i)
             {
