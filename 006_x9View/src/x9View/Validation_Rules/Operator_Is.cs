@@ -182,7 +182,8 @@ namespace x9View.Validation_Rules
         }
 
         /// <summary>
-        /// Only the first add per scope is stored; later adds never replace it.
+        /// Only the first add per scope is stored, or the first add after the scope's entry was
+        /// cleared; later adds never replace it.
         /// </summary>
         public override void OnAdd(BaseRecord rec)
         {
@@ -194,7 +195,7 @@ namespace x9View.Validation_Rules
                 {
                     BaseRecord first;
 
-                    if (m_first.TryGetValue(root, out first) == false)
+                    if (m_first.TryGetValue(root, out first) == false || first == null)
                     {
                         m_first[root] = rec;
                     }
@@ -528,7 +529,7 @@ namespace x9View.Validation_Rules
                     {
                         BaseRecord latest;
 
-                        if (m_latest.TryGetValue(root, out latest) == true)
+                        if (m_latest.TryGetValue(root, out latest) == true && latest != null)
                         {
                             DateData latestDate =
                                 (DateData)latest.GetFieldData((int)fIndex);
@@ -621,7 +622,8 @@ namespace x9View.Validation_Rules
 
                 if (root != null)
                 {
-                    BaseRecord latest = m_latest[root];
+                    BaseRecord latest;
+                    m_latest.TryGetValue(root, out latest);
 
                     if (rec == latest)
                     {
@@ -687,7 +689,7 @@ namespace x9View.Validation_Rules
                 {
                     BaseRecord latest;
 
-                    if ((latest = m_latest[root]) != null)
+                    if (m_latest.TryGetValue(root, out latest) == true && latest != null)
                     {
                         if (rec == latest)
                         {
@@ -809,7 +811,7 @@ namespace x9View.Validation_Rules
                     {
                         BaseRecord oldest;
 
-                        if (m_oldest.TryGetValue(root, out oldest) == true)
+                        if (m_oldest.TryGetValue(root, out oldest) == true && oldest != null)
                         {
                             DateData oldestDate =
                                 (DateData)oldest.GetFieldData((int)fIndex);
@@ -895,7 +897,8 @@ namespace x9View.Validation_Rules
 
                 if (root != null)
                 {
-                    BaseRecord oldest = m_oldest[root];
+                    BaseRecord oldest;
+                    m_oldest.TryGetValue(root, out oldest);
 
                     if (rec == oldest)
                     {
@@ -955,7 +958,7 @@ namespace x9View.Validation_Rules
                 {
                     BaseRecord oldest;
 
-                    if ((oldest = m_oldest[root]) != null)
+                    if (m_oldest.TryGetValue(root, out oldest) == true && oldest != null)
                     {
                         if (rec == oldest)
                         {
@@ -1069,7 +1072,8 @@ namespace x9View.Validation_Rules
         }
 
         /// <summary>
-        /// As in the first-record test, only the first add per scope becomes the reference.
+        /// As in the first-record test, only the first add per scope becomes the reference, or
+        /// the first add after the scope's reference was cleared.
         /// </summary>
         public override void OnAdd(BaseRecord rec)
         {
@@ -1081,7 +1085,7 @@ namespace x9View.Validation_Rules
                 {
                     BaseRecord first;
 
-                    if (m_first.TryGetValue(root, out first) == false)
+                    if (m_first.TryGetValue(root, out first) == false || first == null)
                     {
                         m_first[root] = rec;
                     }
