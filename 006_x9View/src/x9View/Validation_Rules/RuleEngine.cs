@@ -358,7 +358,7 @@ namespace x9View.Validation_Rules
                 {
                     string sToken = sep.ToString();
                     token = Tokenize(sToken, out obj);
-                    this.ProcessToken(ref state, token, context, null);
+                    this.ProcessToken(ref state, token, context, obj);
                 }
 
                 lastPos = pos + 1;
@@ -574,19 +574,19 @@ namespace x9View.Validation_Rules
                 List<x9EnumerableObject> newEnds = new System.Collections.Generic.List<x9EnumerableObject>();
                 foreach (x9EnumerableObject end in ends)
                 {
-                    // A non-x9Obj end, or one with no components, ends the scan of the remaining
-                    // ends in this step, so later ends contribute no children at this level.
+                    // A non-x9Obj end, or one with no components, is skipped and contributes no
+                    // children at this level; the remaining ends are still scanned.
                     if (!(end is x9Obj))
                     {
-                        break;
+                        continue;
                     }
                     if (end.Components == null)
                     {
-                        break;
+                        continue;
                     }
                     if (end.Components.Count == 0)
                     {
-                        break;
+                        continue;
                     }
                     foreach (x9EnumerableObject component in end.Components)
                     {
