@@ -458,7 +458,7 @@ namespace x9View
 
 			// Digits or a run of '*' are accepted. The '*' marks questionable data.
 			IsValid_ItemSequenceNumber_FRB = new Validator() {
-				Fail = new Test() { Pattern = @"^([0-9]+)|(\*+) *$", Message = "numeric, non blank with '*' for questionable data" }
+				Fail = new Test() { Pattern = @"^(([0-9]+)|(\*+)) *$", Message = "numeric, non blank with '*' for questionable data" }
 			};
 
 			// X937 VersionNumber
@@ -548,7 +548,7 @@ namespace x9View
 			};
 			// A blank is accepted here as well, though the message does not list it.
 			IsValid_ExternalProcessingCode_FRB = new Validator() {
-				Fail = new Test() { Pattern = "^[0124568-9 ]$", Message = "0 - 1, 4, 6, or 8 - 9" }
+				Fail = new Test() { Pattern = "^[01468-9 ]$", Message = "0 - 1, 4, 6, or 8 - 9" }
 			};
 
 			// FedWork Type Indicator
@@ -813,7 +813,7 @@ namespace x9View
 
 			// Accepts a lone 0 or a 0 followed by one blank.
 			IsValid_ImageViewFormatIndicator_UCD1 = new Validator() {
-				Fail = new Test() { Pattern = "^0|0 $", Message = "0" }
+				Fail = new Test() { Pattern = "^(0|0 )$", Message = "0" }
 			};
 
 			// Any run of zeros fills the field. A blank field fails.
@@ -831,7 +831,7 @@ namespace x9View
 			};
 			// Accepts a lone 0 or a 0 followed by one blank.
 			IsValid_ImageViewCompressionAlgorithmIdentifier_UCD1 = new Validator() {
-				Fail = new Test() { Pattern = "^0|0 $", Message = "0" }
+				Fail = new Test() { Pattern = "^(0|0 )$", Message = "0" }
 			};
 			IsValid_ImageViewType = new Validator() {
 				Fail = new Test() { Pattern = "^[0-4]$", Message = "0 - 4" }
@@ -902,7 +902,7 @@ namespace x9View
 				//	AAA	is the three digit RT number of the bank sending the file.  Each institution uploading files will have a unique 3-digit identifier assigned by Viewpointe that they will continue to use with every interaction with the service to ensure proper labeling of the file as the sender. This field is NOT the sorting ABA RT Number (located in ANSX9iTIFF).
 				//	B	this is a constant “1” signifying the program version.  All files loaded are required to be this value.
 
-				Fail = new Test() { Pattern = "^[a-z0-9]{3} [a-z0-9]*$", Message = "" }
+				Fail = new Test() { Pattern = "^[a-z0-9]{3}[a-z0-9]*$", Message = "" }
 			};
 
 		}
