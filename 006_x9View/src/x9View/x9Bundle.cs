@@ -219,6 +219,8 @@ namespace x9View
                             itemList.Remove(item);
                             item = null;
                         }
+                        added += deltaRecords;
+                        end += deltaRecords;
                     }
                     else
                     {
