@@ -388,8 +388,8 @@ namespace x9View
                             AddChild(checkDetail);
                             Record34 r34REC = checkDetail as Record34;
                             // AddChild has already given this record an index from nr34, so this
-                            // assignment increments nr34 a second time and overwrites that index.
-                            r34REC.AddendumIndex = ++nr34;
+                            // assignment keeps that same index.
+                            r34REC.AddendumIndex = nr34;
                             calcRecordsInItem++;
                             inc = 1;
                             if (state > ParseState.AddendumC)
