@@ -238,6 +238,11 @@ namespace x9View
 				SetText(m_items, text);
 				m_label7.Text = "Items:";
 			}
+			else
+			{
+				m_items.Text = "";
+				m_label7.Text = "Items:";
+			}
 			if ((text = DisplayValue(Data<AmountData>(p, (int)Record70_Fields.BundleDebitTotalAmount))).Length != 0)
 			{
 				SetText(m_amount, text);
@@ -246,6 +251,11 @@ namespace x9View
 			else if ((text = DisplayValue(Data<AmountData>(p, (int)Record70_Fields.BundleTotalAmount))).Length != 0)
 			{
 				SetText(m_amount, text);
+				m_label5.Text = "Amount:";
+			}
+			else
+			{
+				m_amount.Text = "";
 				m_label5.Text = "Amount:";
 			}
 			if ((text = DisplayValue(Data<AmountData>(p, (int)Record70_Fields.BundleCreditTotalAmount))).Length != 0)
