@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Specification
 {
-    class UCD_2013 : x9View.Standard
+    partial class UCD_2013 : x9View.Standard
     {
         protected override void Load()
         {
