@@ -94,7 +94,7 @@ namespace x9View.Tests
             ImageFile file = Open(TestFiles.Write(edit: r => r.StartsWith("70") ? r.Replace("000000012345000000012345", "000000012346000000012345") : r), logs: logs);
             file.Analyze(Progress, new UserContext());
 
-            Assert.Same(draleTro.AmountMismatch, Assert.Single(logs, l => l.Record is Record70).Code);
+            Assert.Same(ampCode.AmountMismatch, Assert.Single(logs, l => l.Record is Record70).Code);
             // A field analysed again drops its earlier logs, so each finding stands once.
             Assert.Equal(logs.Count, logs.Select(l => Tuple.Create(l.Field, l.Code)).Distinct().Count());
 

@@ -22,7 +22,7 @@ namespace x9View.Tests
             return codes;
         }
 
-        /// <param name="code">The draleTro code the rule logs when it fails.</param>
+        /// <param name="code">The ampCode code the rule logs when it fails.</param>
         /// <param name="prefix">Start of the record text to change, replaced by replacement.</param>
         /// <param name="editFails">True when the test file holds and the edited one fails, false the other way.</param>
         [Theory]
@@ -38,7 +38,7 @@ namespace x9View.Tests
         [InlineData("TruncationIndicatorMissingY", "26198765432020240115000000000000001                                      N", "26198765432020240115000000000000001                                      Y", false)]
         public void RuleHoldsAndFails(string code, string prefix, string replacement, bool editFails)
         {
-            x9Code expected = (x9Code)typeof(draleTro).GetField(code).GetValue(null);
+            x9Code expected = (x9Code)typeof(ampCode).GetField(code).GetValue(null);
             bool failsUnedited = Analyze(null, null).Contains(expected);
             bool failsEdited = Analyze(prefix, replacement).Contains(expected);
             Assert.Equal(!editFails, failsUnedited);

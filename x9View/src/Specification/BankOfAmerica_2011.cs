@@ -604,7 +604,7 @@ namespace Specification {
                      Label = "Check Detail Record Addendum Count",
                      ValidationCriteria = ValidationCriteria.Required,  // no addenda
                      Validator = Standard.IsValid_0,
-                     Code = draleTro.AddendumCountMismatch,
+                     Code = ampCode.AddendumCountMismatch,
                      DataType = Numeric,
                      DataLength = 2
                   })},
@@ -862,7 +862,7 @@ namespace Specification {
                      Label = "Length of Image Data",
                      Default = "0000000",
                      ValidationCriteria = ValidationCriteria.Required,
-                     Code = draleTro.ActualImageSize,  // .Length of ImageData does not match field
+                     Code = ampCode.ActualImageSize,  // .Length of ImageData does not match field
                      DataType = NumericBlank,
                      DataLength = 7
                   })},
@@ -922,7 +922,7 @@ namespace Specification {
                   { new KeyValuePair<int,x9View.Field>((int)Record61_Fields.ItemAmount, new x9View.Fields.Amount {
                      Label = "Item Amount",
                      ValidationCriteria = ValidationCriteria.Required,
-                     Code = draleTro.AmountMismatch,
+                     Code = ampCode.AmountMismatch,
                      DataType = Numeric,
                      DataLength = 10
                   })},
@@ -1052,28 +1052,28 @@ namespace Specification {
                   { new KeyValuePair<int,x9View.Field>((int)Record70_Fields.ItemsWithinBundleCount, new x9View.Fields.Number {
                      Label = "Items Within Bundle Count",
                      ValidationCriteria = ValidationCriteria.Required,
-                     Code = draleTro.CountMismatch,
+                     Code = ampCode.CountMismatch,
                      DataType = Numeric,
                      DataLength = 4
                   })},
                   { new KeyValuePair<int,x9View.Field>((int)Record70_Fields.BundleTotalAmount, new x9View.Fields.Amount {
                      Label = "Bundle Total Amount",
                      ValidationCriteria = ValidationCriteria.Required,
-                     Code = draleTro.AmountMismatch,
+                     Code = ampCode.AmountMismatch,
                      DataType = Numeric,
                      DataLength = 12
                   })},
                   { new KeyValuePair<int,x9View.Field>(17923, new x9View.Fields.Amount {
                      Label = "MICR Valid Total Amount",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
-                     Code = draleTro.AmountMismatch,
+                     Code = ampCode.AmountMismatch,
                      DataType = Numeric,
                      DataLength = 12
                   })},
                   { new KeyValuePair<int,x9View.Field>(17924, new x9View.Fields.Number {
                      Label = "Images Within Bundle Count",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
-                     Code = draleTro.CountMismatch,
+                     Code = ampCode.CountMismatch,
                      DataType = Numeric,
                      DataLength = 5
                   })},
@@ -1106,28 +1106,28 @@ namespace Specification {
                   { new KeyValuePair<int,x9View.Field>((int)Record90_Fields.BundleCount, new x9View.Fields.Number {
                      Label = "Bundle Count",
                      ValidationCriteria = ValidationCriteria.Required,
-                     Code = draleTro.BundleCountMismatch,
+                     Code = ampCode.BundleCountMismatch,
                      DataType = Numeric,
                      DataLength = 6
                   })},
                   { new KeyValuePair<int,x9View.Field>(23042, new x9View.Fields.Number {
                      Label = "Items Within Cash Letter Count",
                      ValidationCriteria = ValidationCriteria.Required,
-                     Code = draleTro.CountMismatch,
+                     Code = ampCode.CountMismatch,
                      DataType = Numeric,
                      DataLength = 8
                   })},
                   { new KeyValuePair<int,x9View.Field>(23043, new x9View.Fields.Amount {
                      Label = "Cash Letter Total Amount",
                      ValidationCriteria = ValidationCriteria.Required,
-                     Code = draleTro.AmountMismatch,
+                     Code = ampCode.AmountMismatch,
                      DataType = Numeric,
                      DataLength = 14
                   })},
                   { new KeyValuePair<int,x9View.Field>(23044, new x9View.Fields.Number {
                      Label = "Images Within Cash Letter Count",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
-                     Code = draleTro.CountMismatch,
+                     Code = ampCode.CountMismatch,
                      DataType = Numeric,
                      DataLength = 9
                   })},
@@ -1166,28 +1166,28 @@ namespace Specification {
                   { new KeyValuePair<int,x9View.Field>((int)Record99_Fields.CashLetterCount, new x9View.Fields.Number {
                      Label = "Cash Letter Count",
                      ValidationCriteria = ValidationCriteria.Required,
-                     Code = draleTro.CountMismatch,
+                     Code = ampCode.CountMismatch,
                      DataType = Numeric,
                      DataLength = 6
                   })},
                   { new KeyValuePair<int,x9View.Field>((int)Record99_Fields.TotalRecordCount, new x9View.Fields.Number {
                      Label = "Total Record Count",
                      ValidationCriteria = ValidationCriteria.Required,
-                     Code = draleTro.CountMismatch,
+                     Code = ampCode.CountMismatch,
                      DataType = Numeric,
                      DataLength = 8
                   })},
                   { new KeyValuePair<int,x9View.Field>((int)Record99_Fields.TotalItemCount, new x9View.Fields.Number {
                      Label = "Total Item Count",
                      ValidationCriteria = ValidationCriteria.Required,
-                     Code = draleTro.CountMismatch,
+                     Code = ampCode.CountMismatch,
                      DataType = Numeric,
                      DataLength = 8
                   })},
                   { new KeyValuePair<int,x9View.Field>(25352, new x9View.Fields.Amount {
                      Label = "File Total Amount",
                      ValidationCriteria = ValidationCriteria.Required,
-                     Code = draleTro.AmountMismatch,
+                     Code = ampCode.AmountMismatch,
                      DataType = Numeric,
                      DataLength = 16
                   })},
@@ -1556,68 +1556,68 @@ namespace Specification {
                // letter.
                Expression = "Record10.CashLetterID is unique in file",
                Target = "Record10.CashLetterID",
-               Code = draleTro.IDNotUniqueWithinFile
+               Code = ampCode.IDNotUniqueWithinFile
             },
 
             // Bundle
             new Validation_Rules.RuleDescription {
                Expression = "Record20.CollectionTypeIndicator == Record10.CollectionTypeIndicator",
                Target = "Record20.CollectionTypeIndicator",
-               Code = draleTro.ValueDoesNotMatchCashLetter,
+               Code = ampCode.ValueDoesNotMatchCashLetter,
                Args = "Record10.CollectionTypeIndicator"
             },
             new Validation_Rules.RuleDescription {
                Expression = "Record20.BundleID is unique in cashletter",
                Target = "Record20.BundleID",
-               Code = draleTro.IDNotUniqueWithinCashLetter
+               Code = ampCode.IDNotUniqueWithinCashLetter
             },
 
             // X9ForwardItem
             new Validation_Rules.RuleDescription {
                Expression = "Record50.RecordType.count in item == 2",
                Target = "Record25.DocumentationTypeIndicator",
-               Code = draleTro.ItemImages
+               Code = ampCode.ItemImages
             },
             new Validation_Rules.RuleDescription {
                Expression = "Record25.ItemAmount > 0",
                Target = "Record25.ItemAmount",
-               Code = draleTro.GreaterThanZero
+               Code = ampCode.GreaterThanZero
             },
             new Validation_Rules.RuleDescription {
                Expression = "Record25.ECEItemSequenceNumber is unique in cashletter",
                Target = "Record25.ECEItemSequenceNumber",
-               Code = draleTro.IDNotUniqueWithinCashLetter
+               Code = ampCode.IDNotUniqueWithinCashLetter
             },
 
             // X9ForwardItem and X9CreditItem - x9CheckView
             new Validation_Rules.RuleDescription {
                Expression = "Record50.ImageViewDataSize == Record52.ImageDataLength",
                Target = "Record50.ImageViewDataSize",
-               Code = draleTro.ImageViewSizeMismatch,
+               Code = ampCode.ImageViewSizeMismatch,
                Args = "Record52.ImageDataLength"
             },
             new Validation_Rules.RuleDescription {
                Expression = "Record52.ECEInstitutionItemSequenceNumber == item.SequenceNumber",
                Target = "Record52.ECEInstitutionItemSequenceNumber",
-               Code = draleTro.ItemSequenceNumberMismatch,
+               Code = ampCode.ItemSequenceNumberMismatch,
                Args = "item.SequenceNumber"
             },
             new Validation_Rules.RuleDescription {
                Expression = "Record52.ImageDataLength > 0",
                Target = "Record52.ImageDataLength",
-               Code = draleTro.ImageDataSizeZero
+               Code = ampCode.ImageDataSizeZero
             },
             new Validation_Rules.RuleDescription {
                Expression = "Record52.ImageData is conformant",
                Target = "Record52.ImageData",
-               Code = draleTro.ImageDoesNotConform
+               Code = ampCode.ImageDoesNotConform
             },
 
             // x9ForwardItem - 68
             new Validation_Rules.RuleDescription {
                Expression = "Record68.ItemSequenceNumber == item.SequenceNumber",
                Target = "Record68.ItemSequenceNumber",
-               Code = draleTro.ItemSequenceNumberMismatch,
+               Code = ampCode.ItemSequenceNumberMismatch,
                Args = "item.SequenceNumber"
             },
 
@@ -1625,25 +1625,25 @@ namespace Specification {
             new Validation_Rules.RuleDescription {
                Expression = "Record70.BundleTotalAmount <= 9999999999",
                Target = "Record70.BundleTotalAmount",
-               Code = draleTro.OverLimit,
+               Code = ampCode.OverLimit,
                Args = "$99,999,999.99"
             },
             new Validation_Rules.RuleDescription {
                Expression = "Record70.MICRValidTotalAmount <= 9999999999",
                Target = "Record70.MICRValidTotalAmount",
-               Code = draleTro.OverLimit,
+               Code = ampCode.OverLimit,
                Args = "$99,999,999.99"
             },
             new Validation_Rules.RuleDescription {
                Expression = "Record90.CashLetterTotalAmount <= 9999999999",
                Target = "Record90.CashLetterTotalAmount",
-               Code = draleTro.OverLimit,
+               Code = ampCode.OverLimit,
                Args = "$99,999,999.99"
             },
             new Validation_Rules.RuleDescription {
                Expression = "Record90.ECEInstitutionName == Record10.OriginatorContactName",
                Target = "Record90.ECEInstitutionName",
-               Code = draleTro.ContactNameMismatch,
+               Code = ampCode.ContactNameMismatch,
                Args = "Record10.OriginatorContactName"
             }
          };

@@ -135,7 +135,7 @@ namespace Specification { internal class BankOfAmerica_2014 : x9View.Standard
           new KeyValuePair<int, Field>(6409, new Field() { Label = "Return Acceptance Indicator", ValidationCriteria = ValidationCriteria.Required, DataType = Blank, DataLength = 1}),
           new KeyValuePair<int, Field>(6410, new Number() { Label = "MICR Valid Indicator", ValidationCriteria = ValidationCriteria.Required, DataType = Blank, DataLength = 1}),
           new KeyValuePair<int, Field>(6411, new Field() { Label = "BOFD Indicator", Default = "U", ConvertValue = "U", ValidationCriteria = ValidationCriteria.Required, Validator = IsValid_YNU, DataType = Alpha, DataLength = 1}),
-          new KeyValuePair<int, Field>(6412, new Number() { Label = "Check Detail Record Addendum Count", ValidationCriteria = ValidationCriteria.Required, Validator = IsValid_0, Code = draleTro.AddendumCountMismatch, DataType = Numeric, DataLength = 2}),
+          new KeyValuePair<int, Field>(6412, new Number() { Label = "Check Detail Record Addendum Count", ValidationCriteria = ValidationCriteria.Required, Validator = IsValid_0, Code = ampCode.AddendumCountMismatch, DataType = Numeric, DataLength = 2}),
           new KeyValuePair<int, Field>(6413, new Field() { Label = "Correction Indicator", ValidationCriteria = ValidationCriteria.Required, DataType = Blank, DataLength = 1}),
           new KeyValuePair<int, Field>(6414, new Field() { Label = "Archive Type Indicator", ValidationCriteria = ValidationCriteria.Required, DataType = Blank, DataLength = 1}),
         }
@@ -206,7 +206,7 @@ namespace Specification { internal class BankOfAmerica_2014 : x9View.Standard
           new KeyValuePair<int, Field>(13326, new VariableString() { Label = "Image Reference Key", ValidationCriteria = ValidationCriteria.RequiredIfPresent, IndexOfLengthField = 13325, DataType = AlphaNumericSpecial}),
           new KeyValuePair<int, Field>(13327, new Number() { Label = "Length of Digital Signature", Default = "00000", ValidationCriteria = ValidationCriteria.Required, Validator = IsValid_0, DataType = NumericBlank, DataLength = 5}),
           new KeyValuePair<int, Field>(13328, new VariableBinary() { Label = "Digital Signature", IsReadOnly = true, ValidationCriteria = ValidationCriteria.Required, IndexOfLengthField = 13327, FileExt = ".sig"}),
-          new KeyValuePair<int, Field>(13329, new Number() { Label = "Length of Image Data", Default = "0000000", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.ActualImageSize, DataType = NumericBlank, DataLength = 7}),
+          new KeyValuePair<int, Field>(13329, new Number() { Label = "Length of Image Data", Default = "0000000", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.ActualImageSize, DataType = NumericBlank, DataLength = 7}),
           new KeyValuePair<int, Field>(13330, new VariableBinary() { Label = "Image Data", IsReadOnly = true, ValidationCriteria = ValidationCriteria.Required, IndexOfLengthField = 13329, FileExt = ".tif"}),
         }
       };
@@ -231,7 +231,7 @@ namespace Specification { internal class BankOfAmerica_2014 : x9View.Standard
           new KeyValuePair<int, Field>(15619, new Number() { Label = "External Processing Code (EPC)", ValidationCriteria = ValidationCriteria.Required, DataType = Blank, DataLength = 1}),
           new KeyValuePair<int, Field>(15620, new RoutingNumber() { Label = "Posting Account Routing Number", ValidationCriteria = ValidationCriteria.Required, Style = RoutingNumberStyle.TTTTAAAAC, DataType = NBMcd, DataLength = 9}),
           new KeyValuePair<int, Field>(15621, new Field() { Label = "Posting Account Bank (On-Us)", ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = NBMcdo, DataLength = 20}),
-          new KeyValuePair<int, Field>(15622, new Amount() { Label = "Item Amount", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.AmountMismatch, DataType = Numeric, DataLength = 10}),
+          new KeyValuePair<int, Field>(15622, new Amount() { Label = "Item Amount", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.AmountMismatch, DataType = Numeric, DataLength = 10}),
           new KeyValuePair<int, Field>(15623, new Field() { Label = "ECE Institution Sequence Number", ValidationCriteria = ValidationCriteria.Required, JustificationFieldType = JustificationFieldType.ItemSequenceNumber, DataType = NumericBlank, DataLength = 15}),
           new KeyValuePair<int, Field>(15624, new Field() { Label = "Documentation Type Indicator", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Validator = IsValid_DocumentationType, DataType = AlphaNumeric, DataLength = 1}),
           new KeyValuePair<int, Field>(15625, new Field() { Label = "Type Of Account Code", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Validator = IsValid_0, DataType = Numeric, DataLength = 1}),
@@ -282,10 +282,10 @@ namespace Specification { internal class BankOfAmerica_2014 : x9View.Standard
         FieldDescriptors = new List<KeyValuePair<int, Field>>
         {
           new KeyValuePair<int, Field>(17920, new Field() { Label = "Record Type", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 2}),
-          new KeyValuePair<int, Field>(17921, new Number() { Label = "Items Within Bundle Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 4}),
-          new KeyValuePair<int, Field>(17922, new Amount() { Label = "Bundle Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.AmountMismatch, DataType = Numeric, DataLength = 12}),
-          new KeyValuePair<int, Field>(17923, new Amount() { Label = "MICR Valid Total Amount", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Code = draleTro.AmountMismatch, DataType = Numeric, DataLength = 12}),
-          new KeyValuePair<int, Field>(17924, new Number() { Label = "Images Within Bundle Count", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 5}),
+          new KeyValuePair<int, Field>(17921, new Number() { Label = "Items Within Bundle Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 4}),
+          new KeyValuePair<int, Field>(17922, new Amount() { Label = "Bundle Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.AmountMismatch, DataType = Numeric, DataLength = 12}),
+          new KeyValuePair<int, Field>(17923, new Amount() { Label = "MICR Valid Total Amount", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Code = ampCode.AmountMismatch, DataType = Numeric, DataLength = 12}),
+          new KeyValuePair<int, Field>(17924, new Number() { Label = "Images Within Bundle Count", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 5}),
           new KeyValuePair<int, Field>(17925, new Field() { Label = "User Field", ValidationCriteria = ValidationCriteria.Required, DataType = Blank, DataLength = 20}),
           new KeyValuePair<int, Field>(17926, new Field() { Label = "Reserved", ValidationCriteria = ValidationCriteria.Required, DataType = Blank, DataLength = 25}),
         }
@@ -307,10 +307,10 @@ namespace Specification { internal class BankOfAmerica_2014 : x9View.Standard
         FieldDescriptors = new List<KeyValuePair<int, Field>>
         {
           new KeyValuePair<int, Field>(23040, new Field() { Label = "Record Type", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 2}),
-          new KeyValuePair<int, Field>(23041, new Number() { Label = "Bundle Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.BundleCountMismatch, DataType = Numeric, DataLength = 6}),
-          new KeyValuePair<int, Field>(23042, new Number() { Label = "Items Within Cash Letter Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 8}),
-          new KeyValuePair<int, Field>(23043, new Amount() { Label = "Cash Letter Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.AmountMismatch, DataType = Numeric, DataLength = 14}),
-          new KeyValuePair<int, Field>(23044, new Number() { Label = "Images Within Cash Letter Count", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 9}),
+          new KeyValuePair<int, Field>(23041, new Number() { Label = "Bundle Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.BundleCountMismatch, DataType = Numeric, DataLength = 6}),
+          new KeyValuePair<int, Field>(23042, new Number() { Label = "Items Within Cash Letter Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 8}),
+          new KeyValuePair<int, Field>(23043, new Amount() { Label = "Cash Letter Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.AmountMismatch, DataType = Numeric, DataLength = 14}),
+          new KeyValuePair<int, Field>(23044, new Number() { Label = "Images Within Cash Letter Count", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 9}),
           new KeyValuePair<int, Field>(23045, new Field() { Label = "Originator Contact Name", ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = Alpha, DataLength = 18}),
           new KeyValuePair<int, Field>(23046, new Date() { Label = "Settlement Date", ValidationCriteria = ValidationCriteria.Required, DataType = Blank, DataLength = 8}),
           new KeyValuePair<int, Field>(23047, new Field() { Label = "Reserved", ValidationCriteria = ValidationCriteria.Required, DataType = Blank, DataLength = 15}),
@@ -332,10 +332,10 @@ namespace Specification { internal class BankOfAmerica_2014 : x9View.Standard
         FieldDescriptors = new List<KeyValuePair<int, Field>>
         {
           new KeyValuePair<int, Field>(25344, new Field() { Label = "Record Type", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 2}),
-          new KeyValuePair<int, Field>(25345, new Number() { Label = "Cash Letter Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 6}),
-          new KeyValuePair<int, Field>(25346, new Number() { Label = "Total Record Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 8}),
-          new KeyValuePair<int, Field>(25347, new Number() { Label = "Total Item Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 8}),
-          new KeyValuePair<int, Field>(25352, new Amount() { Label = "File Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.AmountMismatch, DataType = Numeric, DataLength = 16}),
+          new KeyValuePair<int, Field>(25345, new Number() { Label = "Cash Letter Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 6}),
+          new KeyValuePair<int, Field>(25346, new Number() { Label = "Total Record Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 8}),
+          new KeyValuePair<int, Field>(25347, new Number() { Label = "Total Item Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 8}),
+          new KeyValuePair<int, Field>(25352, new Amount() { Label = "File Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.AmountMismatch, DataType = Numeric, DataLength = 16}),
           new KeyValuePair<int, Field>(25349, new Field() { Label = "Immediate Origin Contact Name", ValidationCriteria = ValidationCriteria.Required, DataType = Blank, DataLength = 14}),
           new KeyValuePair<int, Field>(25350, new Field() { Label = "Immediate Origin Contact Phone Number", ValidationCriteria = ValidationCriteria.Required, DataType = Blank, DataLength = 10}),
           new KeyValuePair<int, Field>(25353, new Field() { Label = "Reserved", ValidationCriteria = ValidationCriteria.Required, DataType = Blank, DataLength = 16}),
@@ -709,98 +709,98 @@ namespace Specification { internal class BankOfAmerica_2014 : x9View.Standard
           // item sequence numbers below are only checked within a cash letter.
           Expression = "Record10.CashLetterID is unique in file",
           Target = "Record10.CashLetterID",
-          Code = draleTro.IDNotUniqueWithinFile,
+          Code = ampCode.IDNotUniqueWithinFile,
         },
 
         new RuleDescription {
           Expression = "Record20.CollectionTypeIndicator == Record10.CollectionTypeIndicator",
           Target = "Record20.CollectionTypeIndicator",
-          Code = draleTro.ValueDoesNotMatchCashLetter,
+          Code = ampCode.ValueDoesNotMatchCashLetter,
           Args = "Record10.CollectionTypeIndicator",
         },
 
         new RuleDescription {
           Expression = "Record20.BundleID is unique in cashletter",
           Target = "Record20.BundleID",
-          Code = draleTro.IDNotUniqueWithinCashLetter,
+          Code = ampCode.IDNotUniqueWithinCashLetter,
         },
 
         new RuleDescription {
           Expression = "Record50.RecordType.count in item == 2",
           Target = "Record25.DocumentationTypeIndicator",
-          Code = draleTro.ItemImages,
+          Code = ampCode.ItemImages,
         },
 
         new RuleDescription {
           Expression = "Record25.ItemAmount > 0",
           Target = "Record25.ItemAmount",
-          Code = draleTro.GreaterThanZero,
+          Code = ampCode.GreaterThanZero,
         },
 
         new RuleDescription {
           Expression = "Record25.ECEItemSequenceNumber is unique in cashletter",
           Target = "Record25.ECEItemSequenceNumber",
-          Code = draleTro.IDNotUniqueWithinCashLetter,
+          Code = ampCode.IDNotUniqueWithinCashLetter,
         },
 
         new RuleDescription {
           Expression = "Record50.ImageViewDataSize == Record52.ImageDataLength",
           Target = "Record50.ImageViewDataSize",
-          Code = draleTro.ImageViewSizeMismatch,
+          Code = ampCode.ImageViewSizeMismatch,
           Args = "Record52.ImageDataLength",
         },
 
         new RuleDescription {
           Expression = "Record52.ECEInstitutionItemSequenceNumber == item.SequenceNumber",
           Target = "Record52.ECEInstitutionItemSequenceNumber",
-          Code = draleTro.ItemSequenceNumberMismatch,
+          Code = ampCode.ItemSequenceNumberMismatch,
           Args = "item.SequenceNumber",
         },
 
         new RuleDescription {
           Expression = "Record52.ImageDataLength > 0",
           Target = "Record52.ImageDataLength",
-          Code = draleTro.ImageDataSizeZero,
+          Code = ampCode.ImageDataSizeZero,
         },
 
         new RuleDescription {
           Expression = "Record52.ImageData is conformant",
           Target = "Record52.ImageData",
-          Code = draleTro.ImageDoesNotConform,
+          Code = ampCode.ImageDoesNotConform,
         },
 
         new RuleDescription {
           Expression = "Record68.ItemSequenceNumber == item.SequenceNumber",
           Target = "Record68.ItemSequenceNumber",
-          Code = draleTro.ItemSequenceNumberMismatch,
+          Code = ampCode.ItemSequenceNumberMismatch,
           Args = "item.SequenceNumber",
         },
 
         new RuleDescription {
           Expression = "Record70.BundleTotalAmount <= 9999999999",
           Target = "Record70.BundleTotalAmount",
-          Code = draleTro.OverLimit,
+          Code = ampCode.OverLimit,
           Args = "$99,999,999.99",
         },
 
         new RuleDescription {
           Expression = "Record70.MICRValidTotalAmount <= 9999999999",
           Target = "Record70.MICRValidTotalAmount",
-          Code = draleTro.OverLimit,
+          Code = ampCode.OverLimit,
           Args = "$99,999,999.99",
         },
 
         new RuleDescription {
           Expression = "Record90.CashLetterTotalAmount <= 9999999999",
           Target = "Record90.CashLetterTotalAmount",
-          Code = draleTro.OverLimit,
+          Code = ampCode.OverLimit,
           Args = "$99,999,999.99",
         },
 
         new RuleDescription {
           Expression = "Record90.ECEInstitutionName == Record10.OriginatorContactName",
           Target = "Record90.ECEInstitutionName",
-          Code = draleTro.ContactNameMismatch,
+          Code = ampCode.ContactNameMismatch,
           Args = "Record10.OriginatorContactName",
         },
       };

@@ -873,7 +873,7 @@ namespace Specification
                         Label = "Check Detail Record Addendum Count",
                         ValidationCriteria = ValidationCriteria.Required,
                         IsWarning = true,
-                        Code = draleTro.AddendumCountMismatch,
+                        Code = ampCode.AddendumCountMismatch,
                         DataType = Numeric,
                         DataLength = 2,
                     }
@@ -1183,7 +1183,7 @@ namespace Specification
                         Label = "Check Detail Addendum C Record Number",
                         ValidationCriteria = ValidationCriteria.Required,
                         IsWarning = true,
-                        Code = draleTro.SequenceNumberNotSequential,
+                        Code = ampCode.SequenceNumberNotSequential,
                         DataType = Numeric,
                         DataLength = 2,
                     }
@@ -1383,7 +1383,7 @@ namespace Specification
                         Label = "Return Record Addendum Count",
                         ValidationCriteria = ValidationCriteria.Required,
                         IsWarning = true,
-                        Code = draleTro.AddendumCountMismatch,
+                        Code = ampCode.AddendumCountMismatch,
                         DataType = Numeric,
                         DataLength = 2,
                     }
@@ -1832,7 +1832,7 @@ namespace Specification
                         Label = "Return Addendum D Record Number",
                         ValidationCriteria = ValidationCriteria.Required,
                         IsWarning = true,
-                        Code = draleTro.SequenceNumberNotSequential,
+                        Code = ampCode.SequenceNumberNotSequential,
                         DataType = Numeric,
                         DataLength = 2,
                     }
@@ -2373,7 +2373,7 @@ namespace Specification
                     {
                         Label = "Length of Image Data",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.ActualImageSize,
+                        Code = ampCode.ActualImageSize,
                         DataType = NumericBlank,
                         DataLength = 7,
                     }
@@ -2417,7 +2417,7 @@ namespace Specification
                     {
                         Label = "Items Within Bundle Count",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.CountMismatch,
+                        Code = ampCode.CountMismatch,
                         DataType = Numeric,
                         DataLength = 4,
                     }
@@ -2428,7 +2428,7 @@ namespace Specification
                     {
                         Label = "Bundle Total Amount",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.AmountMismatch,
+                        Code = ampCode.AmountMismatch,
                         DataType = Numeric,
                         DataLength = 12,
                     }
@@ -2450,7 +2450,7 @@ namespace Specification
                     {
                         Label = "Images Within Bundle Count",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.CountMismatch,
+                        Code = ampCode.CountMismatch,
                         DataType = Numeric,
                         DataLength = 5,
                     }
@@ -2504,7 +2504,7 @@ namespace Specification
                     {
                         Label = "Bundle Count",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.BundleCountMismatch,
+                        Code = ampCode.BundleCountMismatch,
                         DataType = Numeric,
                         DataLength = 6,
                     }
@@ -2515,7 +2515,7 @@ namespace Specification
                     {
                         Label = "Items Within Cash Letter Count",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.CountMismatch,
+                        Code = ampCode.CountMismatch,
                         DataType = Numeric,
                         DataLength = 8,
                     }
@@ -2526,7 +2526,7 @@ namespace Specification
                     {
                         Label = "Cash Letter Total Amount",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.AmountMismatch,
+                        Code = ampCode.AmountMismatch,
                         DataType = Numeric,
                         DataLength = 14,
                     }
@@ -2537,7 +2537,7 @@ namespace Specification
                     {
                         Label = "Images Within Cash Letter Count",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.CountMismatch,
+                        Code = ampCode.CountMismatch,
                         DataType = Numeric,
                         DataLength = 9,
                     }
@@ -2602,7 +2602,7 @@ namespace Specification
                     {
                         Label = "Cash Letter Count",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.CountMismatch,
+                        Code = ampCode.CountMismatch,
                         DataType = Numeric,
                         DataLength = 6,
                     }
@@ -2613,7 +2613,7 @@ namespace Specification
                     {
                         Label = "Total Record Count",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.CountMismatch,
+                        Code = ampCode.CountMismatch,
                         DataType = Numeric,
                         DataLength = 8,
                     }
@@ -2624,7 +2624,7 @@ namespace Specification
                     {
                         Label = "Total Item Count",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.CountMismatch,
+                        Code = ampCode.CountMismatch,
                         DataType = Numeric,
                         DataLength = 8,
                     }
@@ -2635,7 +2635,7 @@ namespace Specification
                     {
                         Label = "File Total Amount",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.AmountMismatch,
+                        Code = ampCode.AmountMismatch,
                         DataType = Numeric,
                         DataLength = 16,
                     }
@@ -3006,261 +3006,261 @@ namespace Specification
                     // all four rules pass.
                     Expression = "Record01.ImmediateOriginRoutingNumber.substring (0, 1) == Record01.ImmediateDestinationRoutingNumber.substring (0, 1)",
                     Target = "Record01.ImmediateOriginRoutingNumber",
-                    Code = draleTro.CurrencyIndicatorNotEqual,
+                    Code = ampCode.CurrencyIndicatorNotEqual,
                     Args = "Record01.ImmediateDestinationRoutingNumber.substring (0, 1)"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record01.ImmediateOriginRoutingNumber.substring (1, 1) == Record01.ImmediateDestinationRoutingNumber.substring (1, 1)",
                     Target = "Record01.ImmediateOriginRoutingNumber",
-                    Code = draleTro.ItemTypeNotEqual,
+                    Code = ampCode.ItemTypeNotEqual,
                     Args = "Record01.ImmediateDestinationRoutingNumber.substring (1, 1)"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record01.ImmediateOriginRoutingNumber.substring (4, 1) == Record01.ImmediateDestinationRoutingNumber.substring (4, 1)",
                     Target = "Record01.ImmediateOriginRoutingNumber",
-                    Code = draleTro.RegionNotEqual,
+                    Code = ampCode.RegionNotEqual,
                     Args = "Record01.ImmediateDestinationRoutingNumber.substring (4, 1)"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record01.ImmediateOriginRoutingNumber.substring (6) != Record01.ImmediateDestinationRoutingNumber.substring (6)",
                     Target = "Record01.ImmediateOriginRoutingNumber",
-                    Code = draleTro.FinancialInstitutionNumberMustNotMatch,
+                    Code = ampCode.FinancialInstitutionNumberMustNotMatch,
                     Args = "Record01.ImmediateDestinationRoutingNumber.substring (6)"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CollectionTypeIndicator is same in file",
                     Target = "Record10.CollectionTypeIndicator",
-                    Code = draleTro.CollectionTypeMustMatch
+                    Code = ampCode.CollectionTypeMustMatch
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.DestinationRoutingNumber == Record01.ImmediateDestinationRoutingNumber",
                     Target = "Record10.DestinationRoutingNumber",
-                    Code = draleTro.ValueDoesNotMatchFile,
+                    Code = ampCode.ValueDoesNotMatchFile,
                     Args = "Record01.ImmediateDestinationRoutingNumber"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.ECEInstitutionRoutingNumber == Record01.ImmediateOriginRoutingNumber",
                     Target = "Record10.ECEInstitutionRoutingNumber",
-                    Code = draleTro.ECEFileMismatch,
+                    Code = ampCode.ECEFileMismatch,
                     Args = "Record01.ImmediateOriginRoutingNumber"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CashLetterBusinessDate is same in file",
                     Target = "Record10.CashLetterBusinessDate",
-                    Code = draleTro.BusinessDateMustBeTheSame
+                    Code = ampCode.BusinessDateMustBeTheSame
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CashLetterCreationDate == Record01.FileCreationDate",
                     Target = "Record10.CashLetterCreationDate",
-                    Code = draleTro.ValueDoesNotMatchFile,
+                    Code = ampCode.ValueDoesNotMatchFile,
                     Args = "Record01.FileCreationDate"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CashLetterID is unique in file",
                     Target = "Record10.CashLetterID",
-                    Code = draleTro.IDNotUniqueWithinFile
+                    Code = ampCode.IDNotUniqueWithinFile
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CollectionTypeIndicator != 1 || Record10.ReturnsIndicator == ' '",
                     Target = "Record10.ReturnsIndicator",
-                    Code = draleTro.ValueDoesNotConform,
+                    Code = ampCode.ValueDoesNotConform,
                     Args = " "
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CollectionTypeIndicator != 3 || Record10.ReturnsIndicator == 'r'",
                     Target = "Record10.ReturnsIndicator",
-                    Code = draleTro.ValueDoesNotConform,
+                    Code = ampCode.ValueDoesNotConform,
                     Args = "R"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CashLetterRecordTypeIndicator in { 'e', 'i' }",
                     Target = "Record20.RecordType",
-                    Code = draleTro.RecordNotValidForRecordType,
+                    Code = ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator",
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record20.CollectionTypeIndicator == Record10.CollectionTypeIndicator",
                     Target = "Record20.CollectionTypeIndicator",
-                    Code = draleTro.ValueDoesNotMatchCashLetter,
+                    Code = ampCode.ValueDoesNotMatchCashLetter,
                     Args = "Record10.CollectionTypeIndicator"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record20.DestinationRoutingNumber == Record01.ImmediateDestinationRoutingNumber",
                     Target = "Record20.DestinationRoutingNumber",
-                    Code = draleTro.ValueDoesNotMatchFile,
+                    Code = ampCode.ValueDoesNotMatchFile,
                     Args = "Record01.ImmediateDestinationRoutingNumber"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record20.ECEInstitutionRoutingNumber == Record01.ImmediateOriginRoutingNumber",
                     Target = "Record20.ECEInstitutionRoutingNumber",
-                    Code = draleTro.ValueDoesNotMatchFile,
+                    Code = ampCode.ValueDoesNotMatchFile,
                     Args = "Record01.ImmediateOriginRoutingNumber"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record20.BundleBusinessDate == Record10.CashLetterBusinessDate",
                     Target = "Record20.BundleBusinessDate",
-                    Code = draleTro.ValueDoesNotMatchCashLetter,
+                    Code = ampCode.ValueDoesNotMatchCashLetter,
                     Args = "Record10.CashLetterBusinessDate"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record20.BundleSequenceNumber is unique in cashletter",
                     Target = "Record20.BundleSequenceNumber",
-                    Code = draleTro.BundleNotUniqueWithinCashLetter
+                    Code = ampCode.BundleNotUniqueWithinCashLetter
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record20.CollectionTypeIndicator == 1",
                     Target = "Record25.RecordType",
-                    Code = draleTro.RecordNotValidForCollectionType,
+                    Code = ampCode.RecordNotValidForCollectionType,
                     Args = "Record20.CollectionTypeIndicator"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "item.TruncatorCount in { 0, 1 } || Record26.TruncationIndicator == 'N'",
                     Target = "Record26.TruncationIndicator",
-                    Code = draleTro.TruncationIndicatorOnlyOneY
+                    Code = ampCode.TruncationIndicatorOnlyOneY
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record28.EndorsingBankEndorsementDate is not latest in item || Record28.EndorsingBankEndorsementDate == Record10.CashLetterBusinessDate",
                     Target = "Record28.EndorsingBankEndorsementDate",
-                    Code = draleTro.ValueDoesNotMatchCashLetter,
+                    Code = ampCode.ValueDoesNotMatchCashLetter,
                     Args = "Record10.CashLetterBusinessDate"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record28.EndorsingBankItemSequenceNumber == Record25.ECEItemSequenceNumber",
                     Target = "Record28.EndorsingBankItemSequenceNumber",
-                    Code = draleTro.ItemSequenceNumberMismatch,
+                    Code = ampCode.ItemSequenceNumberMismatch,
                     Args = "Record25.ECEItemSequenceNumber"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "item.TruncatorCount in { 0, 1 } || Record28.TruncationIndicator == 'N'",
                     Target = "Record28.TruncationIndicator",
-                    Code = draleTro.TruncationIndicatorOnlyOneY
+                    Code = ampCode.TruncationIndicatorOnlyOneY
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record20.CollectionTypeIndicator == 3",
                     Target = "Record31.RecordType",
-                    Code = draleTro.RecordNotValidForCollectionType,
+                    Code = ampCode.RecordNotValidForCollectionType,
                     Args = "Record20.CollectionTypeIndicator"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record35.EndorsingBankEndorsementDate is not latest in item || Record35.ReturnReason == Record31.ReturnReason",
                     Target = "Record35.ReturnReason",
-                    Code = draleTro.ValueDoesNotMatchItem,
+                    Code = ampCode.ValueDoesNotMatchItem,
                     Args = "Record31.ReturnReason"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record35.EndorsingBankEndorsementDate is latest in item || Record35.EndorsingBankIdentifier in { '0-1', ' ' }",
                     Target = "Record35.EndorsingBankIdentifier",
-                    Code = draleTro.ValueDoesNotConform,
+                    Code = ampCode.ValueDoesNotConform,
                     Args = "0 - 1"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record35.EndorsingBankEndorsementDate is not latest in item || Record35.EndorsingBankIdentifier in { '0-3', ' ' }",
                     Target = "Record35.EndorsingBankIdentifier",
-                    Code = draleTro.ValueDoesNotConform,
+                    Code = ampCode.ValueDoesNotConform,
                     Args = "0 - 3"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CashLetterRecordTypeIndicator == 'i'",
                     Target = "Record50.RecordType",
-                    Code = draleTro.RecordNotValidForRecordType,
+                    Code = ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CashLetterDocumentationTypeIndicator == ' ' || Record10.CashLetterDocumentationTypeIndicator == 'g'",
                     Target = "Record50.RecordType",
-                    Code = draleTro.RecordNotValidForDocumentationType,
+                    Code = ampCode.RecordNotValidForDocumentationType,
                     Args = "Record10.CashLetterDocumentationTypeIndicator"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CashLetterRecordTypeIndicator == 'i'",
                     Target = "Record52.RecordType",
-                    Code = draleTro.RecordNotValidForRecordType,
+                    Code = ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator"
                 },
                  new Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CashLetterDocumentationTypeIndicator == 'g'",
                     Target = "Record52.RecordType",
-                    Code = draleTro.RecordNotValidForDocumentationType,
+                    Code = ampCode.RecordNotValidForDocumentationType,
                     Args = "Record10.CashLetterDocumentationTypeIndicator"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record52.ECEInstitutionItemSequenceNumber == item.SequenceNumber",
                     Target = "Record52.ECEInstitutionItemSequenceNumber",
-                    Code = draleTro.ItemSequenceNumberMismatch,
+                    Code = ampCode.ItemSequenceNumberMismatch,
                     Args = "item.SequenceNumber"
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record52.ImageData is conformant",
                     Target = "Record52.ImageData",
-                    Code = draleTro.ImageDoesNotConform
+                    Code = ampCode.ImageDoesNotConform
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record52.ImageDataLength > 0",
                     Target = "Record52.ImageDataLength",
-                    Code = draleTro.ImageDataSizeZero
+                    Code = ampCode.ImageDataSizeZero
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record70.ItemsWithinBundleCount > 0",
                     Target = "Record70.ItemsWithinBundleCount",
-                    Code = draleTro.GreaterThanZero
+                    Code = ampCode.GreaterThanZero
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record90.BundleCount > 0",
                     Target = "Record90.BundleCount",
-                    Code = draleTro.GreaterThanZero
+                    Code = ampCode.GreaterThanZero
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record90.ItemsWithinCashLetterCount > 0",
                     Target = "Record90.ItemsWithinCashLetterCount",
-                    Code = draleTro.GreaterThanZero
+                    Code = ampCode.GreaterThanZero
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record99.CashLetterCount > 0",
                     Target = "Record99.CashLetterCount",
-                    Code = draleTro.GreaterThanZero
+                    Code = ampCode.GreaterThanZero
                 },
                 new Validation_Rules.RuleDescription
                 {
                     Expression = "Record99.TotalItemCount > 0",
                     Target = "Record99.TotalItemCount",
-                    Code = draleTro.GreaterThanZero
+                    Code = ampCode.GreaterThanZero
                 }
             };
 

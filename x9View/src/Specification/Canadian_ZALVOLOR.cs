@@ -633,7 +633,7 @@ namespace Specification
           new KeyValuePair<int, Field> (6406, new Amount () {
                   Label="Item Amount",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.AmountMismatch,
+                  Code = ampCode.AmountMismatch,
                   DataType = Numeric, DataLength = 10
           }),
           new KeyValuePair<int, Field> (6407, new Field () {
@@ -670,7 +670,7 @@ namespace Specification
                   Label="Check Detail Record Addendum Count",
                   ValidationCriteria = ValidationCriteria.Required, 
                   IsWarning = true,
-                  Code = draleTro.AddendumCountMismatch,
+                  Code = ampCode.AddendumCountMismatch,
                   DataType = Numeric, DataLength = 2
           }),
           new KeyValuePair<int, Field> (6413, new Field () {
@@ -870,7 +870,7 @@ namespace Specification
           new KeyValuePair<int, Field> (7169, new Number () {
                   Label="Check Detail Addendum C Record Number",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.SequenceNumberNotSequential,
+                  Code = ampCode.SequenceNumberNotSequential,
                   IsWarning = true,
                   DataType = Numeric, DataLength = 2
           }),
@@ -984,7 +984,7 @@ namespace Specification
                   Label="Return Record Addendum Count",
                   ValidationCriteria = ValidationCriteria.Required, 
                   IsWarning = true,
-                  Code = draleTro.AddendumCountMismatch,
+                  Code = ampCode.AddendumCountMismatch,
                   DataType = Numeric, DataLength = 2
           }),
           new KeyValuePair<int, Field> (7943, new Field () {
@@ -1250,7 +1250,7 @@ namespace Specification
           new KeyValuePair<int, Field> (8961, new Number () {
                   Label="Return Addendum D Record Number",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.SequenceNumberNotSequential,
+                  Code = ampCode.SequenceNumberNotSequential,
                   IsWarning = true,
                   DataType = Numeric, DataLength = 2
           }),
@@ -1552,8 +1552,8 @@ namespace Specification
                   Label="Length of Image Data",
                   ValidationCriteria = ValidationCriteria.Required,
                   DataType = NumericBlank,
-                  Code = draleTro.ActualImageSize,
-                  ZeroCode = draleTro.ImageDataSizeZero,
+                  Code = ampCode.ActualImageSize,
+                  ZeroCode = ampCode.ImageDataSizeZero,
                   DataLength = 7
           }),
           new KeyValuePair<int, Field> (13330, new VariableBinary () {
@@ -1582,15 +1582,15 @@ namespace Specification
           new KeyValuePair<int, Field> (17921, new Number () {
                   Label="Items Within Bundle Count",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.CountMismatch,
-                  ZeroCode = draleTro.GreaterThanZero,
+                  Code = ampCode.CountMismatch,
+                  ZeroCode = ampCode.GreaterThanZero,
                   Maximum = 300,
                   DataType = Numeric, DataLength = 4
           }),
           new KeyValuePair<int, Field> (17922, new Amount () {
                   Label="Bundle Total Amount",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.AmountMismatch,
+                  Code = ampCode.AmountMismatch,
                   DataType = Numeric, DataLength = 12
           }),
           new KeyValuePair<int, Field> (17923, new Amount () {
@@ -1602,7 +1602,7 @@ namespace Specification
           new KeyValuePair<int, Field> (17924, new Number () {
                   Label="Images Within Bundle Count",
                   ValidationCriteria = ValidationCriteria.Required,
-                                Code = draleTro.CountMismatch,
+                                Code = ampCode.CountMismatch,
                   DataType = Numeric, DataLength = 5
           }),
           new KeyValuePair<int, Field> (17925, new Field () {
@@ -1637,28 +1637,28 @@ namespace Specification
           new KeyValuePair<int, Field> (23041, new Number () {
                   Label="Bundle Count",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.BundleCountMismatch,
-                  ZeroCode = draleTro.GreaterThanZero,
+                  Code = ampCode.BundleCountMismatch,
+                  ZeroCode = ampCode.GreaterThanZero,
                   DataType = Numeric, DataLength = 6
           }),
           new KeyValuePair<int, Field> (23042, new Number () {
                   Label="Items Within Cash Letter Count",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.CountMismatch,
-                  ZeroCode = draleTro.GreaterThanZero,
+                  Code = ampCode.CountMismatch,
+                  ZeroCode = ampCode.GreaterThanZero,
                   Maximum = 40000,
                   DataType = Numeric, DataLength = 8
           }),
           new KeyValuePair<int, Field> (23043, new Amount () {
                   Label="Cash Letter Total Amount",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.AmountMismatch,
+                  Code = ampCode.AmountMismatch,
                   DataType = Numeric, DataLength = 14
           }),
           new KeyValuePair<int, Field> (23044, new Number () {
                   Label="Images Within Cash Letter Count",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.CountMismatch,
+                  Code = ampCode.CountMismatch,
                   DataType = Numeric, DataLength = 9
           }),
           new KeyValuePair<int, Field> (23045, new Field () {
@@ -1699,28 +1699,28 @@ namespace Specification
           new KeyValuePair<int, Field> (25345, new Number () {
                   Label="Cash Letter Count",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.CountMismatch,
-                  ZeroCode = draleTro.GreaterThanZero,
+                  Code = ampCode.CountMismatch,
+                  ZeroCode = ampCode.GreaterThanZero,
                   DataType = Numeric, DataLength = 6
           }),
           new KeyValuePair<int, Field> (25346, new Number () {
                   Label="Total Record Count",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.CountMismatch,
+                  Code = ampCode.CountMismatch,
                   DataType = Numeric, DataLength = 8
           }),
           new KeyValuePair<int, Field> (25347, new Number () {
                   Label="Total Item Count",
                   ValidationCriteria = ValidationCriteria.Required,
-                           Code = draleTro.CountMismatch,
-                  ZeroCode = draleTro.GreaterThanZero,
+                           Code = ampCode.CountMismatch,
+                  ZeroCode = ampCode.GreaterThanZero,
                   Maximum = 40000,
                   DataType = Numeric, DataLength = 8
           }),
           new KeyValuePair<int, Field> (25352, new Amount () {
                   Label="File Total Amount",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.AmountMismatch,
+                  Code = ampCode.AmountMismatch,
                   DataType = Numeric, DataLength = 16
           }),
           new KeyValuePair<int, Field> (25349, new Field () {
@@ -2042,200 +2042,200 @@ namespace Specification
           // text passed in Args.
           Expression = "env.filesize <= 1073741824",
           Target = "Record01.RecordType",
-          Code = draleTro.FileTooBig, Args= "1GB"
+          Code = ampCode.FileTooBig, Args= "1GB"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "file.ReturnItems > 0 || (file.CreditItems > 0 && file.DebitItems > 0)",
           Target = "Record01.RecordType",
-          Code = draleTro.EmptyFile
+          Code = ampCode.EmptyFile
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record10.CollectionTypeIndicator is same in file",
           Target = "Record10.CollectionTypeIndicator",
-          Code = draleTro.CollectionTypeMustMatch
+          Code = ampCode.CollectionTypeMustMatch
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record10.DestinationRoutingNumber == Record01.ImmediateDestinationRoutingNumber",
           Target = "Record10.DestinationRoutingNumber",
-          Code = draleTro.ValueDoesNotMatchFile, Args = "Record01.ImmediateDestinationRoutingNumber"
+          Code = ampCode.ValueDoesNotMatchFile, Args = "Record01.ImmediateDestinationRoutingNumber"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record10.ECEInstitutionRoutingNumber == Record01.ImmediateOriginRoutingNumber",
           Target = "Record10.ECEInstitutionRoutingNumber",
-          Code = draleTro.ECEFileMismatch, Args = "Record01.ImmediateOriginRoutingNumber"
+          Code = ampCode.ECEFileMismatch, Args = "Record01.ImmediateOriginRoutingNumber"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record10.CashLetterID is unique in file",
           Target = "Record10.CashLetterID",
-          Code = draleTro.CashLetterNotUniqueWithinFile
+          Code = ampCode.CashLetterNotUniqueWithinFile
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record10.CollectionTypeIndicator != 1 || Record10.ReturnsIndicator == ' '",
           Target = "Record10.ReturnsIndicator",
-          Code = draleTro.ValueDoesNotConform, Args = " "
+          Code = ampCode.ValueDoesNotConform, Args = " "
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record10.CollectionTypeIndicator != 3 || Record10.ReturnsIndicator == 'r'",
           Target = "Record10.ReturnsIndicator",
-          Code = draleTro.ValueDoesNotConform, Args = "R"
+          Code = ampCode.ValueDoesNotConform, Args = "R"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record20.CollectionTypeIndicator == Record10.CollectionTypeIndicator",
           Target = "Record20.CollectionTypeIndicator",
-          Code = draleTro.ValueDoesNotMatchCashLetter, Args = "Record10.CollectionTypeIndicator"
+          Code = ampCode.ValueDoesNotMatchCashLetter, Args = "Record10.CollectionTypeIndicator"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record20.DestinationRoutingNumber == Record01.ImmediateDestinationRoutingNumber",
           Target = "Record20.DestinationRoutingNumber",
-          Code = draleTro.ValueDoesNotMatchFile, Args = "Record01.ImmediateDestinationRoutingNumber"
+          Code = ampCode.ValueDoesNotMatchFile, Args = "Record01.ImmediateDestinationRoutingNumber"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record20.ECEInstitutionRoutingNumber == Record01.ImmediateOriginRoutingNumber",
           Target = "Record20.ECEInstitutionRoutingNumber",
-          Code = draleTro.ValueDoesNotMatchFile,
+          Code = ampCode.ValueDoesNotMatchFile,
           Args = "Record01.ImmediateOriginRoutingNumber"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record20.BundleBusinessDate == Record10.CashLetterBusinessDate",
           Target = "Record20.BundleBusinessDate",
-          Code = draleTro.ValueDoesNotMatchCashLetter, Args = "Record10.CashLetterBusinessDate"
+          Code = ampCode.ValueDoesNotMatchCashLetter, Args = "Record10.CashLetterBusinessDate"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record20.BundleSequenceNumber is unique in cashletter",
           Target = "Record20.BundleSequenceNumber",
-          Code = draleTro.BundleNotUniqueWithinCashLetter
+          Code = ampCode.BundleNotUniqueWithinCashLetter
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record20.BundleBusinessDate + Record20.BundleID + Record20.BundleSequenceNumber is unique in file",
           Target = "Record20.RecordType",
-          Code = draleTro.BundleNotUniqueWithinFile
+          Code = ampCode.BundleNotUniqueWithinFile
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record20.CollectionTypeIndicator == 1",
           Target = "Record25.RecordType",
-          Code = draleTro.RecordNotValidForCollectionType, Args = "Record20.CollectionTypeIndicator"
+          Code = ampCode.RecordNotValidForCollectionType, Args = "Record20.CollectionTypeIndicator"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record25.AuxOnUs is not first in bundle || Record25.AuxOnUs.length > 0 && Record25.AuxOnUs.length < 13",
           Target = "Record25.AuxOnUs",
-          Code = draleTro.AuxOnUs
+          Code = ampCode.AuxOnUs
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record25.ItemAmount <= 2500000000 || Record25.ItemAmount is credit",
           Target = "Record25.ItemAmount",
-          Code = draleTro.OverLimit, Args = "$25,000,000.00"
+          Code = ampCode.OverLimit, Args = "$25,000,000.00"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "item.TruncatorCount in { 0, 1 } || Record26.TruncationIndicator == 'N'",
           Target = "Record26.TruncationIndicator",
-          Code = draleTro.TruncationIndicatorOnlyOneY
+          Code = ampCode.TruncationIndicatorOnlyOneY
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "item.TruncatorCount != 0",
           Target = "Record26.TruncationIndicator",
-          Code = draleTro.TruncationIndicatorMissingY
+          Code = ampCode.TruncationIndicatorMissingY
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record28.EndorsingBankEndorsementDate is not latest in item || Record28.EndorsingBankEndorsementDate == Record10.CashLetterBusinessDate",
           Target = "Record28.EndorsingBankEndorsementDate",
-          Code = draleTro.ValueDoesNotMatchCashLetter, Args = "Record10.CashLetterBusinessDate"
+          Code = ampCode.ValueDoesNotMatchCashLetter, Args = "Record10.CashLetterBusinessDate"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "(Record28.EndorsingBankRoutingNumber is TTTTT-FFF && Record28.EndorsingBankRoutingNumber.substring (6, 3) == '003') || Record28.EndorsingBankItemSequenceNumber == Record25.ECEItemSequenceNumber",
           Target = "Record28.EndorsingBankItemSequenceNumber",
-          Code = draleTro.ItemSequenceNumberMismatch, Args = "Record25.ECEItemSequenceNumber"
+          Code = ampCode.ItemSequenceNumberMismatch, Args = "Record25.ECEItemSequenceNumber"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record28.TruncationIndicator is credit || item.TruncatorCount in { 0, 1 } || Record28.TruncationIndicator == 'N'",
           Target = "Record28.TruncationIndicator",
-          Code = draleTro.TruncationIndicatorOnlyOneY
+          Code = ampCode.TruncationIndicatorOnlyOneY
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record28.TruncationIndicator is credit || item.TruncatorCount != 0",
           Target = "Record28.TruncationIndicator",
-          Code = draleTro.TruncationIndicatorMissingY
+          Code = ampCode.TruncationIndicatorMissingY
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record28.EndorsingBankRoutingNumber is not last in item || Record28.EndorsingBankRoutingNumber is credit || Record28.EndorsingBankRoutingNumber is TTTTT-FFF",
           Target = "Record28.EndorsingBankRoutingNumber",
-          Code = draleTro.ShouldBeTTTTT_FFF, IsWarning=true
+          Code = ampCode.ShouldBeTTTTT_FFF, IsWarning=true
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record20.CollectionTypeIndicator == 3",
           Target = "Record31.RecordType",
-          Code = draleTro.RecordNotValidForCollectionType, Args = "Record20.CollectionTypeIndicator"
+          Code = ampCode.RecordNotValidForCollectionType, Args = "Record20.CollectionTypeIndicator"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record35.EndorsingBankEndorsementDate is not latest in item || Record35.ReturnReason == Record31.ReturnReason",
           Target = "Record35.ReturnReason",
-          Code = draleTro.ValueDoesNotMatchItem, Args = "Record31.ReturnReason"
+          Code = ampCode.ValueDoesNotMatchItem, Args = "Record31.ReturnReason"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record35.EndorsingBankEndorsementDate is latest in item || Record35.EndorsingBankIdentifier in { '0-1', ' ' }",
           Target = "Record35.EndorsingBankIdentifier",
-          Code = draleTro.ValueDoesNotConform, Args = "0 - 1"
+          Code = ampCode.ValueDoesNotConform, Args = "0 - 1"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record35.EndorsingBankEndorsementDate is not latest in item || Record35.EndorsingBankIdentifier in { '0-3', ' ' }",
           Target = "Record35.EndorsingBankIdentifier",
-          Code = draleTro.ValueDoesNotConform, Args = "0 - 3"
+          Code = ampCode.ValueDoesNotConform, Args = "0 - 3"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record52.ECEInstitutionRoutingNumber == Record20.ECEInstitutionRoutingNumber",
           Target = "Record52.ECEInstitutionRoutingNumber",
-          Code = draleTro.ValueDoesNotMatchBundle, Args = "Record20.ECEInstitutionRoutingNumber"
+          Code = ampCode.ValueDoesNotMatchBundle, Args = "Record20.ECEInstitutionRoutingNumber"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record52.BundleBusinessDate == Record20.BundleBusinessDate",
           Target = "Record52.BundleBusinessDate",
-          Code = draleTro.ValueDoesNotMatchBundle, Args = "Record20.BundleBusinessDate"
+          Code = ampCode.ValueDoesNotMatchBundle, Args = "Record20.BundleBusinessDate"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record52.CycleNumber == Record20.CycleNumber",
           Target = "Record52.CycleNumber",
-          Code = draleTro.ValueDoesNotMatchBundle, Args = "Record20.CycleNumber"
+          Code = ampCode.ValueDoesNotMatchBundle, Args = "Record20.CycleNumber"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record52.ECEInstitutionItemSequenceNumber == item.SequenceNumber",
           Target = "Record52.ECEInstitutionItemSequenceNumber",
-          Code = draleTro.ItemSequenceNumberMismatch, Args = "item.SequenceNumber"
+          Code = ampCode.ItemSequenceNumberMismatch, Args = "item.SequenceNumber"
         },
         new Validation_Rules.RuleDescription() {
           Expression =
             "Record52.ImageData is conformant",
           Target = "Record52.ImageData",
-          Code = draleTro.ImageDoesNotConform
+          Code = ampCode.ImageDoesNotConform
         }
       };
 

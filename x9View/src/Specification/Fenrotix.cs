@@ -472,7 +472,7 @@ namespace Specification
                 {
                   Label = "Bundle Sequence Number",
                   ValidationCriteria = ValidationCriteria.RequiredIfPresent,
-                  Code = draleTro.SequenceNumberNotSequential,
+                  Code = ampCode.SequenceNumberNotSequential,
                   DataType = NumericBlank,
                   DataLength = 4
                 }
@@ -1082,7 +1082,7 @@ namespace Specification
                 {
                   Label = "Image Data Length",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.ActualImageSize,
+                  Code = ampCode.ActualImageSize,
                   DataType = NumericBlank,
                   DataLength = 7
                 }
@@ -1126,7 +1126,7 @@ namespace Specification
                 {
                   Label = "Items In Bundle",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.CountMismatch,
+                  Code = ampCode.CountMismatch,
                   DataType = Numeric,
                   DataLength = 4
                 }
@@ -1137,7 +1137,7 @@ namespace Specification
                 {
                   Label = "Bundle Debit Total Amount",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.AmountMismatch,
+                  Code = ampCode.AmountMismatch,
                   DataType = Numeric,
                   DataLength = 12
                 }
@@ -1158,7 +1158,7 @@ namespace Specification
                 {
                   Label = "Bundle Image View Count",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.CountMismatch,
+                  Code = ampCode.CountMismatch,
                   DataType = Numeric,
                   DataLength = 5
                 }
@@ -1211,7 +1211,7 @@ namespace Specification
                 {
                   Label = "Bundle Count",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.BundleCountMismatch,
+                  Code = ampCode.BundleCountMismatch,
                   DataType = Numeric,
                   DataLength = 6
                 }
@@ -1222,7 +1222,7 @@ namespace Specification
                 {
                   Label = "Cash Letter Item Count",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.CountMismatch,
+                  Code = ampCode.CountMismatch,
                   DataType = Numeric,
                   DataLength = 8
                 }
@@ -1233,7 +1233,7 @@ namespace Specification
                 {
                   Label = "Cash Letter Total Debit Amount",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.AmountMismatch,
+                  Code = ampCode.AmountMismatch,
                   DataType = Numeric,
                   DataLength = 14
                 }
@@ -1244,7 +1244,7 @@ namespace Specification
                 {
                   Label = "Cash Letter Image View Count",
                   ValidationCriteria = ValidationCriteria.RequiredIfPresent,
-                  Code = draleTro.CountMismatch,
+                  Code = ampCode.CountMismatch,
                   DataType = Numeric,
                   DataLength = 9
                 }
@@ -1307,7 +1307,7 @@ namespace Specification
                 {
                   Label = "Cash Letter Count",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.CountMismatch,
+                  Code = ampCode.CountMismatch,
                   DataType = Numeric,
                   DataLength = 6
                 }
@@ -1318,7 +1318,7 @@ namespace Specification
                 {
                   Label = "Total Record Count",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.CountMismatch,
+                  Code = ampCode.CountMismatch,
                   DataType = Numeric,
                   DataLength = 8
                 }
@@ -1329,7 +1329,7 @@ namespace Specification
                 {
                   Label = "Total Item Count",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.CountMismatch,
+                  Code = ampCode.CountMismatch,
                   DataType = Numeric,
                   DataLength = 8
                 }
@@ -1340,7 +1340,7 @@ namespace Specification
                 {
                   Label = "File Total Debit Amount",
                   ValidationCriteria = ValidationCriteria.Required,
-                  Code = draleTro.AmountMismatch,
+                  Code = ampCode.AmountMismatch,
                   DataType = Numeric,
                   DataLength = 16
                 }

@@ -213,27 +213,27 @@ namespace Specification
 				{
 					Expression = "Record52.BundleBusinessDate == Record20.BundleBusinessDate",
 					Target = "Record52.BundleBusinessDate",
-					Code = draleTro.ValueDoesNotMatchBundle,
+					Code = ampCode.ValueDoesNotMatchBundle,
 					Args = "Record20.BundleBusinessDate"
 				},
 				new Validation_Rules.RuleDescription
 				{
 					Expression = "Record52.ImageData is conformant",
 					Target = "Record52.ImageData",
-					Code = draleTro.ImageDoesNotConform
+					Code = ampCode.ImageDoesNotConform
 				},
 				new Validation_Rules.RuleDescription
 				{
 					Expression = "Record70.ItemsWithinBundleCount <= 300",
 					Target = "Record70.ItemsWithinBundleCount",
-					Code = draleTro.OverLimit,
+					Code = ampCode.OverLimit,
 					Args = "300"
 				},
 				new Validation_Rules.RuleDescription
 				{
 					Expression = "Record99.CashLetterCount <= 36",
 					Target = "Record99.CashLetterCount",
-					Code = draleTro.OverLimit,
+					Code = ampCode.OverLimit,
 					Args = "36"
 				}
 			};

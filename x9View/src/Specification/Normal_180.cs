@@ -144,7 +144,7 @@ namespace Specification
                     new KeyValuePair<int, Field>(6409, new Field { Label = "Return Acceptance Indicator", ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = AlphaNumeric, DataLength = 1 }),
                     new KeyValuePair<int, Field>(6410, new Number { Label = "MICR Valid Indicator", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Validator = IsValid_MICRValidIndicator, DataType = Numeric, DataLength = 1 }),
                     new KeyValuePair<int, Field>(6411, new Field { Label = "BOFD Indicator", ValidationCriteria = ValidationCriteria.Required, Validator = IsValid_YNU, DataType = Alpha, DataLength = 1 }),
-                    new KeyValuePair<int, Field>(6412, new Number { Label = "Check Detail Record Addendum Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.AddendumCountMismatch, DataType = Numeric, DataLength = 2 }),
+                    new KeyValuePair<int, Field>(6412, new Number { Label = "Check Detail Record Addendum Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.AddendumCountMismatch, DataType = Numeric, DataLength = 2 }),
                     new KeyValuePair<int, Field>(6413, new Field { Label = "Correction Indicator", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Validator = IsValid_0to4, DataType = Numeric, DataLength = 1 }),
                     new KeyValuePair<int, Field>(6414, new Field { Label = "Archive Type Indicator", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Validator = IsValid_ArchiveType, DataType = AlphaNumeric, DataLength = 1 }),
                 }
@@ -159,7 +159,7 @@ namespace Specification
                 FieldDescriptors = new List<KeyValuePair<int, Field>>
                 {
                     new KeyValuePair<int, Field>(6656, new Field { Label = "Record Type", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 2 }),
-                    new KeyValuePair<int, Field>(6657, new Number { Label = "Check Detail Addendum A Record Number", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.SequenceNumberNotSequential, DataType = Numeric, DataLength = 1 }),
+                    new KeyValuePair<int, Field>(6657, new Number { Label = "Check Detail Addendum A Record Number", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.SequenceNumberNotSequential, DataType = Numeric, DataLength = 1 }),
                     new KeyValuePair<int, Field>(6658, new RoutingNumber { Label = "BOFD Routing Number", ValidationCriteria = ValidationCriteria.Required, Style = RoutingNumberStyle.TTTTAAAAC, DataType = Numeric, DataLength = 9 }),
                     new KeyValuePair<int, Field>(6659, new Date { Label = "BOFD Business (Endorsement) Date", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 8 }),
                     new KeyValuePair<int, Field>(6660, new Field { Label = "BOFD Item Sequence Number", JustificationFieldType = JustificationFieldType.ItemSequenceNumber, ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = NumericBlank, DataLength = 15 }),
@@ -206,7 +206,7 @@ namespace Specification
                 FieldDescriptors = new List<KeyValuePair<int, Field>>
                 {
                     new KeyValuePair<int, Field>(7168, new Field { Label = "Record Type", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 2 }),
-                    new KeyValuePair<int, Field>(7169, new Number { Label = "Check Detail Addendum C Record Number", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.SequenceNumberNotSequential, DataType = Numeric, DataLength = 2 }),
+                    new KeyValuePair<int, Field>(7169, new Number { Label = "Check Detail Addendum C Record Number", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.SequenceNumberNotSequential, DataType = Numeric, DataLength = 2 }),
                     new KeyValuePair<int, Field>(7170, new RoutingNumber { Label = "Endorsing Bank Routing Number", ValidationCriteria = ValidationCriteria.Required, Style = RoutingNumberStyle.TTTTAAAAC, DataType = Numeric, DataLength = 9 }),
                     new KeyValuePair<int, Field>(7171, new Date { Label = "BOFD / Endorsement Business Date", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 8 }),
                     new KeyValuePair<int, Field>(7172, new Field { Label = "Endorsing Bank Item Sequence Number", JustificationFieldType = JustificationFieldType.ItemSequenceNumber, ValidationCriteria = ValidationCriteria.Required, DataType = NumericBlank, DataLength = 15 }),
@@ -235,7 +235,7 @@ namespace Specification
                     new KeyValuePair<int, Field>(7939, new Field { Label = "On-Us", ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = NumericBlankMICRcdo, DataLength = 20 }),
                     new KeyValuePair<int, Field>(7940, new Amount { Label = "Item Amount", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 10 }),
                     new KeyValuePair<int, Field>(7941, new Field { Label = "Return Reason", ValidationCriteria = ValidationCriteria.Required, Validator = IsValid_ReturnReason, DataType = AlphaNumeric, DataLength = 2 }),
-                    new KeyValuePair<int, Field>(7942, new Number { Label = "Return Record Addendum Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.AddendumCountMismatch, DataType = Numeric, DataLength = 2 }),
+                    new KeyValuePair<int, Field>(7942, new Number { Label = "Return Record Addendum Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.AddendumCountMismatch, DataType = Numeric, DataLength = 2 }),
                     new KeyValuePair<int, Field>(7943, new Field { Label = "Return Documentation Type Indicator", ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = AlphaNumeric, DataLength = 1 }),
                     new KeyValuePair<int, Field>(7944, new Date { Label = "Forward Bundle Date", ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = Numeric, DataLength = 8 }),
                     new KeyValuePair<int, Field>(7945, new Field { Label = "ECE Institution Item Sequence Number", JustificationFieldType = JustificationFieldType.ItemSequenceNumber, ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = NumericBlank, DataLength = 15 }),
@@ -256,7 +256,7 @@ namespace Specification
                 FieldDescriptors = new List<KeyValuePair<int, Field>>
                 {
                     new KeyValuePair<int, Field>(8192, new Field { Label = "Record Type", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 2 }),
-                    new KeyValuePair<int, Field>(8193, new Number { Label = "Return Addendum A Record Number", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.SequenceNumberNotSequential, DataType = Numeric, DataLength = 1 }),
+                    new KeyValuePair<int, Field>(8193, new Number { Label = "Return Addendum A Record Number", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.SequenceNumberNotSequential, DataType = Numeric, DataLength = 1 }),
                     new KeyValuePair<int, Field>(8194, new RoutingNumber { Label = "Return Location Routing Number", ValidationCriteria = ValidationCriteria.Required, Style = RoutingNumberStyle.TTTTAAAAC, DataType = Numeric, DataLength = 9 }),
                     new KeyValuePair<int, Field>(8195, new Date { Label = "BOFD Business (Endorsement) Date", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 8 }),
                     new KeyValuePair<int, Field>(8196, new Field { Label = "BOFD Item Sequence Number", JustificationFieldType = JustificationFieldType.ItemSequenceNumber, ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = NumericBlank, DataLength = 15 }),
@@ -318,7 +318,7 @@ namespace Specification
                 FieldDescriptors = new List<KeyValuePair<int, Field>>
                 {
                     new KeyValuePair<int, Field>(8960, new Field { Label = "Record Type", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 2 }),
-                    new KeyValuePair<int, Field>(8961, new Number { Label = "Return Addendum D Record Number", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.SequenceNumberNotSequential, DataType = Numeric, DataLength = 2 }),
+                    new KeyValuePair<int, Field>(8961, new Number { Label = "Return Addendum D Record Number", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.SequenceNumberNotSequential, DataType = Numeric, DataLength = 2 }),
                     new KeyValuePair<int, Field>(8962, new RoutingNumber { Label = "Endorsing Bank Routing Number", ValidationCriteria = ValidationCriteria.Required, Style = RoutingNumberStyle.TTTTAAAAC, DataType = Numeric, DataLength = 9 }),
                     new KeyValuePair<int, Field>(8963, new Date { Label = "Endorsing Bank Endorsement Date", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 8 }),
                     new KeyValuePair<int, Field>(8964, new Field { Label = "Endorsing Bank Item Sequence Number", JustificationFieldType = JustificationFieldType.ItemSequenceNumber, ValidationCriteria = ValidationCriteria.Required, DataType = NumericBlank, DataLength = 15 }),
@@ -433,7 +433,7 @@ namespace Specification
                     new KeyValuePair<int, Field>(13332, new Number { Label = "Digital Certificate Issuer Distinguished Name Length", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 5 }),
                     new KeyValuePair<int, Field>(13333, new Number { Label = "Digital Certificate Serial Number Length", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 5 }),
                     new KeyValuePair<int, Field>(13334, new Number { Label = "Digital Certificate Length", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 5 }),
-                    new KeyValuePair<int, Field>(13329, new Number { Label = "Image Data Length", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.ActualImageSize, DataType = Numeric, DataLength = 7 }),
+                    new KeyValuePair<int, Field>(13329, new Number { Label = "Image Data Length", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.ActualImageSize, DataType = Numeric, DataLength = 7 }),
                     new KeyValuePair<int, Field>(13335, new Number { Label = "Ancillary Data Length", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 5 }),
                     new KeyValuePair<int, Field>(13326, new VariableString { Label = "Image Reference Key", ValidationCriteria = ValidationCriteria.RequiredIfPresent, IndexOfLengthField = 13325, DataType = AlphaNumericSpecial }),
                     new KeyValuePair<int, Field>(13328, new VariableBinary { Label = "Digital Signature", IsReadOnly = true, ValidationCriteria = ValidationCriteria.RequiredIfPresent, IndexOfLengthField = 13327, FileExt = ".sig" }),
@@ -629,12 +629,12 @@ namespace Specification
                 FieldDescriptors = new List<KeyValuePair<int, Field>>
                 {
                     new KeyValuePair<int, Field>(17920, new Field { Label = "Record Type", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 2 }),
-                    new KeyValuePair<int, Field>(17927, new Number { Label = "Bundle Debit Item Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 4 }),
-                    new KeyValuePair<int, Field>(17928, new Amount { Label = "Bundle Debit Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.AmountMismatch, DataType = Numeric, DataLength = 12 }),
+                    new KeyValuePair<int, Field>(17927, new Number { Label = "Bundle Debit Item Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 4 }),
+                    new KeyValuePair<int, Field>(17928, new Amount { Label = "Bundle Debit Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.AmountMismatch, DataType = Numeric, DataLength = 12 }),
                     new KeyValuePair<int, Field>(17923, new Amount { Label = "MICR Valid Total Debit Amount", ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = Numeric, DataLength = 12 }),
-                    new KeyValuePair<int, Field>(17924, new Number { Label = "Bundle Image View Record Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 5 }),
-                    new KeyValuePair<int, Field>(17929, new Number { Label = "Bundle Credit Item Count", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 4 }),
-                    new KeyValuePair<int, Field>(17930, new Amount { Label = "Bundle Credit Total Amount", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Code = draleTro.AmountMismatch, DataType = Numeric, DataLength = 12 }),
+                    new KeyValuePair<int, Field>(17924, new Number { Label = "Bundle Image View Record Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 5 }),
+                    new KeyValuePair<int, Field>(17929, new Number { Label = "Bundle Credit Item Count", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 4 }),
+                    new KeyValuePair<int, Field>(17930, new Amount { Label = "Bundle Credit Total Amount", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Code = ampCode.AmountMismatch, DataType = Numeric, DataLength = 12 }),
                     new KeyValuePair<int, Field>(17925, new Field { Label = "User Field", ValidationCriteria = ValidationCriteria.None, DataType = AlphaNumericSpecial, DataLength = 9 }),
                     new KeyValuePair<int, Field>(17926, new ReservedField { Label = "Reserved", ValidationCriteria = ValidationCriteria.None, DataType = Blank, DataLength = 20 }),
                 }
@@ -690,14 +690,14 @@ namespace Specification
                 FieldDescriptors = new List<KeyValuePair<int, Field>>
                 {
                     new KeyValuePair<int, Field>(23040, new Field { Label = "Record Type", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 2 }),
-                    new KeyValuePair<int, Field>(23041, new Number { Label = "Bundle Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.BundleCountMismatch, DataType = Numeric, DataLength = 6 }),
-                    new KeyValuePair<int, Field>(23048, new Number { Label = "Cash Letter Debit Item Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 8 }),
-                    new KeyValuePair<int, Field>(23049, new Amount { Label = "Cash Letter Debit Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.AmountMismatch, DataType = Numeric, DataLength = 14 }),
-                    new KeyValuePair<int, Field>(23044, new Number { Label = "Cash Letter Image View Record Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 9 }),
+                    new KeyValuePair<int, Field>(23041, new Number { Label = "Bundle Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.BundleCountMismatch, DataType = Numeric, DataLength = 6 }),
+                    new KeyValuePair<int, Field>(23048, new Number { Label = "Cash Letter Debit Item Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 8 }),
+                    new KeyValuePair<int, Field>(23049, new Amount { Label = "Cash Letter Debit Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.AmountMismatch, DataType = Numeric, DataLength = 14 }),
+                    new KeyValuePair<int, Field>(23044, new Number { Label = "Cash Letter Image View Record Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 9 }),
                     new KeyValuePair<int, Field>(23045, new Field { Label = "ECE Institution Name", ValidationCriteria = ValidationCriteria.None, DataType = AlphaNumericSpecial, DataLength = 11 }),
                     new KeyValuePair<int, Field>(23046, new Date { Label = "Settlement Date", ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = Numeric, DataLength = 8 }),
-                    new KeyValuePair<int, Field>(23050, new Number { Label = "Cash Letter Credit Item Count", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 8 }),
-                    new KeyValuePair<int, Field>(23051, new Amount { Label = "Cash Letter Credit Total Amount", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Code = draleTro.AmountMismatch, DataType = Numeric, DataLength = 14 }),
+                    new KeyValuePair<int, Field>(23050, new Number { Label = "Cash Letter Credit Item Count", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 8 }),
+                    new KeyValuePair<int, Field>(23051, new Amount { Label = "Cash Letter Credit Total Amount", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Code = ampCode.AmountMismatch, DataType = Numeric, DataLength = 14 }),
                 }
             };
 
@@ -710,10 +710,10 @@ namespace Specification
                 FieldDescriptors = new List<KeyValuePair<int, Field>>
                 {
                     new KeyValuePair<int, Field>(25344, new Field { Label = "Record Type", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 2 }),
-                    new KeyValuePair<int, Field>(25345, new Number { Label = "Cash Letter Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 6 }),
-                    new KeyValuePair<int, Field>(25346, new Number { Label = "Total Record Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 8 }),
-                    new KeyValuePair<int, Field>(25347, new Number { Label = "Total Item Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 8 }),
-                    new KeyValuePair<int, Field>(25348, new Amount { Label = "File Debit Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.AmountMismatch, DataType = Numeric, DataLength = 16 }),
+                    new KeyValuePair<int, Field>(25345, new Number { Label = "Cash Letter Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 6 }),
+                    new KeyValuePair<int, Field>(25346, new Number { Label = "Total Record Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 8 }),
+                    new KeyValuePair<int, Field>(25347, new Number { Label = "Total Item Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 8 }),
+                    new KeyValuePair<int, Field>(25348, new Amount { Label = "File Debit Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.AmountMismatch, DataType = Numeric, DataLength = 16 }),
                     new KeyValuePair<int, Field>(25349, new Field { Label = "Immediate Origin Contact Name", ValidationCriteria = ValidationCriteria.None, DataType = AlphaNumericSpecial, DataLength = 14 }),
                     new KeyValuePair<int, Field>(25350, new Field { Label = "Immediate Origin Contact Phone Number", ValidationCriteria = ValidationCriteria.None, DataType = Numeric, DataLength = 10 }),
                     new KeyValuePair<int, Field>(25351, new Amount { Label = "File Credit Total Amount", ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = Numeric, DataLength = 16 }),
@@ -1034,13 +1034,13 @@ namespace Specification
                 new RuleDescription {
                     Expression = "Record10.CashLetterRecordTypeIndicator in { 'i', 'f' }",
                     Target = "Record50.RecordType",
-                    Code = draleTro.RecordNotValidForRecordType,
+                    Code = ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator",
                 },
                 new RuleDescription {
                     Expression = "Record52.ECEInstitutionItemSequenceNumber == item.SequenceNumber",
                     Target = "Record52.ECEInstitutionItemSequenceNumber",
-                    Code = draleTro.ItemSequenceNumberMismatch,
+                    Code = ampCode.ItemSequenceNumberMismatch,
                     Args = "item.SequenceNumber",
                 },
             };

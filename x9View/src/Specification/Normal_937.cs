@@ -140,7 +140,7 @@ namespace Specification
                     new KeyValuePair<int, Field>(6409, new Field { Label = "Return Acceptance Indicator", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Validator = IsValid_ReturnAcceptance, DataType = AlphaNumeric, DataLength = 1 }),
                     new KeyValuePair<int, Field>(6410, new Number { Label = "MICR Valid Indicator", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Validator = IsValid_MICRValidIndicator, DataType = Numeric, DataLength = 1 }),
                     new KeyValuePair<int, Field>(6411, new Field { Label = "BOFD Indicator", ValidationCriteria = ValidationCriteria.Required, Validator = IsValid_YNU, DataType = Alpha, DataLength = 1 }),
-                    new KeyValuePair<int, Field>(6412, new Number { Label = "Check Detail Record Addendum Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.AddendumCountMismatch, DataType = Numeric, DataLength = 2 }),
+                    new KeyValuePair<int, Field>(6412, new Number { Label = "Check Detail Record Addendum Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.AddendumCountMismatch, DataType = Numeric, DataLength = 2 }),
                     new KeyValuePair<int, Field>(6413, new Field { Label = "Correction Indicator", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Validator = IsValid_0to4, DataType = Numeric, DataLength = 1 }),
                     new KeyValuePair<int, Field>(6414, new Field { Label = "Archive Type Indicator", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Validator = IsValid_ArchiveType_US, DataType = AlphaNumeric, DataLength = 1 }),
                 }
@@ -155,7 +155,7 @@ namespace Specification
                 FieldDescriptors = new List<KeyValuePair<int, Field>>
                 {
                     new KeyValuePair<int, Field>(6656, new Field { Label = "Record Type", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 2 }),
-                    new KeyValuePair<int, Field>(6657, new Number { Label = "Check Detail Addendum A Record Number", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.SequenceNumberNotSequential, DataType = Numeric, DataLength = 1 }),
+                    new KeyValuePair<int, Field>(6657, new Number { Label = "Check Detail Addendum A Record Number", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.SequenceNumberNotSequential, DataType = Numeric, DataLength = 1 }),
                     new KeyValuePair<int, Field>(6658, new RoutingNumber { Label = "BOFD Routing Number", ValidationCriteria = ValidationCriteria.Required, Style = RoutingNumberStyle.TTTTAAAAC, DataType = Numeric, DataLength = 9 }),
                     new KeyValuePair<int, Field>(6659, new Date { Label = "BOFD Business (Endorsement) Date", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 8 }),
                     new KeyValuePair<int, Field>(6660, new Field { Label = "BOFD Item Sequence Number", JustificationFieldType = JustificationFieldType.ItemSequenceNumber, ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = NumericBlank, DataLength = 15 }),
@@ -202,7 +202,7 @@ namespace Specification
                 FieldDescriptors = new List<KeyValuePair<int, Field>>
                 {
                     new KeyValuePair<int, Field>(7168, new Field { Label = "Record Type", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 2 }),
-                    new KeyValuePair<int, Field>(7169, new Number { Label = "Check Detail Addendum C Record Number", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.SequenceNumberNotSequential, DataType = Numeric, DataLength = 2 }),
+                    new KeyValuePair<int, Field>(7169, new Number { Label = "Check Detail Addendum C Record Number", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.SequenceNumberNotSequential, DataType = Numeric, DataLength = 2 }),
                     new KeyValuePair<int, Field>(7170, new RoutingNumber { Label = "Endorsing Bank Routing Number", ValidationCriteria = ValidationCriteria.Required, Style = RoutingNumberStyle.TTTTAAAAC, DataType = Numeric, DataLength = 9 }),
                     new KeyValuePair<int, Field>(7171, new Date { Label = "BOFD / Endorsement Business Date", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 8 }),
                     new KeyValuePair<int, Field>(7172, new Field { Label = "Endorsing Bank Item Sequence Number", JustificationFieldType = JustificationFieldType.ItemSequenceNumber, ValidationCriteria = ValidationCriteria.Required, DataType = NumericBlank, DataLength = 15 }),
@@ -230,7 +230,7 @@ namespace Specification
                     new KeyValuePair<int, Field>(7939, new Field { Label = "On-Us", ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = NumericBlankSpecialMICROnUs, DataLength = 20 }),
                     new KeyValuePair<int, Field>(7940, new Amount { Label = "Item Amount", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 10 }),
                     new KeyValuePair<int, Field>(7941, new Field { Label = "Return Reason", ValidationCriteria = ValidationCriteria.Required, Validator = IsValid_ReturnReason_937, DataType = AlphaNumeric, DataLength = 1 }),
-                    new KeyValuePair<int, Field>(7942, new Number { Label = "Return Record Addendum Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.AddendumCountMismatch, DataType = Numeric, DataLength = 2 }),
+                    new KeyValuePair<int, Field>(7942, new Number { Label = "Return Record Addendum Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.AddendumCountMismatch, DataType = Numeric, DataLength = 2 }),
                     new KeyValuePair<int, Field>(7943, new Field { Label = "Return Documentation Type Indicator", ValidationCriteria = ValidationCriteria.RequiredIfPresent, Validator = IsValid_DocumentationType_US2, DataType = AlphaNumeric, DataLength = 1 }),
                     new KeyValuePair<int, Field>(7944, new Date { Label = "Forward Bundle Date", ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = Numeric, DataLength = 8 }),
                     new KeyValuePair<int, Field>(7945, new Field { Label = "ECE Institution Item Sequence Number", JustificationFieldType = JustificationFieldType.ItemSequenceNumber, ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = NumericBlank, DataLength = 15 }),
@@ -250,7 +250,7 @@ namespace Specification
                 FieldDescriptors = new List<KeyValuePair<int, Field>>
                 {
                     new KeyValuePair<int, Field>(8192, new Field { Label = "Record Type", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 2 }),
-                    new KeyValuePair<int, Field>(8193, new Number { Label = "Return Addendum A Record Number", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.SequenceNumberNotSequential, DataType = Numeric, DataLength = 1 }),
+                    new KeyValuePair<int, Field>(8193, new Number { Label = "Return Addendum A Record Number", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.SequenceNumberNotSequential, DataType = Numeric, DataLength = 1 }),
                     new KeyValuePair<int, Field>(8194, new RoutingNumber { Label = "Return Location Routing Number", ValidationCriteria = ValidationCriteria.Required, Style = RoutingNumberStyle.TTTTAAAAC, DataType = Numeric, DataLength = 9 }),
                     new KeyValuePair<int, Field>(8195, new Date { Label = "BOFD Business (Endorsement) Date", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 8 }),
                     new KeyValuePair<int, Field>(8196, new Field { Label = "BOFD Item Sequence Number", JustificationFieldType = JustificationFieldType.ItemSequenceNumber, ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = NumericBlank, DataLength = 15 }),
@@ -312,7 +312,7 @@ namespace Specification
                 FieldDescriptors = new List<KeyValuePair<int, Field>>
                 {
                     new KeyValuePair<int, Field>(8960, new Field { Label = "Record Type", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 2 }),
-                    new KeyValuePair<int, Field>(8961, new Number { Label = "Return Addendum D Record Number", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.SequenceNumberNotSequential, DataType = Numeric, DataLength = 2 }),
+                    new KeyValuePair<int, Field>(8961, new Number { Label = "Return Addendum D Record Number", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.SequenceNumberNotSequential, DataType = Numeric, DataLength = 2 }),
                     new KeyValuePair<int, Field>(8962, new RoutingNumber { Label = "Endorsing Bank Routing Number", ValidationCriteria = ValidationCriteria.Required, Style = RoutingNumberStyle.TTTTAAAAC, DataType = Numeric, DataLength = 9 }),
                     new KeyValuePair<int, Field>(8963, new Date { Label = "Endorsing Bank Endorsement Date", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 8 }),
                     new KeyValuePair<int, Field>(8964, new Field { Label = "Endorsing Bank Item Sequence Number", JustificationFieldType = JustificationFieldType.ItemSequenceNumber, ValidationCriteria = ValidationCriteria.Required, DataType = NumericBlank, DataLength = 15 }),
@@ -416,7 +416,7 @@ namespace Specification
                     new KeyValuePair<int, Field>(13326, new VariableString { Label = "Image Reference Key", ValidationCriteria = ValidationCriteria.None, IndexOfLengthField = 13325, DataType = AlphaNumericSpecial }),
                     new KeyValuePair<int, Field>(13327, new Number { Label = "Length of Digital Signature", ValidationCriteria = ValidationCriteria.Required, DataType = NumericBlank, DataLength = 5 }),
                     new KeyValuePair<int, Field>(13328, new VariableBinary { Label = "Digital Signature", IsReadOnly = true, ValidationCriteria = ValidationCriteria.None, IndexOfLengthField = 13327, FileExt = ".sig" }),
-                    new KeyValuePair<int, Field>(13329, new Number { Label = "Length of Image Data", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.ActualImageSize, DataType = NumericBlank, DataLength = 7 }),
+                    new KeyValuePair<int, Field>(13329, new Number { Label = "Length of Image Data", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.ActualImageSize, DataType = NumericBlank, DataLength = 7 }),
                     new KeyValuePair<int, Field>(13330, new VariableBinary { Label = "Image Data", IsReadOnly = true, ValidationCriteria = ValidationCriteria.Required, IndexOfLengthField = 13329, FileExt = ".tif" }),
                 }
             };
@@ -515,10 +515,10 @@ namespace Specification
                 FieldDescriptors = new List<KeyValuePair<int, Field>>
                 {
                     new KeyValuePair<int, Field>(17920, new Field { Label = "Record Type", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 2 }),
-                    new KeyValuePair<int, Field>(17921, new Number { Label = "Items Within Bundle Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 4 }),
-                    new KeyValuePair<int, Field>(17922, new Amount { Label = "Bundle Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.AmountMismatch, DataType = Numeric, DataLength = 12 }),
+                    new KeyValuePair<int, Field>(17921, new Number { Label = "Items Within Bundle Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 4 }),
+                    new KeyValuePair<int, Field>(17922, new Amount { Label = "Bundle Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.AmountMismatch, DataType = Numeric, DataLength = 12 }),
                     new KeyValuePair<int, Field>(17923, new Amount { Label = "MICR Valid Total Amount", ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = Numeric, DataLength = 12 }),
-                    new KeyValuePair<int, Field>(17924, new Number { Label = "Images Within Bundle Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 5 }),
+                    new KeyValuePair<int, Field>(17924, new Number { Label = "Images Within Bundle Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 5 }),
                     new KeyValuePair<int, Field>(17925, new Field { Label = "User Field", ValidationCriteria = ValidationCriteria.None, DataType = AlphaNumericSpecial, DataLength = 20 }),
                     new KeyValuePair<int, Field>(17926, new ReservedField { Label = "Reserved", ValidationCriteria = ValidationCriteria.None, DataType = Blank, DataLength = 25 }),
                 }
@@ -568,10 +568,10 @@ namespace Specification
                 FieldDescriptors = new List<KeyValuePair<int, Field>>
                 {
                     new KeyValuePair<int, Field>(23040, new Field { Label = "Record Type", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 2 }),
-                    new KeyValuePair<int, Field>(23041, new Number { Label = "Bundle Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.BundleCountMismatch, DataType = Numeric, DataLength = 6 }),
-                    new KeyValuePair<int, Field>(23042, new Number { Label = "Items Within Cash Letter Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 8 }),
-                    new KeyValuePair<int, Field>(23043, new Amount { Label = "Cash Letter Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.AmountMismatch, DataType = Numeric, DataLength = 14 }),
-                    new KeyValuePair<int, Field>(23044, new Number { Label = "Images Within Cash Letter Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 9 }),
+                    new KeyValuePair<int, Field>(23041, new Number { Label = "Bundle Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.BundleCountMismatch, DataType = Numeric, DataLength = 6 }),
+                    new KeyValuePair<int, Field>(23042, new Number { Label = "Items Within Cash Letter Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 8 }),
+                    new KeyValuePair<int, Field>(23043, new Amount { Label = "Cash Letter Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.AmountMismatch, DataType = Numeric, DataLength = 14 }),
+                    new KeyValuePair<int, Field>(23044, new Number { Label = "Images Within Cash Letter Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 9 }),
                     new KeyValuePair<int, Field>(23045, new Field { Label = "ECE Institution Name", ValidationCriteria = ValidationCriteria.None, DataType = AlphaNumericSpecial, DataLength = 18 }),
                     new KeyValuePair<int, Field>(23046, new Date { Label = "Settlement Date", ValidationCriteria = ValidationCriteria.RequiredIfPresent, DataType = Numeric, DataLength = 8 }),
                     new KeyValuePair<int, Field>(23047, new ReservedField { Label = "Reserved", ValidationCriteria = ValidationCriteria.None, DataType = Blank, DataLength = 15 }),
@@ -587,10 +587,10 @@ namespace Specification
                 FieldDescriptors = new List<KeyValuePair<int, Field>>
                 {
                     new KeyValuePair<int, Field>(25344, new Field { Label = "Record Type", ValidationCriteria = ValidationCriteria.Required, DataType = Numeric, DataLength = 2 }),
-                    new KeyValuePair<int, Field>(25345, new Number { Label = "Cash Letter Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 6 }),
-                    new KeyValuePair<int, Field>(25346, new Number { Label = "Total Record Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 8 }),
-                    new KeyValuePair<int, Field>(25347, new Number { Label = "Total Item Count", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.CountMismatch, DataType = Numeric, DataLength = 8 }),
-                    new KeyValuePair<int, Field>(25352, new Amount { Label = "File Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = draleTro.AmountMismatch, DataType = Numeric, DataLength = 16 }),
+                    new KeyValuePair<int, Field>(25345, new Number { Label = "Cash Letter Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 6 }),
+                    new KeyValuePair<int, Field>(25346, new Number { Label = "Total Record Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 8 }),
+                    new KeyValuePair<int, Field>(25347, new Number { Label = "Total Item Count", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.CountMismatch, DataType = Numeric, DataLength = 8 }),
+                    new KeyValuePair<int, Field>(25352, new Amount { Label = "File Total Amount", ValidationCriteria = ValidationCriteria.Required, Code = ampCode.AmountMismatch, DataType = Numeric, DataLength = 16 }),
                     new KeyValuePair<int, Field>(25349, new Field { Label = "Immediate Origin Contact Name", ValidationCriteria = ValidationCriteria.None, DataType = AlphaNumericSpecial, DataLength = 14 }),
                     new KeyValuePair<int, Field>(25350, new Field { Label = "Immediate Origin Contact Phone Number", ValidationCriteria = ValidationCriteria.None, DataType = Numeric, DataLength = 10 }),
                     new KeyValuePair<int, Field>(25353, new ReservedField { Label = "Reserved", ValidationCriteria = ValidationCriteria.None, DataType = Blank, DataLength = 16 }),
@@ -855,19 +855,19 @@ namespace Specification
                 new RuleDescription {
                     Expression = "Record20.CollectionTypeIndicator == Record10.CollectionTypeIndicator",
                     Target = "Record20.CollectionTypeIndicator",
-                    Code = draleTro.ValueDoesNotMatchCashLetter,
+                    Code = ampCode.ValueDoesNotMatchCashLetter,
                     Args = "Record10.CollectionTypeIndicator",
                 },
                 new RuleDescription {
                     Expression = "Record10.CashLetterRecordTypeIndicator in { 'i', 'f' }",
                     Target = "Record50.RecordType",
-                    Code = draleTro.RecordNotValidForRecordType,
+                    Code = ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator",
                 },
                 new RuleDescription {
                     Expression = "Record52.ECEInstitutionItemSequenceNumber == item.SequenceNumber",
                     Target = "Record52.ECEInstitutionItemSequenceNumber",
-                    Code = draleTro.ItemSequenceNumberMismatch,
+                    Code = ampCode.ItemSequenceNumberMismatch,
                     Args = "item.SequenceNumber",
                 },
             };

@@ -813,7 +813,7 @@ namespace Specification
                         Default = "0000000",
                         IsReadOnly = true,
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.ActualImageSize,
+                        Code = ampCode.ActualImageSize,
                         DataType = NumericBlank,
                         DataLength = 7 }),
                 new KeyValuePair<int, Field> (0x3412, new Fields.VariableBinary
@@ -850,7 +850,7 @@ namespace Specification
                 new KeyValuePair<int, Field> (0x3D06, new Fields.Amount
                     { Label = "Amount Credit",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.CreditDebitMismatch,
+                        Code = ampCode.CreditDebitMismatch,
                         DataType = Numeric,
                         DataLength = 12 }),
                 new KeyValuePair<int, Field> (0x3D05, new Field
@@ -987,7 +987,7 @@ namespace Specification
                 new KeyValuePair<int, Field> (0x4406, new Fields.Number
                     { Label = "Length Of User Data",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.IncorrectUserDataLength,
+                        Code = ampCode.IncorrectUserDataLength,
                         DataType = Numeric,
                         DataLength = 3 }),
                 new KeyValuePair<int, Field> (0x4407, new Field
@@ -1210,13 +1210,13 @@ namespace Specification
                 new KeyValuePair<int, Field> (0x4601, new Fields.Number
                     { Label = "Items Within Bundle Count",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.CountMismatch,
+                        Code = ampCode.CountMismatch,
                         DataType = Numeric,
                         DataLength = 4 }),
                 new KeyValuePair<int, Field> (0x4602, new Fields.Amount
                     { Label = "Bundle Total Amount",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.AmountMismatch,
+                        Code = ampCode.AmountMismatch,
                         DataType = Numeric,
                         DataLength = 12 }),
                 new KeyValuePair<int, Field> (0x4603, new Fields.Amount
@@ -1228,7 +1228,7 @@ namespace Specification
                 new KeyValuePair<int, Field> (0x4604, new Fields.Number
                     { Label = "Images Within Bundle Count",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.CountMismatch,
+                        Code = ampCode.CountMismatch,
                         DataType = Numeric,
                         DataLength = 5 }),
                 new KeyValuePair<int, Field> (0x4605, new Field
@@ -1260,25 +1260,25 @@ namespace Specification
                 new KeyValuePair<int, Field> (0x5A01, new Fields.Number
                     { Label = "Bundle Count",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.BundleCountMismatch,
+                        Code = ampCode.BundleCountMismatch,
                         DataType = Numeric,
                         DataLength = 6 }),
                 new KeyValuePair<int, Field> (0x5A02, new Fields.Number
                     { Label = "Items Within Cash Letter Count",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.CountMismatch,
+                        Code = ampCode.CountMismatch,
                         DataType = Numeric,
                         DataLength = 8 }),
                 new KeyValuePair<int, Field> (0x5A03, new Fields.Amount
                     { Label = "Cash Letter Total Amount",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.AmountMismatch,
+                        Code = ampCode.AmountMismatch,
                         DataType = Numeric,
                         DataLength = 14 }),
                 new KeyValuePair<int, Field> (0x5A04, new Fields.Number
                     { Label = "Images Within Cash Letter Count",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.CountMismatch,
+                        Code = ampCode.CountMismatch,
                         DataType = Numeric,
                         DataLength = 9 }),
                 new KeyValuePair<int, Field> (0x5A05, new Field
@@ -1317,25 +1317,25 @@ namespace Specification
                 new KeyValuePair<int, Field> (0x6301, new Fields.Number
                     { Label = "Cash Letter Count",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.CountMismatch,
+                        Code = ampCode.CountMismatch,
                         DataType = Numeric,
                         DataLength = 6 }),
                 new KeyValuePair<int, Field> (0x6302, new Fields.Number
                     { Label = "Total Record Count",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.CountMismatch,
+                        Code = ampCode.CountMismatch,
                         DataType = Numeric,
                         DataLength = 8 }),
                 new KeyValuePair<int, Field> (0x6303, new Fields.Number
                     { Label = "Total Item Count",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.CountMismatch,
+                        Code = ampCode.CountMismatch,
                         DataType = Numeric,
                         DataLength = 8 }),
                 new KeyValuePair<int, Field> (0x6308, new Fields.Amount
                     { Label = "File Total Amount",
                         ValidationCriteria = ValidationCriteria.Required,
-                        Code = draleTro.AmountMismatch,
+                        Code = ampCode.AmountMismatch,
                         DataType = Numeric,
                         DataLength = 16 }),
                 new KeyValuePair<int, Field> (0x6305, new Field
@@ -1733,115 +1733,115 @@ namespace Specification
                 new Validation_Rules.RuleDescription {
                     Expression = "env.haslengths == false",
                     Target = "Record01.RecordType",
-                    Code = draleTro.HasLengths
+                    Code = ampCode.HasLengths
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record10.CashLetterID.substring (4) != '0000'",
                     Target = "Record10.CashLetterID",
-                    Code = draleTro.CashLetterIDZero
+                    Code = ampCode.CashLetterIDZero
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record10.ECEInstitutionRoutingNumber == Record01.ImmediateOriginRoutingNumber",
                     Target = "Record10.ECEInstitutionRoutingNumber",
-                    Code = draleTro.ValueDoesNotMatchFile,
+                    Code = ampCode.ValueDoesNotMatchFile,
                     Args = "Record01.ImmediateOriginRoutingNumber"
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record20.ECEInstitutionRoutingNumber == Record01.ImmediateOriginRoutingNumber",
                     Target = "Record20.ECEInstitutionRoutingNumber",
-                    Code = draleTro.ValueDoesNotMatchFile,
+                    Code = ampCode.ValueDoesNotMatchFile,
                     Args = "Record01.ImmediateOriginRoutingNumber"
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record50.ImageCreatorRoutingNumber == Record01.ImmediateOriginRoutingNumber",
                     Target = "Record50.ImageCreatorRoutingNumber",
-                    Code = draleTro.ValueDoesNotMatchFile,
+                    Code = ampCode.ValueDoesNotMatchFile,
                     Args = "Record01.ImmediateOriginRoutingNumber"
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record50.ImageViewDataSize == Record52.ImageDataLength",
                     Target = "Record50.ImageViewDataSize",
-                    Code = draleTro.ImageViewSizeMismatch,
+                    Code = ampCode.ImageViewSizeMismatch,
                     Args = "Record52.ImageDataLength"
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record50.ViewSideIndicator.index in item != 1 || Record50.ViewSideIndicator == 0",
                     Target = "Record50.ViewSideIndicator",
-                    Code = draleTro.ImageShouldBeFront
+                    Code = ampCode.ImageShouldBeFront
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record50.ViewSideIndicator.index in item != 2 || Record50.ViewSideIndicator == 1",
                     Target = "Record50.ViewSideIndicator",
-                    Code = draleTro.ImageShouldBeBack
+                    Code = ampCode.ImageShouldBeBack
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record50.ViewSideIndicator.index in item < 3",
                     Target = "Record50.ViewSideIndicator",
-                    Code = draleTro.ItemImages
+                    Code = ampCode.ItemImages
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record52.ImageData is conformant",
                     Target = "Record52.ImageData",
-                    Code = draleTro.ImageDoesNotConform
+                    Code = ampCode.ImageDoesNotConform
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record52.ECEInstitutionRoutingNumber == Record01.ImmediateOriginRoutingNumber",
                     Target = "Record52.ECEInstitutionRoutingNumber",
-                    Code = draleTro.ValueDoesNotMatchFile,
+                    Code = ampCode.ValueDoesNotMatchFile,
                     Args = "Record01.ImmediateOriginRoutingNumber"
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record52.BundleBusinessDate == Record20.BundleBusinessDate",
                     Target = "Record52.BundleBusinessDate",
-                    Code = draleTro.ValueDoesNotMatchBundle,
+                    Code = ampCode.ValueDoesNotMatchBundle,
                     Args = "Record20.BundleBusinessDate"
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record52.ECEInstitutionItemSequenceNumber == Record25.ECEItemSequenceNumber",
                     Target = "Record52.ECEInstitutionItemSequenceNumber",
-                    Code = draleTro.ItemSequenceNumberMismatch,
+                    Code = ampCode.ItemSequenceNumberMismatch,
                     Args = "Record25.ECEItemSequenceNumber"
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record52.ImageReferenceKeyLength <= 100",
                     Target = "Record52.ImageReferenceKeyLength",
-                    Code = draleTro.OverLimit,
+                    Code = ampCode.OverLimit,
                     Args = "100"
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record61.ItemAmount <= 9999999999",
                     Target = "Record61.ItemAmount",
-                    Code = draleTro.OverLimit,
+                    Code = ampCode.OverLimit,
                     Args = "$99,999,999.99"
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record68.OwnerIdentifier == Record01.ImmediateOriginRoutingNumber",
                     Target = "Record68.OwnerIdentifier",
-                    Code = draleTro.ValueDoesNotMatchFile,
+                    Code = ampCode.ValueDoesNotMatchFile,
                     Args = "Record01.ImmediateOriginRoutingNumber"
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record68.OwnerIdentifierModifier == item.SequenceNumber",
                     Target = "Record68.OwnerIdentifierModifier",
-                    Code = draleTro.ItemSequenceNumberMismatch,
+                    Code = ampCode.ItemSequenceNumberMismatch,
                     Args = "item.SequenceNumber"
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record70.ItemsWithinBundleCount <= 300",
                     Target = "Record70.ItemsWithinBundleCount",
-                    Code = draleTro.OverLimit,
+                    Code = ampCode.OverLimit,
                     Args = "300"
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record90.ItemsWithinCashLetterCount <= 9750",
                     Target = "Record90.ItemsWithinCashLetterCount",
-                    Code = draleTro.OverLimit,
+                    Code = ampCode.OverLimit,
                     Args = "9750"
                 },
                 new Validation_Rules.RuleDescription {
                     Expression = "Record90.BundleCount <= 299",
                     Target = "Record90.BundleCount",
-                    Code = draleTro.OverLimit,
+                    Code = ampCode.OverLimit,
                     Args = "299"
                 }
             };

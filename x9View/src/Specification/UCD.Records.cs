@@ -45,14 +45,14 @@ namespace Specification
 					 { 259, new RoutingNumber { Label = "Immediate Destination Routing Number"
 					        , ValidationCriteria = ValidationCriteria.Required
 					        , Style = RoutingNumberStyle.TTTTAAAAC
-					        , RangeCode = draleTro.BadRange
+					        , RangeCode = ampCode.BadRange
 					        , DataType = FieldDataType.Numeric, DataLength = 9
 					        }
 					 },
 					 { 260, new RoutingNumber { Label = "Immediate Origin Routing Number"
 					        , ValidationCriteria = ValidationCriteria.Required
 					        , Style = RoutingNumberStyle.TTTTAAAAC
-					        , RangeCode = draleTro.BadRange
+					        , RangeCode = ampCode.BadRange
 					        , DataType = FieldDataType.Numeric, DataLength = 9
 					        }
 					 },
@@ -126,14 +126,14 @@ namespace Specification
 					 { 2562, new RoutingNumber { Label = "Destination Routing Number"
 					         , ValidationCriteria = ValidationCriteria.Required
 					         , Style = RoutingNumberStyle.TTTTAAAAC
-					         , RangeCode = draleTro.BadRange
+					         , RangeCode = ampCode.BadRange
 					         , DataType = FieldDataType.Numeric, DataLength = 9
 					         }
 					 },
 					 { 2563, new RoutingNumber { Label = "ECE Institution Routing Number"
 					         , ValidationCriteria = ValidationCriteria.Required
 					         , Style = RoutingNumberStyle.TTTTAAAAC
-					         , RangeCode = draleTro.BadRange
+					         , RangeCode = ampCode.BadRange
 					         , DataType = FieldDataType.Numeric, DataLength = 9
 					         }
 					 },
@@ -222,14 +222,14 @@ namespace Specification
 					 { 5122, new RoutingNumber { Label = "Destination Routing Number"
 					         , ValidationCriteria = ValidationCriteria.Required
 					         , Style = RoutingNumberStyle.TTTTAAAAC
-					         , RangeCode = draleTro.BadRange
+					         , RangeCode = ampCode.BadRange
 					         , DataType = FieldDataType.Numeric, DataLength = 9
 					         }
 					 },
 					 { 5123, new RoutingNumber { Label = "ECE Institution Routing Number"
 					         , ValidationCriteria = ValidationCriteria.Required
 					         , Style = RoutingNumberStyle.TTTTAAAAC
-					         , RangeCode = draleTro.BadRange
+					         , RangeCode = ampCode.BadRange
 					         , DataType = FieldDataType.Numeric, DataLength = 9
 					         }
 					 },
@@ -301,7 +301,7 @@ namespace Specification
 					         , ValidationCriteria = ValidationCriteria.Required
 					         , Style = RoutingNumberStyle.TTTTAAAAC
 					         , CheckDigitField = 6404
-					         , RangeCode = draleTro.BadRange
+					         , RangeCode = ampCode.BadRange
 					           , BelongsToItem = true
 					           , StyleGetter = delegate(RoutingNumberData rn)
 					           {
@@ -366,7 +366,7 @@ namespace Specification
 					 },
 					 { 6412, new Number {          Label = "Check Detail Record Addendum Count"
 					         , ValidationCriteria = ValidationCriteria.Required
-					         , Code = draleTro.AddendumCountMismatch
+					         , Code = ampCode.AddendumCountMismatch
 					         , DataType = FieldDataType.Numeric, DataLength = 2
 					         }
 					 },
@@ -395,14 +395,14 @@ namespace Specification
 					 },
 					 { 6657, new Number {          Label = "Check Detail Addendum A Record Number"
 					         , ValidationCriteria = ValidationCriteria.Required
-					         , Code = draleTro.SequenceNumberNotSequential
+					         , Code = ampCode.SequenceNumberNotSequential
 					         , DataType = FieldDataType.Numeric, DataLength = 1
 					         }
 					 },
 					 { 6658, new RoutingNumber {   Label = "Return Location Routing Number"
 					         , ValidationCriteria = ValidationCriteria.Required
 					         , Style = RoutingNumberStyle.TTTTAAAAC
-					         , RangeCode = draleTro.BadRange
+					         , RangeCode = ampCode.BadRange
 					           , BelongsToItem = true
 					         , DataType = FieldDataType.Numeric, DataLength = 9
 					         }
@@ -561,14 +561,14 @@ namespace Specification
 					 },
 					 { 7169, new Number {          Label = "Check Detail Addendum C Record Number"
 					         , ValidationCriteria = ValidationCriteria.Required
-					         , Code = draleTro.SequenceNumberNotSequential
+					         , Code = ampCode.SequenceNumberNotSequential
 					         , DataType = FieldDataType.Numeric, DataLength = 2
 					         }
 					 },
 					 { 7170, new RoutingNumber {   Label = "Endorsing Bank Routing Number"
 					         , ValidationCriteria = ValidationCriteria.Required
 					         , Style = RoutingNumberStyle.TTTTAAAAC
-					         , RangeCode = draleTro.BadRange
+					         , RangeCode = ampCode.BadRange
 					           , BelongsToItem = true
 					         , DataType = FieldDataType.Numeric, DataLength = 9
 					         }
@@ -637,7 +637,7 @@ namespace Specification
 					 { 7937, new RoutingNumber {   Label = "Payor Bank Routing Number", CheckDigitField = 7938
 					         , ValidationCriteria = ValidationCriteria.Required
 					         , Style = RoutingNumberStyle.TTTTAAAAC
-					         , RangeCode = draleTro.BadRange
+					         , RangeCode = ampCode.BadRange
 					           , BelongsToItem = true
 					         , DataType = FieldDataType.Numeric, DataLength = 8
 					         }
@@ -664,7 +664,7 @@ namespace Specification
 					 },
 					 { 7942, new Number {          Label = "Return Record Addendum Count"
 					         , ValidationCriteria = ValidationCriteria.Required
-					         , Code = draleTro.AddendumCountMismatch
+					         , Code = ampCode.AddendumCountMismatch
 					         , DataType = FieldDataType.Numeric, DataLength = 2
 					         }
 					 },
@@ -727,14 +727,14 @@ namespace Specification
 					 },
 					 { 8193, new Number {          Label = "Return Addendum A Record Number"
 					         , ValidationCriteria = ValidationCriteria.Required
-					         , Code = draleTro.SequenceNumberNotSequential
+					         , Code = ampCode.SequenceNumberNotSequential
 					         , DataType = FieldDataType.Numeric, DataLength = 1
 					         }
 					 },
 					 { 8194, new RoutingNumber {   Label = "Return Location Routing Number"
 					         , ValidationCriteria = ValidationCriteria.Required
 					         , Style = RoutingNumberStyle.TTTTAAAAC
-					         , RangeCode = draleTro.BadRange
+					         , RangeCode = ampCode.BadRange
 					           , BelongsToItem = true
 					           , StyleGetter = delegate(RoutingNumberData rn)
 					           {
@@ -937,14 +937,14 @@ namespace Specification
 					 },
 					 { 8961, new Number {          Label = "Return Addendum D Record Number"
 					         , ValidationCriteria = ValidationCriteria.Required
-					         , Code = draleTro.SequenceNumberNotSequential
+					         , Code = ampCode.SequenceNumberNotSequential
 					         , DataType = FieldDataType.Numeric, DataLength = 2
 					         }
 					 },
 					 { 8962, new RoutingNumber {   Label = "Endorsing Bank Routing Number"
 					         , ValidationCriteria = ValidationCriteria.Required
 					         , Style = RoutingNumberStyle.TTTTAAAAC
-					         , RangeCode = draleTro.BadRange
+					         , RangeCode = ampCode.BadRange
 					           , BelongsToItem = true
 					         , DataType = FieldDataType.Numeric, DataLength = 9
 					         }
@@ -1122,7 +1122,7 @@ namespace Specification
 					 { 13313, new RoutingNumber {  Label = "ECE Institution Routing Number"
 					         , ValidationCriteria = ValidationCriteria.Required
 					         , Style = RoutingNumberStyle.TTTTAAAAC
-					         , RangeCode = draleTro.BadRange
+					         , RangeCode = ampCode.BadRange
 					           , BelongsToItem = true
 					         , DataType = FieldDataType.Numeric, DataLength = 9
 					         }
@@ -1209,7 +1209,7 @@ namespace Specification
 					 },
 					 { 13329, new Number {         Label = "Length of Image Data"
 					         , ValidationCriteria = ValidationCriteria.Required
-					           , Code = draleTro.ActualImageSize
+					           , Code = ampCode.ActualImageSize
 					         , DataType = FieldDataType.NumericBlank, DataLength = 7
 					         }
 					 },
@@ -1497,13 +1497,13 @@ namespace Specification
 					 },
 					 { 17921, new Number {          Label = "Items Within Bundle Count"
 					          , ValidationCriteria = ValidationCriteria.Required
-					           , Code = draleTro.CountMismatch
+					           , Code = ampCode.CountMismatch
 					         , DataType = FieldDataType.Numeric, DataLength = 4
 					         }
 					 },
 					 { 17922, new Amount {          Label = "Bundle Total Amount"
 					         , ValidationCriteria = ValidationCriteria.Required
-					           , Code = draleTro.AmountMismatch
+					           , Code = ampCode.AmountMismatch
 					         , DataType = FieldDataType.Numeric, DataLength = 12
 					         }
 					 },
@@ -1514,7 +1514,7 @@ namespace Specification
 					 },
 					 { 17924, new Number {          Label = "Images Within Bundle Count"
 					         , ValidationCriteria = ValidationCriteria.Required
-					           , Code = draleTro.CountMismatch
+					           , Code = ampCode.CountMismatch
 					         , DataType = FieldDataType.Numeric, DataLength = 5
 					         }
 					 },
@@ -1543,25 +1543,25 @@ namespace Specification
 					 },
 					 { 23041, new Number {          Label = "Bundle Count"
 					          , ValidationCriteria = ValidationCriteria.Required
-					           , Code = draleTro.BundleCountMismatch
+					           , Code = ampCode.BundleCountMismatch
 					         , DataType = FieldDataType.Numeric, DataLength = 6
 					         }
 					 },
 					 { 23042, new Number {          Label = "Items Within Cash Letter Count"
 					          , ValidationCriteria = ValidationCriteria.Required
-					           , Code = draleTro.CountMismatch
+					           , Code = ampCode.CountMismatch
 					         , DataType = FieldDataType.Numeric, DataLength = 8
 					         }
 					 },
 					 { 23043, new Amount {          Label = "Cash Letter Total Amount"
 					         , ValidationCriteria = ValidationCriteria.Required
-					           , Code = draleTro.AmountMismatch
+					           , Code = ampCode.AmountMismatch
 					         , DataType = FieldDataType.Numeric, DataLength = 14
 					         }
 					 },
 					 { 23044, new Number {          Label = "Images Within Cash Letter Count"
 					          , ValidationCriteria = ValidationCriteria.Required
-					           , Code = draleTro.CountMismatch
+					           , Code = ampCode.CountMismatch
 					         , DataType = FieldDataType.Numeric, DataLength = 9
 					         }
 					 },
@@ -1595,25 +1595,25 @@ namespace Specification
 					 },
 					 { 25345, new Number {          Label = "Cash Letter Count"
 					          , ValidationCriteria = ValidationCriteria.Required
-					           , Code = draleTro.CountMismatch
+					           , Code = ampCode.CountMismatch
 					         , DataType = FieldDataType.Numeric, DataLength = 6
 					         }
 					 },
 					 { 25346, new Number {          Label = "Total Record Count"
 					          , ValidationCriteria = ValidationCriteria.Required
-					           , Code = draleTro.CountMismatch
+					           , Code = ampCode.CountMismatch
 					         , DataType = FieldDataType.Numeric, DataLength = 8
 					         }
 					 },
 					 { 25347, new Number {          Label = "Total Item Count"
 					          , ValidationCriteria = ValidationCriteria.Required
-					           , Code = draleTro.CountMismatch
+					           , Code = ampCode.CountMismatch
 					         , DataType = FieldDataType.Numeric, DataLength = 8
 					         }
 					 },
 					 { 25352, new Amount {          Label = "File Total Amount"
 					         , ValidationCriteria = ValidationCriteria.Required
-					           , Code = draleTro.AmountMismatch
+					           , Code = ampCode.AmountMismatch
 					         , DataType = FieldDataType.Numeric, DataLength = 16
 					         }
 					 },
@@ -1922,30 +1922,30 @@ namespace Specification
 			  { new RuleDescription
 			  { Expression = "Record10.CollectionTypeIndicator is same in file"
 			  , Target     = "Record10.CollectionTypeIndicator"
-			  , Code       = draleTro.CollectionTypeMustMatch
+			  , Code       = ampCode.CollectionTypeMustMatch
 			  }
 			  , new RuleDescription
 			  { Expression = "Record10.CashLetterRecordTypeIndicator != 'n'"
 			  , Target     = "Record20.RecordType"
-			  , Code       = draleTro.RecordNotValidForRecordType
+			  , Code       = ampCode.RecordNotValidForRecordType
 			  , Args       = "Record10.CashLetterRecordTypeIndicator"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record20.CollectionTypeIndicator == Record10.CollectionTypeIndicator"
 			  , Target     = "Record20.CollectionTypeIndicator"
-			  , Code       = draleTro.ValueDoesNotMatchCashLetter
+			  , Code       = ampCode.ValueDoesNotMatchCashLetter
 			  , Args       = "Record10.CollectionTypeIndicator"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record20.DestinationRoutingNumber == Record10.DestinationRoutingNumber"
 			  , Target     = "Record20.DestinationRoutingNumber"
-			  , Code       = draleTro.ValueDoesNotMatchCashLetter
+			  , Code       = ampCode.ValueDoesNotMatchCashLetter
 			  , Args       = "Record10.DestinationRoutingNumber"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record20.ECEInstitutionRoutingNumber == Record10.ECEInstitutionRoutingNumber"
 			  , Target     = "Record20.ECEInstitutionRoutingNumber"
-			  , Code       = draleTro.ValueDoesNotMatchCashLetter
+			  , Code       = ampCode.ValueDoesNotMatchCashLetter
 			  , Args       = "Record10.ECEInstitutionRoutingNumber"
 			  }
 			  , new RuleDescription
@@ -1955,97 +1955,97 @@ namespace Specification
 			  , new RuleDescription
 			  { Expression = "Record10.CollectionTypeIndicator == 1"
 			  , Target     = "Record25.RecordType"
-			  , Code       = draleTro.RecordNotValidForCollectionType
+			  , Code       = ampCode.RecordNotValidForCollectionType
 			  , Args       = "Record10.CollectionTypeIndicator"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record10.CashLetterRecordTypeIndicator != 'n'"
 			  , Target     = "Record25.RecordType"
-			  , Code       = draleTro.RecordNotValidForRecordType
+			  , Code       = ampCode.RecordNotValidForRecordType
 			  , Args       = "Record10.CashLetterRecordTypeIndicator"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record10.CashLetterDocumentationTypeIndicator == 'z' || Record25.DocumentationTypeIndicator == Record10.CashLetterDocumentationTypeIndicator"
 			  , Target     = "Record25.DocumentationTypeIndicator"
-			  , Code       = draleTro.ValueDoesNotMatchCashLetter
+			  , Code       = ampCode.ValueDoesNotMatchCashLetter
 			  , Args       = "Record10.CashLetterDocumentationTypeIndicator"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record25.ExternalProcessingCode != 4 || Record26.TruncationIndicator == 'n'"
 			  , Target     = "Record26.TruncationIndicator"
-			  , Code       = draleTro.TruncationIndicatorNotN
+			  , Code       = ampCode.TruncationIndicatorNotN
 			  }
 			  , new RuleDescription
 			  { Expression = "Record25.ExternalProcessingCode == 4 || item.TruncatorCount <= 1"
 			  , Target     = "Record26.TruncationIndicator"
-			  , Code       = draleTro.TruncationIndicatorOnlyOneY
+			  , Code       = ampCode.TruncationIndicatorOnlyOneY
 			  }
 			  , new RuleDescription
 			  { Expression = "Record25.ExternalProcessingCode == 4 || item.TruncatorCount != 0"
 			  , Target     = "Record26.TruncationIndicator"
-			  , Code       = draleTro.TruncationIndicatorMissingY
+			  , Code       = ampCode.TruncationIndicatorMissingY
 			  }
 			  , new RuleDescription
 			  { Expression = "Record25.ExternalProcessingCode != 4 || Record28.TruncationIndicator == 'n'"
 			  , Target     = "Record28.TruncationIndicator"
-			  , Code       = draleTro.TruncationIndicatorNotN
+			  , Code       = ampCode.TruncationIndicatorNotN
 			  }
 			  , new RuleDescription
 			  { Expression = "Record25.ExternalProcessingCode == 4 || item.TruncatorCount <= 1"
 			  , Target     = "Record28.TruncationIndicator"
-			  , Code       = draleTro.TruncationIndicatorOnlyOneY
+			  , Code       = ampCode.TruncationIndicatorOnlyOneY
 			  }
 			  , new RuleDescription
 			  { Expression = "Record25.ExternalProcessingCode == 4 || item.TruncatorCount != 0"
 			  , Target     = "Record28.TruncationIndicator"
-			  , Code       = draleTro.TruncationIndicatorMissingY
+			  , Code       = ampCode.TruncationIndicatorMissingY
 			  }
 			  , new RuleDescription
 			  { Expression = "(Record10.ReturnsIndicator != 'r' && Record10.ReturnsIndicator != ' ') || Record28.ReturnReason in { 'a-u', 'w-z', '3-6', ' ' }"
 			  , Target     = "Record28.ReturnReason"
-			  , Code       = draleTro.ValueDoesNotConform
+			  , Code       = ampCode.ValueDoesNotConform
 			  , Args       = "A - U, W - Z, 3 - 6 or blank"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record10.ReturnsIndicator != 'e' || Record28.ReturnReason in { 'i', 'q', 't-v', 'y', '1-6', ' ' }"
 			  , Target     = "Record28.ReturnReason"
-			  , Code       = draleTro.ValueDoesNotConform
+			  , Code       = ampCode.ValueDoesNotConform
 			  , Args       = "I, Q, T - V, Y, 1 - 6 or blank"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record10.CollectionTypeIndicator == 3"
 			  , Target     = "Record31.RecordType"
-			  , Code       = draleTro.RecordNotValidForCollectionType
+			  , Code       = ampCode.RecordNotValidForCollectionType
 			  , Args       = "Record10.CollectionTypeIndicator"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record10.CashLetterRecordTypeIndicator != 'n'"
 			  , Target     = "Record31.RecordType"
-			  , Code       = draleTro.RecordNotValidForRecordType
+			  , Code       = ampCode.RecordNotValidForRecordType
 			  , Args       = "Record10.CashLetterRecordTypeIndicator"
 			  }
 			  , new RuleDescription
 			  { Expression = "(Record10.ReturnsIndicator != 'r' && Record10.ReturnsIndicator != ' ') || Record31.ReturnReason in { 'a-u', 'w-z', '3-6' }"
 			  , Target     = "Record31.ReturnReason"
-			  , Code       = draleTro.ValueDoesNotConform
+			  , Code       = ampCode.ValueDoesNotConform
 			  , Args       = "A - U, W - Z or 3 - 6"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record10.ReturnsIndicator != 'e' || Record31.ReturnReason in { 'i', 'q', 't-v', 'y', '1-6' }"
 			  , Target     = "Record31.ReturnReason"
-			  , Code       = draleTro.ValueDoesNotConform
+			  , Code       = ampCode.ValueDoesNotConform
 			  , Args       = "I, Q, T - V, Y or 1 - 6"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record10.CashLetterDocumentationTypeIndicator != 'z' || Record31.DocumentationType in { 'c', 'g', 'k', 'l' }"
 			  , Target     = "Record31.DocumentationType"
-			  , Code       = draleTro.ValueDoesNotConform
+			  , Code       = ampCode.ValueDoesNotConform
 			  , Args       = "C, G, K or L"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record10.CashLetterDocumentationTypeIndicator == 'z' || Record31.DocumentationType == Record10.CashLetterDocumentationTypeIndicator"
 			  , Target     = "Record31.DocumentationType"
-			  , Code       = draleTro.ValueDoesNotMatchCashLetter
+			  , Code       = ampCode.ValueDoesNotMatchCashLetter
 			  , Args       = "Record10.CashLetterDocumentationTypeIndicator"
 			  }
 			  , new RuleDescription
@@ -2055,131 +2055,131 @@ namespace Specification
 			  , new RuleDescription
 			  { Expression = "Record31.ExternalProcessingCode != 4 || Record32.TruncationIndicator == 'n'"
 			  , Target     = "Record32.TruncationIndicator"
-			  , Code       = draleTro.TruncationIndicatorNotN
+			  , Code       = ampCode.TruncationIndicatorNotN
 			  }
 			  , new RuleDescription
 			  { Expression = "Record31.ExternalProcessingCode == 4 || item.TruncatorCount <= 1"
 			  , Target     = "Record32.TruncationIndicator"
-			  , Code       = draleTro.TruncationIndicatorOnlyOneY
+			  , Code       = ampCode.TruncationIndicatorOnlyOneY
 			  }
 			  , new RuleDescription
 			  { Expression = "Record31.ExternalProcessingCode == 4 || item.TruncatorCount != 0"
 			  , Target     = "Record32.TruncationIndicator"
-			  , Code       = draleTro.TruncationIndicatorMissingY
+			  , Code       = ampCode.TruncationIndicatorMissingY
 			  }
 			  ,  new RuleDescription
 			  { Expression = "Record31.ExternalProcessingCode != 4 || Record35.TruncationIndicator == 'n'"
 			  , Target     = "Record35.TruncationIndicator"
-			  , Code       = draleTro.TruncationIndicatorNotN
+			  , Code       = ampCode.TruncationIndicatorNotN
 			  }
 			  , new RuleDescription
 			  { Expression = "Record31.ExternalProcessingCode == 4 || item.TruncatorCount <= 1"
 			  , Target     = "Record35.TruncationIndicator"
-			  , Code       = draleTro.TruncationIndicatorOnlyOneY
+			  , Code       = ampCode.TruncationIndicatorOnlyOneY
 			  }
 			  , new RuleDescription
 			  { Expression = "Record31.ExternalProcessingCode == 4 || item.TruncatorCount != 0"
 			  , Target     = "Record35.TruncationIndicator"
-			  , Code       = draleTro.TruncationIndicatorMissingY
+			  , Code       = ampCode.TruncationIndicatorMissingY
 			  }
 			  , new RuleDescription
 			  { Expression = "(Record10.ReturnsIndicator != 'r' && Record10.ReturnsIndicator != ' ') || Record35.ReturnReason in { 'a-u', 'w-z', '3-6', ' ' }"
 			  , Target     = "Record35.ReturnReason"
-			  , Code       = draleTro.ValueDoesNotConform
+			  , Code       = ampCode.ValueDoesNotConform
 			  , Args       = "A - U, W - Z, 3 - 6 or blank"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record10.ReturnsIndicator != 'e' || Record35.ReturnReason in { 'i', 'q', 't-v', 'y', '1-6', ' ' }"
 			  , Target     = "Record35.ReturnReason"
-			  , Code       = draleTro.ValueDoesNotConform
+			  , Code       = ampCode.ValueDoesNotConform
 			  , Args       = "I, Q, T - V, Y, 1 - 6 or blank"
 			  }
 			  , new RuleDescription
 			  { Expression = "item.DocumentationType == 'g'"
 			  , Target     = "Record50.RecordType"
-			  , Code       = draleTro.RecordNotValidForDocumentationType
+			  , Code       = ampCode.RecordNotValidForDocumentationType
 			  , Args       = "item.DocumentationType"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record10.CashLetterRecordTypeIndicator in { 'i', 'f'}"
 			  , Target     = "Record50.RecordType"
-			  , Code       = draleTro.RecordNotValidForRecordType
+			  , Code       = ampCode.RecordNotValidForRecordType
 			  , Args       = "Record10.CashLetterRecordTypeIndicator"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record50.ImageIndicator == 0 || Record50.DigitalSignatureIndicator is not blank"
 			  , Target     = "Record50.DigitalSignatureIndicator"
-			  , Code       = draleTro.ValueMustBePresentWithImageIndicator
+			  , Code       = ampCode.ValueMustBePresentWithImageIndicator
 			  , Args       = "Record50.ImageIndicator"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record50.DigitalSignatureIndicator != 1 || Record50.KeySize is not blank"
 			  , Target     = "Record50.KeySize"
-			  , Code       = draleTro.FieldUseDigitalSignatureIndicator
+			  , Code       = ampCode.FieldUseDigitalSignatureIndicator
 			  }
 			  , new RuleDescription
 			  { Expression = "Record50.DigitalSignatureIndicator != 1 || Record50.StartOfProtectedData is not blank"
 			  , Target     = "Record50.StartOfProtectedData"
-			  , Code       = draleTro.FieldUseDigitalSignatureIndicator
+			  , Code       = ampCode.FieldUseDigitalSignatureIndicator
 			  }
 			  , new RuleDescription
 			  { Expression = "Record50.StartOfProtectedData < Record52.ImageDataLength"
 			  , Target     = "Record50.StartOfProtectedData"
-			  , Code       = draleTro.StartOfProtectedDataTooBig
+			  , Code       = ampCode.StartOfProtectedDataTooBig
 			  , Args       = "Record52.ImageDataLength"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record50.DigitalSignatureIndicator != 1 || Record50.LengthOfProtectedData is not blank"
 			  , Target     = "Record50.LengthOfProtectedData"
-			  , Code       = draleTro.FieldUseDigitalSignatureIndicator
+			  , Code       = ampCode.FieldUseDigitalSignatureIndicator
 			  }
 			  , new RuleDescription
 			  { Expression = "Record50.StartOfProtectedData + Record50.LengthOfProtectedData <= Record52.ImageDataLength"
 			  , Target     = "Record50.LengthOfProtectedData"
-			  , Code       = draleTro.ProtectedDataOverrun
+			  , Code       = ampCode.ProtectedDataOverrun
 			  , Args       = "Record52.ImageDataLength"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record50.ViewSideIndicator.index in item != 1 || Record50.ViewSideIndicator == 0"
 			  , Target     = "Record50.ViewSideIndicator"
-			  , Code       = draleTro.ImageOrder
+			  , Code       = ampCode.ImageOrder
 			  }
 			  , new RuleDescription
 			  { Expression = "Record50.ViewSideIndicator.index in item != 2 || Record50.ViewSideIndicator == 1"
 			  , Target     = "Record50.ViewSideIndicator"
-			  , Code       = draleTro.ImageOrder
+			  , Code       = ampCode.ImageOrder
 			  }
 			  , new RuleDescription
 			  { Expression = "Record50.ViewSideIndicator.count in item >= 2"
 			  , Target     = "Record50.ViewSideIndicator"
-			  , Code       = draleTro.MissingImage
+			  , Code       = ampCode.MissingImage
 			  }
 			  , new RuleDescription
 			  { Expression = "item.DocumentationType == 'g'"
 			  , Target     = "Record52.RecordType"
-			  , Code       = draleTro.RecordNotValidForDocumentationType
+			  , Code       = ampCode.RecordNotValidForDocumentationType
 			  , Args       = "item.DocumentationType"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record10.CashLetterRecordTypeIndicator in { 'i', 'f'}"
 			  , Target     = "Record52.RecordType"
-			  , Code       = draleTro.RecordNotValidForRecordType
+			  , Code       = ampCode.RecordNotValidForRecordType
 			  , Args       = "Record10.CashLetterRecordTypeIndicator"
 			  }
 			  , new RuleDescription
 			  { Expression = "Record52.ImageData is conformant"
 			  , Target     = "Record52.ImageData"
-			  , Code       = draleTro.ImageDoesNotConform
+			  , Code       = ampCode.ImageDoesNotConform
 			  }
 			  , new RuleDescription
 			  { Expression = "Record52.ImageDataLength > 0"
 			  , Target     = "Record52.ImageDataLength"
-			  , Code       = draleTro.ImageDataSizeZero
+			  , Code       = ampCode.ImageDataSizeZero
 			  }
 			  , new RuleDescription
 			  { Expression = "Record52.ImageDataLength <= 200000"
 			  , Target     = "Record52.ImageDataLength"
-			  , Code       = draleTro.OverLimit
+			  , Code       = ampCode.OverLimit
 			  , Args       = "200,000"
 			  }
 			  };

@@ -494,7 +494,7 @@ namespace Specification
                 {
                     Label = "Check Detail Record Addendum Count",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.AddendumCountMismatch,
+                    Code = x9View.ampCode.AddendumCountMismatch,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 2
                 }),
@@ -539,7 +539,7 @@ namespace Specification
                 {
                     Label = "Check Detail Addendum A Record Number",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.SequenceNumberNotSequential,
+                    Code = x9View.ampCode.SequenceNumberNotSequential,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 1
                 }),
@@ -749,7 +749,7 @@ namespace Specification
                 {
                     Label = "Check Detail Addendum C Record Number",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.SequenceNumberNotSequential,
+                    Code = x9View.ampCode.SequenceNumberNotSequential,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 2
                 }),
@@ -862,7 +862,7 @@ namespace Specification
                     ValidationCriteria = x9View.ValidationCriteria.Required,
                     Style = x9View.Fields.RoutingNumberStyle.TTTTAAAAC,
                     CheckDigitField = 7938,
-                    RangeCode = x9View.draleTro.BadRange,
+                    RangeCode = x9View.ampCode.BadRange,
                     BelongsToItem = true,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 8
@@ -899,7 +899,7 @@ namespace Specification
                 {
                     Label = "Return Record Addendum Count",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.AddendumCountMismatch,
+                    Code = x9View.ampCode.AddendumCountMismatch,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 2
                 }),
@@ -986,7 +986,7 @@ namespace Specification
                 {
                     Label = "Return Addendum A Record Number",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.SequenceNumberNotSequential,
+                    Code = x9View.ampCode.SequenceNumberNotSequential,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 1
                 }),
@@ -995,7 +995,7 @@ namespace Specification
                     Label = "Return Location Routing Number",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
                     Style = x9View.Fields.RoutingNumberStyle.TTTTAAAAC,
-                    RangeCode = x9View.draleTro.BadRange,
+                    RangeCode = x9View.ampCode.BadRange,
                     BelongsToItem = true,
                     DataType = x9View.DataType.NumericBlankSpecialMICRDash,
                     DataLength = 9,
@@ -1266,7 +1266,7 @@ namespace Specification
                 {
                     Label = "Return Addendum D Record Number",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.SequenceNumberNotSequential,
+                    Code = x9View.ampCode.SequenceNumberNotSequential,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 2
                 }),
@@ -1275,7 +1275,7 @@ namespace Specification
                     Label = "Endorsing Bank Routing Number",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
                     Style = x9View.Fields.RoutingNumberStyle.TTTTAAAAC,
-                    RangeCode = x9View.draleTro.BadRange,
+                    RangeCode = x9View.ampCode.BadRange,
                     BelongsToItem = true,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 9
@@ -1530,7 +1530,7 @@ namespace Specification
                     Label = "ECE Institution Routing Number",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
                     Style = x9View.Fields.RoutingNumberStyle.TTTTAAAAC,
-                    RangeCode = x9View.draleTro.BadRange,
+                    RangeCode = x9View.ampCode.BadRange,
                     BelongsToItem = true,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 9
@@ -1647,7 +1647,7 @@ namespace Specification
                 {
                     Label = "Length of Image Data",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.ActualImageSize,
+                    Code = x9View.ampCode.ActualImageSize,
                     DataType = x9View.DataType.NumericBlank,
                     DataLength = 7
                 }),
@@ -2046,7 +2046,7 @@ namespace Specification
                 {
                     Label = "Items Within Bundle Count",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.CountMismatch,
+                    Code = x9View.ampCode.CountMismatch,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 4
                 }),
@@ -2054,7 +2054,7 @@ namespace Specification
                 {
                     Label = "Bundle Total Amount",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.AmountMismatch,
+                    Code = x9View.ampCode.AmountMismatch,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 12
                 }),
@@ -2069,7 +2069,7 @@ namespace Specification
                 {
                     Label = "Images Within Bundle Count",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.CountMismatch,
+                    Code = x9View.ampCode.CountMismatch,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 5
                 }),
@@ -2113,7 +2113,7 @@ namespace Specification
                 {
                     Label = "Bundle Count",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.BundleCountMismatch,
+                    Code = x9View.ampCode.BundleCountMismatch,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 6
                 }),
@@ -2121,7 +2121,7 @@ namespace Specification
                 {
                     Label = "Items Within Cash Letter Count",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.CountMismatch,
+                    Code = x9View.ampCode.CountMismatch,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 8
                 }),
@@ -2129,7 +2129,7 @@ namespace Specification
                 {
                     Label = "Cash Letter Total Amount",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.AmountMismatch,
+                    Code = x9View.ampCode.AmountMismatch,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 14
                 }),
@@ -2137,7 +2137,7 @@ namespace Specification
                 {
                     Label = "Images Within Cash Letter Count",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.CountMismatch,
+                    Code = x9View.ampCode.CountMismatch,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 9
                 }),
@@ -2188,7 +2188,7 @@ namespace Specification
                 {
                     Label = "Cash Letter Count",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.CountMismatch,
+                    Code = x9View.ampCode.CountMismatch,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 6
                 }),
@@ -2196,7 +2196,7 @@ namespace Specification
                 {
                     Label = "Total Record Count",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.CountMismatch,
+                    Code = x9View.ampCode.CountMismatch,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 8
                 }),
@@ -2204,7 +2204,7 @@ namespace Specification
                 {
                     Label = "Total Item Count",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.CountMismatch,
+                    Code = x9View.ampCode.CountMismatch,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 8
                 }),
@@ -2212,7 +2212,7 @@ namespace Specification
                 {
                     Label = "File Total Amount",
                     ValidationCriteria = x9View.ValidationCriteria.Required,
-                    Code = x9View.draleTro.AmountMismatch,
+                    Code = x9View.ampCode.AmountMismatch,
                     DataType = x9View.DataType.Numeric,
                     DataLength = 16
                 }),
@@ -2566,34 +2566,34 @@ namespace Specification
                     // Every record 10 in the file must carry the same collection type.
                     Expression = "Record10.CollectionTypeIndicator is same in file",
                     Target = "Record10.CollectionTypeIndicator",
-                    Code = x9View.draleTro.CollectionTypeMustMatch
+                    Code = x9View.ampCode.CollectionTypeMustMatch
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CashLetterRecordTypeIndicator != 'n'",
                     Target = "Record20.RecordType",
-                    Code = x9View.draleTro.RecordNotValidForRecordType,
+                    Code = x9View.ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record20.CollectionTypeIndicator == Record10.CollectionTypeIndicator",
                     Target = "Record20.CollectionTypeIndicator",
-                    Code = x9View.draleTro.ValueDoesNotMatchCashLetter,
+                    Code = x9View.ampCode.ValueDoesNotMatchCashLetter,
                     Args = "Record10.CollectionTypeIndicator"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record20.DestinationRoutingNumber == Record10.DestinationRoutingNumber",
                     Target = "Record20.DestinationRoutingNumber",
-                    Code = x9View.draleTro.ValueDoesNotMatchCashLetter,
+                    Code = x9View.ampCode.ValueDoesNotMatchCashLetter,
                     Args = "Record10.DestinationRoutingNumber"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record20.ECEInstitutionRoutingNumber == Record10.ECEInstitutionRoutingNumber",
                     Target = "Record20.ECEInstitutionRoutingNumber",
-                    Code = x9View.draleTro.ValueDoesNotMatchCashLetter,
+                    Code = x9View.ampCode.ValueDoesNotMatchCashLetter,
                     Args = "Record10.ECEInstitutionRoutingNumber"
                 },
                 new x9View.Validation_Rules.RuleDescription
@@ -2606,86 +2606,86 @@ namespace Specification
                 {
                     Expression = "Record10.CollectionTypeIndicator == 1",
                     Target = "Record25.RecordType",
-                    Code = x9View.draleTro.RecordNotValidForCollectionType,
+                    Code = x9View.ampCode.RecordNotValidForCollectionType,
                     Args = "Record10.CollectionTypeIndicator"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CashLetterRecordTypeIndicator != 'n'",
                     Target = "Record25.RecordType",
-                    Code = x9View.draleTro.RecordNotValidForRecordType,
+                    Code = x9View.ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CashLetterDocumentationTypeIndicator == 'z' || Record25.DocumentationTypeIndicator == Record10.CashLetterDocumentationTypeIndicator",
                     Target = "Record25.DocumentationTypeIndicator",
-                    Code = x9View.draleTro.ValueDoesNotMatchCashLetter,
+                    Code = x9View.ampCode.ValueDoesNotMatchCashLetter,
                     Args = "Record10.CashLetterDocumentationTypeIndicator"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record25.ExternalProcessingCode != 4 || Record26.TruncationIndicator == 'n'",
                     Target = "Record26.TruncationIndicator",
-                    Code = x9View.draleTro.TruncationIndicatorNotN
+                    Code = x9View.ampCode.TruncationIndicatorNotN
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record25.ExternalProcessingCode == 4 || item.TruncatorCount <= 1",
                     Target = "Record26.TruncationIndicator",
-                    Code = x9View.draleTro.TruncationIndicatorOnlyOneY
+                    Code = x9View.ampCode.TruncationIndicatorOnlyOneY
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record25.ExternalProcessingCode == 4 || item.TruncatorCount != 0",
                     Target = "Record26.TruncationIndicator",
-                    Code = x9View.draleTro.TruncationIndicatorMissingY
+                    Code = x9View.ampCode.TruncationIndicatorMissingY
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record25.ExternalProcessingCode != 4 || Record28.TruncationIndicator == 'n'",
                     Target = "Record28.TruncationIndicator",
-                    Code = x9View.draleTro.TruncationIndicatorNotN
+                    Code = x9View.ampCode.TruncationIndicatorNotN
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record25.ExternalProcessingCode == 4 || item.TruncatorCount <= 1",
                     Target = "Record28.TruncationIndicator",
-                    Code = x9View.draleTro.TruncationIndicatorOnlyOneY
+                    Code = x9View.ampCode.TruncationIndicatorOnlyOneY
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record25.ExternalProcessingCode == 4 || item.TruncatorCount != 0",
                     Target = "Record28.TruncationIndicator",
-                    Code = x9View.draleTro.TruncationIndicatorMissingY
+                    Code = x9View.ampCode.TruncationIndicatorMissingY
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "(Record10.ReturnsIndicator != 'r' && Record10.ReturnsIndicator != ' ') "
                                + "|| Record28.ReturnReason in { 'a-u', 'w-z', '3-6', ' ' }",
                     Target = "Record28.ReturnReason",
-                    Code = x9View.draleTro.ValueDoesNotConform,
+                    Code = x9View.ampCode.ValueDoesNotConform,
                     Args = "A - U, W - Z, 3 - 6 or blank"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.ReturnsIndicator != 'e' || Record28.ReturnReason in { 'i', 'q', 't-v', 'y', '1-6', ' ' }",
                     Target = "Record28.ReturnReason",
-                    Code = x9View.draleTro.ValueDoesNotConform,
+                    Code = x9View.ampCode.ValueDoesNotConform,
                     Args = "I, Q, T - V, Y, 1 - 6 or blank"
                 },                
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CollectionTypeIndicator == 3",
                     Target = "Record31.RecordType",
-                    Code = x9View.draleTro.RecordNotValidForCollectionType,
+                    Code = x9View.ampCode.RecordNotValidForCollectionType,
                     Args = "Record10.CollectionTypeIndicator"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CashLetterRecordTypeIndicator != 'n'",
                     Target = "Record31.RecordType",
-                    Code = x9View.draleTro.RecordNotValidForRecordType,
+                    Code = x9View.ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator"
                 },
                 new x9View.Validation_Rules.RuleDescription
@@ -2693,28 +2693,28 @@ namespace Specification
                     Expression = "(Record10.ReturnsIndicator != 'r' && Record10.ReturnsIndicator != ' ') "
                                + "|| Record31.ReturnReason in { 'a-u', 'w-z', '3-6' }",
                     Target = "Record31.ReturnReason",
-                    Code = x9View.draleTro.ValueDoesNotConform,
+                    Code = x9View.ampCode.ValueDoesNotConform,
                     Args = "A - U, W - Z or 3 - 6"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.ReturnsIndicator != 'e' || Record31.ReturnReason in { 'i', 'q', 't-v', 'y', '1-6' }",
                     Target = "Record31.ReturnReason",
-                    Code = x9View.draleTro.ValueDoesNotConform,
+                    Code = x9View.ampCode.ValueDoesNotConform,
                     Args = "I, Q, T - V, Y or 1 - 6"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CashLetterDocumentationTypeIndicator != 'z' || Record31.DocumentationType in { 'c', 'g', 'k', 'l' }",
                     Target = "Record31.DocumentationType",
-                    Code = x9View.draleTro.ValueDoesNotConform,
+                    Code = x9View.ampCode.ValueDoesNotConform,
                     Args = "C, G, K or L"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CashLetterDocumentationTypeIndicator == 'z' || Record31.DocumentationType == Record10.CashLetterDocumentationTypeIndicator",
                     Target = "Record31.DocumentationType",
-                    Code = x9View.draleTro.ValueDoesNotMatchCashLetter,
+                    Code = x9View.ampCode.ValueDoesNotMatchCashLetter,
                     Args = "Record10.CashLetterDocumentationTypeIndicator"
                 },
                 new x9View.Validation_Rules.RuleDescription
@@ -2727,155 +2727,155 @@ namespace Specification
                 {
                     Expression = "Record31.ExternalProcessingCode != 4 || Record32.TruncationIndicator == 'n'",
                     Target = "Record32.TruncationIndicator",
-                    Code = x9View.draleTro.TruncationIndicatorNotN
+                    Code = x9View.ampCode.TruncationIndicatorNotN
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record31.ExternalProcessingCode == 4 || item.TruncatorCount <= 1",
                     Target = "Record32.TruncationIndicator",
-                    Code = x9View.draleTro.TruncationIndicatorOnlyOneY
+                    Code = x9View.ampCode.TruncationIndicatorOnlyOneY
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record31.ExternalProcessingCode == 4 || item.TruncatorCount != 0",
                     Target = "Record32.TruncationIndicator",
-                    Code = x9View.draleTro.TruncationIndicatorMissingY
+                    Code = x9View.ampCode.TruncationIndicatorMissingY
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record31.ExternalProcessingCode != 4 || Record35.TruncationIndicator == 'n'",
                     Target = "Record35.TruncationIndicator",
-                    Code = x9View.draleTro.TruncationIndicatorNotN
+                    Code = x9View.ampCode.TruncationIndicatorNotN
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record31.ExternalProcessingCode == 4 || item.TruncatorCount <= 1",
                     Target = "Record35.TruncationIndicator",
-                    Code = x9View.draleTro.TruncationIndicatorOnlyOneY
+                    Code = x9View.ampCode.TruncationIndicatorOnlyOneY
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record31.ExternalProcessingCode == 4 || item.TruncatorCount != 0",
                     Target = "Record35.TruncationIndicator",
-                    Code = x9View.draleTro.TruncationIndicatorMissingY
+                    Code = x9View.ampCode.TruncationIndicatorMissingY
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "(Record10.ReturnsIndicator != 'r' && Record10.ReturnsIndicator != ' ') "
                                + "|| Record35.ReturnReason in { 'a-u', 'w-z', '3-6', ' ' }",
                     Target = "Record35.ReturnReason",
-                    Code = x9View.draleTro.ValueDoesNotConform,
+                    Code = x9View.ampCode.ValueDoesNotConform,
                     Args = "A - U, W - Z, 3 - 6 or blank"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.ReturnsIndicator != 'e' || Record35.ReturnReason in { 'i', 'q', 't-v', 'y', '1-6', ' ' }",
                     Target = "Record35.ReturnReason",
-                    Code = x9View.draleTro.ValueDoesNotConform,
+                    Code = x9View.ampCode.ValueDoesNotConform,
                     Args = "I, Q, T - V, Y, 1 - 6 or blank"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "item.DocumentationType == 'g'",
                     Target = "Record50.RecordType",
-                    Code = x9View.draleTro.RecordNotValidForDocumentationType,
+                    Code = x9View.ampCode.RecordNotValidForDocumentationType,
                     Args = "item.DocumentationType"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CashLetterRecordTypeIndicator in { 'i', 'f'}",
                     Target = "Record50.RecordType",
-                    Code = x9View.draleTro.RecordNotValidForRecordType,
+                    Code = x9View.ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record50.ImageIndicator == 0 || Record50.DigitalSignatureIndicator is not blank",
                     Target = "Record50.DigitalSignatureIndicator",
-                    Code = x9View.draleTro.ValueMustBePresentWithImageIndicator,
+                    Code = x9View.ampCode.ValueMustBePresentWithImageIndicator,
                     Args = "Record50.ImageIndicator"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record50.DigitalSignatureIndicator != 1 || Record50.KeySize is not blank",
                     Target = "Record50.KeySize",
-                    Code = x9View.draleTro.FieldUseDigitalSignatureIndicator
+                    Code = x9View.ampCode.FieldUseDigitalSignatureIndicator
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record50.DigitalSignatureIndicator != 1 || Record50.StartOfProtectedData is not blank",
                     Target = "Record50.StartOfProtectedData",
-                    Code = x9View.draleTro.FieldUseDigitalSignatureIndicator
+                    Code = x9View.ampCode.FieldUseDigitalSignatureIndicator
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record50.StartOfProtectedData < Record52.ImageDataLength",
                     Target = "Record50.StartOfProtectedData",
-                    Code = x9View.draleTro.StartOfProtectedDataTooBig,
+                    Code = x9View.ampCode.StartOfProtectedDataTooBig,
                     Args = "Record52.ImageDataLength"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record50.DigitalSignatureIndicator != 1 || Record50.LengthOfProtectedData is not blank",
                     Target = "Record50.LengthOfProtectedData",
-                    Code = x9View.draleTro.FieldUseDigitalSignatureIndicator
+                    Code = x9View.ampCode.FieldUseDigitalSignatureIndicator
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record50.StartOfProtectedData + Record50.LengthOfProtectedData <= Record52.ImageDataLength",
                     Target = "Record50.LengthOfProtectedData",
-                    Code = x9View.draleTro.ProtectedDataOverrun,
+                    Code = x9View.ampCode.ProtectedDataOverrun,
                     Args = "Record52.ImageDataLength"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record50.ViewSideIndicator.index in item != 1 || Record50.ViewSideIndicator == 0",
                     Target = "Record50.ViewSideIndicator",
-                    Code = x9View.draleTro.ImageOrder
+                    Code = x9View.ampCode.ImageOrder
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record50.ViewSideIndicator.index in item != 2 || Record50.ViewSideIndicator == 1",
                     Target = "Record50.ViewSideIndicator",
-                    Code = x9View.draleTro.ImageOrder
+                    Code = x9View.ampCode.ImageOrder
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record50.ViewSideIndicator.count in item >= 2",
                     Target = "Record50.ViewSideIndicator",
-                    Code = x9View.draleTro.MissingImage
+                    Code = x9View.ampCode.MissingImage
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "item.DocumentationType == 'g'",
                     Target = "Record52.RecordType",
-                    Code = x9View.draleTro.RecordNotValidForDocumentationType,
+                    Code = x9View.ampCode.RecordNotValidForDocumentationType,
                     Args = "item.DocumentationType"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record10.CashLetterRecordTypeIndicator in { 'i', 'f'}",
                     Target = "Record52.RecordType",
-                    Code = x9View.draleTro.RecordNotValidForRecordType,
+                    Code = x9View.ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator"
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record52.ImageData is conformant",
                     Target = "Record52.ImageData",
-                    Code = x9View.draleTro.ImageDoesNotConform
+                    Code = x9View.ampCode.ImageDoesNotConform
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record52.ImageDataLength > 0",
                     Target = "Record52.ImageDataLength",
-                    Code = x9View.draleTro.ImageDataSizeZero
+                    Code = x9View.ampCode.ImageDataSizeZero
                 },
                 new x9View.Validation_Rules.RuleDescription
                 {
                     Expression = "Record52.ImageDataLength <= 200000",
                     Target = "Record52.ImageDataLength",
-                    Code = x9View.draleTro.OverLimit,
+                    Code = x9View.ampCode.OverLimit,
                     Args = "200,000"
                 }
             };

@@ -37,8 +37,8 @@ namespace Specification
                             new FieldEntry (0x0100, new Field () { Label="Record Type", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=2 }),
                             new FieldEntry (0x0101, new Fields.Number () { Label="Standard Level", Default="03", ValidationCriteria=ValidationCriteria.Required, Validator=IsValid_Version, DataType=Numeric, DataLength=2 }),
                             new FieldEntry (0x0102, new Field () { Label="Test File Indicator", Default="P", ValidationCriteria=ValidationCriteria.Required, Validator=IsValid_TestFileIndicator, DataType=Alpha, DataLength=1 }),
-                            new FieldEntry (0x0103, new Fields.RoutingNumber () { Label="Immediate Destination Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=draleTro.BadRange, DataType=Numeric, DataLength=9 }),
-                            new FieldEntry (0x0104, new Fields.RoutingNumber () { Label="Immediate Origin Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=draleTro.BadRange, DataType=Numeric, DataLength=9 }),
+                            new FieldEntry (0x0103, new Fields.RoutingNumber () { Label="Immediate Destination Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=ampCode.BadRange, DataType=Numeric, DataLength=9 }),
+                            new FieldEntry (0x0104, new Fields.RoutingNumber () { Label="Immediate Origin Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=ampCode.BadRange, DataType=Numeric, DataLength=9 }),
                             new FieldEntry (0x0105, new Fields.Date () { Label="File Creation Date", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=8 }),
                             new FieldEntry (0x0106, new Fields.Time () { Label="File Creation Time", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=4 }),
                             new FieldEntry (0x0107, new Field () { Label="Resend Indicator", Default="N", ValidationCriteria=ValidationCriteria.Required, Validator=Standard.IsValid_N, DataType=Alpha, DataLength=1 }),
@@ -63,8 +63,8 @@ namespace Specification
                         {
                             new FieldEntry (0x0a00, new Field () { Label="Record Type", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=2 }),
                             new FieldEntry (0x0a01, new Fields.Number () { Label="Collection Type Indicator", ValidationCriteria=ValidationCriteria.Required, Validator=IsValid_CollectionType, DataType=Numeric, DataLength=2 }),
-                            new FieldEntry (0x0a02, new Fields.RoutingNumber () { Label="Destination Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=draleTro.BadRange, DataType=Numeric, DataLength=9 }),
-                            new FieldEntry (0x0a03, new Fields.RoutingNumber () { Label="ECE Institution Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=draleTro.BadRange, DataType=Numeric, DataLength=9 }),
+                            new FieldEntry (0x0a02, new Fields.RoutingNumber () { Label="Destination Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=ampCode.BadRange, DataType=Numeric, DataLength=9 }),
+                            new FieldEntry (0x0a03, new Fields.RoutingNumber () { Label="ECE Institution Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=ampCode.BadRange, DataType=Numeric, DataLength=9 }),
                             new FieldEntry (0x0a04, new Fields.Date () { Label="Cash Letter Business Date", ValidationCriteria=ValidationCriteria.Required, DaysAfter=5, DaysPrior=21, DataType=Numeric, DataLength=8 }),
                             new FieldEntry (0x0a05, new Fields.Date () { Label="Cash Letter Creation Date", ValidationCriteria=ValidationCriteria.Required, DaysAfter=5, DaysPrior=21, DataType=Numeric, DataLength=8 }),
                             new FieldEntry (0x0a06, new Fields.Time () { Label="Cash Letter Creation Time", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=4 }),
@@ -92,8 +92,8 @@ namespace Specification
                         {
                             new FieldEntry (0x1400, new Field () { Label="Record Type", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=2 }),
                             new FieldEntry (0x1401, new Fields.Number () { Label="Collection Type Indicator", Default="01", ValidationCriteria=ValidationCriteria.Required, Validator=IsValid_CollectionType, DataType=Numeric, DataLength=2 }),
-                            new FieldEntry (0x1402, new Fields.RoutingNumber () { Label="Destination Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=draleTro.BadRange, DataType=Numeric, DataLength=9 }),
-                            new FieldEntry (0x1403, new Fields.RoutingNumber () { Label="ECE Institution Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=draleTro.BadRange, DataType=Numeric, DataLength=9 }),
+                            new FieldEntry (0x1402, new Fields.RoutingNumber () { Label="Destination Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=ampCode.BadRange, DataType=Numeric, DataLength=9 }),
+                            new FieldEntry (0x1403, new Fields.RoutingNumber () { Label="ECE Institution Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=ampCode.BadRange, DataType=Numeric, DataLength=9 }),
                             new FieldEntry (0x1404, new Fields.Date () { Label="Bundle Business Date", ValidationCriteria=ValidationCriteria.Required, DaysAfter=5, DaysPrior=21, DataType=Numeric, DataLength=8 }),
                             new FieldEntry (0x1405, new Fields.Date () { Label="Bundle Creation Date", ValidationCriteria=ValidationCriteria.Required, DaysAfter=5, DaysPrior=21, DataType=Numeric, DataLength=8 }),
                             new FieldEntry (0x1406, new Field () { Label="Bundle ID", ValidationCriteria=ValidationCriteria.None, DataType=AlphaNumeric, DataLength=10 }),
@@ -118,7 +118,7 @@ namespace Specification
                             new FieldEntry (0x1900, new Field () { Label="Record Type", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=2 }),
                             new FieldEntry (0x1901, new Field () { Label="Auxiliary On-Us", ValidationCriteria=ValidationCriteria.RequiredIfPresent, DataType=NumericBlankSpecialMICRDash, DataLength=15 }),
                             new FieldEntry (0x1902, new Fields.Number () { Label="External Processing Code", ValidationCriteria=ValidationCriteria.RequiredIfPresent, Validator=IsValid_ExternalProcessingCode, DataType=NumericSpecial, DataLength=1 }),
-                            new FieldEntry (0x1903, new Fields.RoutingNumber () { Label="Payor Bank Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, CheckDigitField=0x1904, RangeCode=draleTro.BadRange, BelongsToItem=true, DataType=Numeric, DataLength=8 }),
+                            new FieldEntry (0x1903, new Fields.RoutingNumber () { Label="Payor Bank Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, CheckDigitField=0x1904, RangeCode=ampCode.BadRange, BelongsToItem=true, DataType=Numeric, DataLength=8 }),
                             new FieldEntry (0x1904, new Fields.Number () { Label="Payor Bank Routing Number Check Digit", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=1 }),
                             new FieldEntry (0x1905, new Field () { Label="On-Us", ValidationCriteria=ValidationCriteria.RequiredIfPresent, DataType=NumericBlankSpecialMICROnUs, DataLength=20 }),
                             new FieldEntry (0x1906, new Fields.Amount () { Label="Item Amount", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=10 }),
@@ -127,7 +127,7 @@ namespace Specification
                             new FieldEntry (0x1909, new Field () { Label="Return Acceptance Indicator", ValidationCriteria=ValidationCriteria.None, DataType=AlphaNumeric, DataLength=1 }),
                             new FieldEntry (0x190A, new Fields.Number () { Label="MICR Valid Indicator", ValidationCriteria=ValidationCriteria.None, DataType=Numeric, DataLength=1 }),
                             new FieldEntry (0x190B, new Field () { Label="BOFD Indicator", ValidationCriteria=ValidationCriteria.None, DataType=Alpha, DataLength=1 }),
-                            new FieldEntry (0x190C, new Fields.Number () { Label="Check Detail Record Addendum Count", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.AddendumCountMismatch, DataType=Numeric, DataLength=2 }),
+                            new FieldEntry (0x190C, new Fields.Number () { Label="Check Detail Record Addendum Count", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.AddendumCountMismatch, DataType=Numeric, DataLength=2 }),
                             new FieldEntry (0x190D, new Field () { Label="Correction Indicator", ValidationCriteria=ValidationCriteria.None, DataType=Numeric, DataLength=1 }),
                             new FieldEntry (0x190E, new Field () { Label="Archive Type Indicator", ValidationCriteria=ValidationCriteria.None, DataType=AlphaNumeric, DataLength=1 }),
                         }
@@ -145,8 +145,8 @@ namespace Specification
                         {
                             new FieldEntry (0x1a00, new Field () { Label="Record Type", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=2 }),
 
-                            new FieldEntry (0x1a01, new Fields.Number () { Label="Check Detail Addendum A Record Number", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.SequenceNumberNotSequential, DataType=Numeric, DataLength=1 }),
-                            new FieldEntry (0x1a02, new Fields.RoutingNumber () { Label="Return Location Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=draleTro.BadRange, BelongsToItem=true, DataType=Numeric, DataLength=9 }),
+                            new FieldEntry (0x1a01, new Fields.Number () { Label="Check Detail Addendum A Record Number", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.SequenceNumberNotSequential, DataType=Numeric, DataLength=1 }),
+                            new FieldEntry (0x1a02, new Fields.RoutingNumber () { Label="Return Location Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=ampCode.BadRange, BelongsToItem=true, DataType=Numeric, DataLength=9 }),
                             new FieldEntry (0x1a03, new Fields.Date () { Label="BOFD / Endorsement Business Date", ValidationCriteria=ValidationCriteria.Required, DaysAfter=5, DaysPrior=21, DataType=Numeric, DataLength=8 }),
                             new FieldEntry (0x1a04, new Field () { Label="BOFD Item Sequence Number", ValidationCriteria=ValidationCriteria.RequiredIfPresent, JustificationFieldType=JustificationFieldType.ItemSequenceNumber, DataType=NumericBlank, DataLength=15 }),
                             new FieldEntry (0x1a05, new Field () { Label="Deposit Account Number at BOFD", ValidationCriteria=ValidationCriteria.None, JustificationFieldType=JustificationFieldType.DepositAccountNumber, DataType=AlphaNumericSpecial, DataLength=18 }),
@@ -225,8 +225,8 @@ namespace Specification
                         FieldDescriptors = new FieldList ()
                         {
                             new FieldEntry (0x1c00, new Field () { Label="Record Type", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=2 }),
-                            new FieldEntry (0x1c01, new Fields.Number () { Label="Check Detail Addendum C Record Number", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.SequenceNumberNotSequential, DataType=Numeric, DataLength=2 }),
-                            new FieldEntry (0x1c02, new Fields.RoutingNumber () { Label="Endorsing Bank Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=draleTro.BadRange, BelongsToItem=true, DataType=Numeric, DataLength=9 }),
+                            new FieldEntry (0x1c01, new Fields.Number () { Label="Check Detail Addendum C Record Number", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.SequenceNumberNotSequential, DataType=Numeric, DataLength=2 }),
+                            new FieldEntry (0x1c02, new Fields.RoutingNumber () { Label="Endorsing Bank Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=ampCode.BadRange, BelongsToItem=true, DataType=Numeric, DataLength=9 }),
                             new FieldEntry (0x1c03, new Fields.Date () { Label="Endorsing Bank Endorsement Date", ValidationCriteria=ValidationCriteria.Required, DaysAfter=5, DaysPrior=21, DataType=Numeric, DataLength=8 }),
                             new FieldEntry (0x1c04, new Field () { Label="Endorsing Bank Item Sequence Number", ValidationCriteria=ValidationCriteria.Required, JustificationFieldType=JustificationFieldType.ItemSequenceNumber, DataType=NumericBlank, DataLength=15 }),
                             new FieldEntry (0x1c05, new Field () { Label="Truncation Indicator", Default="N", ValidationCriteria=ValidationCriteria.Required, Validator=Standard.IsValid_YN, DataType=Alpha, DataLength=1 }),
@@ -250,12 +250,12 @@ namespace Specification
                         FieldDescriptors = new FieldList ()
                         {
                             new FieldEntry (0x1f00, new Field () { Label="Record Type", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=2 }),
-                            new FieldEntry (0x1f01, new Fields.RoutingNumber () { Label="Payor Bank Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, CheckDigitField=0x1f02, RangeCode=draleTro.BadRange, BelongsToItem=true, DataType=Numeric, DataLength=8 }),
+                            new FieldEntry (0x1f01, new Fields.RoutingNumber () { Label="Payor Bank Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, CheckDigitField=0x1f02, RangeCode=ampCode.BadRange, BelongsToItem=true, DataType=Numeric, DataLength=8 }),
                             new FieldEntry (0x1f02, new Fields.Number () { Label="Payor Bank Routing Number Check Digit", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=1 }),
                             new FieldEntry (0x1f03, new Field () { Label="On-Us", ValidationCriteria=ValidationCriteria.RequiredIfPresent, DataType=NumericBlankSpecialMICROnUs, DataLength=20 }),
                             new FieldEntry (0x1f04, new Fields.Amount () { Label="Item Amount", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=10 }),
                             new FieldEntry (0x1f05, new Field () { Label="Return Reason", ValidationCriteria=ValidationCriteria.Required, Validator=IsValid_ReturnReason, DataType=AlphaNumeric, DataLength=1 }),
-                            new FieldEntry (0x1f06, new Fields.Number () { Label="Return Record Addendum Count", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.AddendumCountMismatch, DataType=Numeric, DataLength=2 }),
+                            new FieldEntry (0x1f06, new Fields.Number () { Label="Return Record Addendum Count", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.AddendumCountMismatch, DataType=Numeric, DataLength=2 }),
                             new FieldEntry (0x1f07, new Field () { Label="Return Documentation Type Indicator", ValidationCriteria=ValidationCriteria.Required, Validator=IsValid_ReturnDocumentationType, DataType=AlphaNumeric, DataLength=1 }),
                             new FieldEntry (0x1f08, new Fields.Date () { Label="Forward Bundle Date", ValidationCriteria=ValidationCriteria.RequiredIfPresent, DataType=Numeric, DataLength=8 }),
                             new FieldEntry (0x1f09, new Field () { Label="ECE Institution Item Sequence Number", ValidationCriteria=ValidationCriteria.RequiredIfPresent, JustificationFieldType=JustificationFieldType.ItemSequenceNumber, DataType=NumericBlank, DataLength=15 }),
@@ -278,8 +278,8 @@ namespace Specification
                         FieldDescriptors = new FieldList ()
                         {
                             new FieldEntry (0x2000, new Field () { Label="Record Type", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=2 }),
-                            new FieldEntry (0x2001, new Fields.Number () { Label="Return Addendum A Record Number", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.SequenceNumberNotSequential, DataType=Numeric, DataLength=1 }),
-                            new FieldEntry (0x2002, new Fields.RoutingNumber () { Label="Return Location Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=draleTro.BadRange, BelongsToItem=true, DataType=Numeric, DataLength=9 }),
+                            new FieldEntry (0x2001, new Fields.Number () { Label="Return Addendum A Record Number", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.SequenceNumberNotSequential, DataType=Numeric, DataLength=1 }),
+                            new FieldEntry (0x2002, new Fields.RoutingNumber () { Label="Return Location Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=ampCode.BadRange, BelongsToItem=true, DataType=Numeric, DataLength=9 }),
                             new FieldEntry (0x2003, new Fields.Date () { Label="BOFD Business (Endorsement) Date", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=8 }),
                             new FieldEntry (0x2004, new Field () { Label="BOFD Item Sequence Number", ValidationCriteria=ValidationCriteria.RequiredIfPresent, JustificationFieldType=JustificationFieldType.ItemSequenceNumber, DataType=NumericBlank, DataLength=15 }),
                             new FieldEntry (0x2005, new Field () { Label="Deposit Account Number at BOFD", ValidationCriteria=ValidationCriteria.None, JustificationFieldType=JustificationFieldType.DepositAccountNumber, DataType=AlphaNumericSpecial, DataLength=18 }),
@@ -378,8 +378,8 @@ namespace Specification
                         FieldDescriptors = new FieldList ()
                         {
                             new FieldEntry (0x2300, new Field () { Label="Record Type", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=2 }),
-                            new FieldEntry (0x2301, new Fields.Number () { Label="Return Addendum D Record Number", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.SequenceNumberNotSequential, DataType=Numeric, DataLength=2 }),
-                            new FieldEntry (0x2302, new Fields.RoutingNumber () { Label="Endorsing Bank Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=draleTro.BadRange, BelongsToItem=true, DataType=Numeric, DataLength=9 }),
+                            new FieldEntry (0x2301, new Fields.Number () { Label="Return Addendum D Record Number", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.SequenceNumberNotSequential, DataType=Numeric, DataLength=2 }),
+                            new FieldEntry (0x2302, new Fields.RoutingNumber () { Label="Endorsing Bank Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=ampCode.BadRange, BelongsToItem=true, DataType=Numeric, DataLength=9 }),
                             new FieldEntry (0x2303, new Fields.Date () { Label="Endorsing Bank Endorsement Date", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=8 }),
                             new FieldEntry (0x2304, new Field () { Label="Endorsing Bank Item Sequence Number", ValidationCriteria=ValidationCriteria.Required, JustificationFieldType=JustificationFieldType.ItemSequenceNumber, DataType=NumericBlank, DataLength=15 }),
                             new FieldEntry (0x2305, new Field () { Label="Truncation Indicator", Default="N", ValidationCriteria=ValidationCriteria.Required, Validator=Standard.IsValid_YN, DataType=Alpha, DataLength=1 }),
@@ -435,7 +435,7 @@ namespace Specification
                         FieldDescriptors = new FieldList ()
                         {
                             new FieldEntry (0x3400, new Field () { Label="Record Type", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=2 }),
-                            new FieldEntry (0x3401, new Fields.RoutingNumber () { Label="ECE Institution Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=draleTro.BadRange, BelongsToItem=true, DataType=Numeric, DataLength=9 }),
+                            new FieldEntry (0x3401, new Fields.RoutingNumber () { Label="ECE Institution Routing Number", ValidationCriteria=ValidationCriteria.Required, Style=Fields.RoutingNumberStyle.TTTTAAAAC, RangeCode=ampCode.BadRange, BelongsToItem=true, DataType=Numeric, DataLength=9 }),
                             new FieldEntry (0x3402, new Fields.Date () { Label="Bundle Business Date", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=8 }),
                             new FieldEntry (0x3403, new Field () { Label="Cycle Number", ValidationCriteria=ValidationCriteria.None, DataType=AlphaNumeric, DataLength=2 }),
                             new FieldEntry (0x3404, new Field () { Label="ECE Institution Item Sequence Number", ValidationCriteria=ValidationCriteria.Required, JustificationFieldType=JustificationFieldType.ItemSequenceNumber, DataType=NumericBlank, DataLength=15 }),
@@ -451,7 +451,7 @@ namespace Specification
                             new FieldEntry (0x340e, new Fields.VariableString() { Label="Image Reference Key", ValidationCriteria=ValidationCriteria.None, IndexOfLengthField=0x340d, DataType=AlphaNumericSpecial }),
                             new FieldEntry (0x340f, new Fields.Number () { Label="Length of Digital Signature", ValidationCriteria=ValidationCriteria.None, DataType=NumericBlank, DataLength=5 }),
                             new FieldEntry (0x3410, new Fields.VariableBinary() { Label="Digital Signature", IsReadOnly=true, ValidationCriteria=ValidationCriteria.None, IndexOfLengthField=0x340f, FileExt=".sig" }),
-                            new FieldEntry (0x3411, new Fields.Number () { Label="Length of Image Data", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.ActualImageSize, DataType=NumericBlank, DataLength=7 }),
+                            new FieldEntry (0x3411, new Fields.Number () { Label="Length of Image Data", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.ActualImageSize, DataType=NumericBlank, DataLength=7 }),
                             new FieldEntry (0x3412, new Fields.VariableBinary() { Label="Image Data", IsReadOnly=true, ValidationCriteria=ValidationCriteria.Required, IndexOfLengthField=0x3411, FileExt=".tif" }),
                         }
                     }
@@ -526,10 +526,10 @@ namespace Specification
                         FieldDescriptors = new FieldList ()
                         {
                             new FieldEntry (0x4600, new Field () { Label="Record Type", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=2 }),
-                            new FieldEntry (0x4601, new Fields.Number () { Label="Items Within Bundle Count", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.CountMismatch, DataType=Numeric, DataLength=4 }),
-                            new FieldEntry (0x4602, new Fields.Amount () { Label="Bundle Total Amount", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.AmountMismatch, DataType=Numeric, DataLength=12 }),
+                            new FieldEntry (0x4601, new Fields.Number () { Label="Items Within Bundle Count", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.CountMismatch, DataType=Numeric, DataLength=4 }),
+                            new FieldEntry (0x4602, new Fields.Amount () { Label="Bundle Total Amount", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.AmountMismatch, DataType=Numeric, DataLength=12 }),
                             new FieldEntry (0x4603, new Fields.Amount () { Label="MICR Valid Total Amount", ValidationCriteria=ValidationCriteria.None, DataType=Numeric, DataLength=12 }),
-                            new FieldEntry (0x4604, new Fields.Number () { Label="Images Within Bundle Count", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.CountMismatch, DataType=Numeric, DataLength=5 }),
+                            new FieldEntry (0x4604, new Fields.Number () { Label="Images Within Bundle Count", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.CountMismatch, DataType=Numeric, DataLength=5 }),
                             new FieldEntry (0x4605, new Field () { Label="User Field", ValidationCriteria=ValidationCriteria.None, DataType=AlphaNumericSpecial, DataLength=20 }),
                             new FieldEntry (0x4606, new ReservedField () { Label="Reserved", ValidationCriteria=ValidationCriteria.None, DataType=Blank, DataLength=25 }),
                         }
@@ -546,10 +546,10 @@ namespace Specification
                         FieldDescriptors = new FieldList ()
                         {
                             new FieldEntry (0x5a00, new Field () { Label="Record Type", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=2 }),
-                            new FieldEntry (0x5a01, new Fields.Number () { Label="Bundle Count", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.BundleCountMismatch, DataType=Numeric, DataLength=6 }),
-                            new FieldEntry (0x5a02, new Fields.Number () { Label="Items Within Cash Letter Count", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.CountMismatch, DataType=Numeric, DataLength=8 }),
-                            new FieldEntry (0x5a03, new Fields.Amount () { Label="Cash Letter Total Amount", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.AmountMismatch, DataType=Numeric, DataLength=14 }),
-                            new FieldEntry (0x5a04, new Fields.Number () { Label="Images Within Cash Letter Count", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.CountMismatch, DataType=Numeric, DataLength=9 }),
+                            new FieldEntry (0x5a01, new Fields.Number () { Label="Bundle Count", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.BundleCountMismatch, DataType=Numeric, DataLength=6 }),
+                            new FieldEntry (0x5a02, new Fields.Number () { Label="Items Within Cash Letter Count", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.CountMismatch, DataType=Numeric, DataLength=8 }),
+                            new FieldEntry (0x5a03, new Fields.Amount () { Label="Cash Letter Total Amount", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.AmountMismatch, DataType=Numeric, DataLength=14 }),
+                            new FieldEntry (0x5a04, new Fields.Number () { Label="Images Within Cash Letter Count", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.CountMismatch, DataType=Numeric, DataLength=9 }),
                             new FieldEntry (0x5a05, new Field () { Label="ECE Institution Name", ValidationCriteria=ValidationCriteria.None, DataType=Alpha, DataLength=18 }),
                             new FieldEntry (0x5a06, new Fields.Date () { Label="Settlement Date", ValidationCriteria=ValidationCriteria.None, DataType=Numeric, DataLength=8 }),
                             new FieldEntry (0x5a07, new ReservedField () { Label="Reserved", ValidationCriteria=ValidationCriteria.None, DataType=Blank, DataLength=15 }),
@@ -567,10 +567,10 @@ namespace Specification
                         FieldDescriptors = new FieldList ()
                         {
                             new FieldEntry (0x6300, new Field () { Label="Record Type", ValidationCriteria=ValidationCriteria.Required, DataType=Numeric, DataLength=2 }),
-                            new FieldEntry (0x6301, new Fields.Number () { Label="Cash Letter Count", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.CountMismatch, DataType=Numeric, DataLength=6 }),
-                            new FieldEntry (0x6302, new Fields.Number () { Label="Total Record Count", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.CountMismatch, DataType=Numeric, DataLength=8 }),
-                            new FieldEntry (0x6303, new Fields.Number () { Label="Total Item Count", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.CountMismatch, DataType=Numeric, DataLength=8 }),
-                            new FieldEntry (0x6308, new Fields.Amount () { Label="File Total Amount", ValidationCriteria=ValidationCriteria.Required, Code=draleTro.AmountMismatch, DataType=Numeric, DataLength=16 }),
+                            new FieldEntry (0x6301, new Fields.Number () { Label="Cash Letter Count", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.CountMismatch, DataType=Numeric, DataLength=6 }),
+                            new FieldEntry (0x6302, new Fields.Number () { Label="Total Record Count", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.CountMismatch, DataType=Numeric, DataLength=8 }),
+                            new FieldEntry (0x6303, new Fields.Number () { Label="Total Item Count", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.CountMismatch, DataType=Numeric, DataLength=8 }),
+                            new FieldEntry (0x6308, new Fields.Amount () { Label="File Total Amount", ValidationCriteria=ValidationCriteria.Required, Code=ampCode.AmountMismatch, DataType=Numeric, DataLength=16 }),
                             new FieldEntry (0x6305, new Field () { Label="Immediate Origin Contact Name", ValidationCriteria=ValidationCriteria.None,  DataType=AlphaNumericSpecial, DataLength=14 }),
                             new FieldEntry (0x6306, new Field () { Label="Immediate Origin Contact Phone Number", ValidationCriteria=ValidationCriteria.None, DataType=Numeric, DataLength=10 }),
                             new FieldEntry (0x6309, new ReservedField () { Label="Reserved", ValidationCriteria=ValidationCriteria.None, DataType=Blank, DataLength=16 }),
@@ -879,48 +879,48 @@ namespace Specification
                     // in the file must carry the same collection type.
                     Expression= "Record10.CollectionTypeIndicator is same in file",		
                     Target= "Record10.CollectionTypeIndicator",
-                    Code= draleTro.CollectionTypeMustMatch
+                    Code= ampCode.CollectionTypeMustMatch
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.CollectionTypeIndicator != 1 || Record10.CashLetterRecordTypeIndicator == 'i'",		
                     Target= "Record10.CashLetterRecordTypeIndicator",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "I"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.CollectionTypeIndicator != 3 || Record10.CashLetterRecordTypeIndicator in { 'e', 'i' }",		
                     Target= "Record10.CashLetterRecordTypeIndicator",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "E or I"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.CashLetterRecordTypeIndicator != 'i' || Record10.CashLetterDocumentationTypeIndicator == 'g'",		
                     Target= "Record10.CashLetterDocumentationTypeIndicator",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "G"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.CollectionTypeIndicator != 3 || Record10.CashLetterRecordTypeIndicator != 'e' || Record10.CashLetterDocumentationTypeIndicator == 'k'",		
                     Target= "Record10.CashLetterDocumentationTypeIndicator",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "K"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.CollectionTypeIndicator != 3 || Record10.ReturnsIndicator is not blank",		
                     Target= "Record10.ReturnsIndicator",
-                    Code= draleTro.ValueMustBePresentWithCollectionType,
+                    Code= ampCode.ValueMustBePresentWithCollectionType,
                     Args = "Record10.CollectionTypeIndicator"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.CollectionTypeIndicator != 3 || Record10.ReturnsIndicator in { 'd', 'e', 'r', 'x' }",		
                     Target= "Record10.ReturnsIndicator",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "D, E, R or X"
                 },
 
@@ -929,28 +929,28 @@ namespace Specification
                 {
                     Expression= "Record10.CashLetterRecordTypeIndicator != 'n'",
                     Target= "Record20.RecordType",
-                    Code= draleTro.RecordNotValidForRecordType,
+                    Code= ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record20.CollectionTypeIndicator == Record10.CollectionTypeIndicator",
                     Target= "Record20.CollectionTypeIndicator",
-                    Code= draleTro.ValueDoesNotMatchCashLetter,
+                    Code= ampCode.ValueDoesNotMatchCashLetter,
                     Args = "Record10.CollectionTypeIndicator"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record20.DestinationRoutingNumber == Record10.DestinationRoutingNumber",
                     Target= "Record20.DestinationRoutingNumber",
-                    Code= draleTro.ValueDoesNotMatchCashLetter,
+                    Code= ampCode.ValueDoesNotMatchCashLetter,
                     Args = "Record10.DestinationRoutingNumber"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record20.ECEInstitutionRoutingNumber == Record10.ECEInstitutionRoutingNumber",
                     Target= "Record20.ECEInstitutionRoutingNumber",
-                    Code= draleTro.ValueDoesNotMatchCashLetter,
+                    Code= ampCode.ValueDoesNotMatchCashLetter,
                     Args = "Record10.ECEInstitutionRoutingNumber"
                 },
 
@@ -959,78 +959,78 @@ namespace Specification
                 {
                     Expression= "Record10.CollectionTypeIndicator == 1",
                     Target= "Record25.RecordType",
-                    Code= draleTro.RecordNotValidForCollectionType,
+                    Code= ampCode.RecordNotValidForCollectionType,
                     Args = "Record10.CollectionTypeIndicator"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.CashLetterRecordTypeIndicator != 'n'",
                     Target= "Record25.RecordType",
-                    Code= draleTro.RecordNotValidForRecordType,
+                    Code= ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record25.ExternalProcessingCode != 4 || Record26.TruncationIndicator == 'n'",
                     Target= "Record26.TruncationIndicator",
-                    Code= draleTro.TruncationIndicatorNotN
+                    Code= ampCode.TruncationIndicatorNotN
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record25.ExternalProcessingCode == 4 || item.TruncatorCount <= 1",
                     Target= "Record26.TruncationIndicator",
-                    Code= draleTro.TruncationIndicatorOnlyOneY
+                    Code= ampCode.TruncationIndicatorOnlyOneY
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record25.ExternalProcessingCode == 4 || item.TruncatorCount != 0",
                     Target= "Record26.TruncationIndicator",
-                    Code= draleTro.TruncationIndicatorMissingY
+                    Code= ampCode.TruncationIndicatorMissingY
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record25.ExternalProcessingCode != 4 || Record28.TruncationIndicator == 'n'",
                     Target= "Record28.TruncationIndicator",
-                    Code= draleTro.TruncationIndicatorNotN
+                    Code= ampCode.TruncationIndicatorNotN
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record25.ExternalProcessingCode == 4 || item.TruncatorCount <= 1",
                     Target= "Record28.TruncationIndicator",
-                    Code= draleTro.TruncationIndicatorOnlyOneY
+                    Code= ampCode.TruncationIndicatorOnlyOneY
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record25.ExternalProcessingCode == 4 || item.TruncatorCount != 0",
                     Target= "Record28.TruncationIndicator",
-                    Code= draleTro.TruncationIndicatorMissingY
+                    Code= ampCode.TruncationIndicatorMissingY
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.ReturnsIndicator != 'd' || Record28.ReturnReason in { 'y', ' ' }",
                     Target= "Record28.ReturnReason",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "Y"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.ReturnsIndicator != 'e' || Record28.ReturnReason in { 'i', 'q', 'u', 'v', 'y', '1-3', ' ' }",
                     Target= "Record28.ReturnReason",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "I, Q, U, V, Y or 1 - 3"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.ReturnsIndicator != 'r' || Record28.ReturnReason in { 'a-z', '3', ' ' }",
                     Target= "Record28.ReturnReason",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "A - Z or 3"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.ReturnsIndicator != 'x' || Record28.ReturnReason in { 'i', 'o', 'q', 'u', '1', '2', ' ' }",
                     Target= "Record28.ReturnReason",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "I, O, Q, U, 1 or 2"
                 },
 
@@ -1039,120 +1039,120 @@ namespace Specification
                 {
                     Expression= "Record10.CollectionTypeIndicator == 3",
                     Target= "Record31.RecordType",
-                    Code= draleTro.RecordNotValidForCollectionType,
+                    Code= ampCode.RecordNotValidForCollectionType,
                     Args = "Record10.CollectionTypeIndicator"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.CashLetterRecordTypeIndicator != 'n'",
                     Target= "Record31.RecordType",
-                    Code= draleTro.RecordNotValidForRecordType,
+                    Code= ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.ReturnsIndicator != 'd' || Record31.ReturnReason == 'y'",
                     Target= "Record31.ReturnReason",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "Y"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.ReturnsIndicator != 'e' || Record31.ReturnReason in { 'i', 'q', 'u', 'v', 'y', '1-3' }",
                     Target= "Record31.ReturnReason",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "I, Q, U, V, Y or 1 - 3"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.ReturnsIndicator != 'r' || Record31.ReturnReason in { 'a-z', '3' }",
                     Target= "Record31.ReturnReason",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "A - Z or 3"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.ReturnsIndicator != 'x' || Record31.ReturnReason in { 'i', 'o', 'q', 'u', '1', '2' }",
                     Target= "Record31.ReturnReason",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "I, O, Q, U, 1 or 2"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.CashLetterRecordTypeIndicator != 'e' || Record31.DocumentationType == 'k'",
                     Target= "Record31.DocumentationType",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "K"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.CashLetterRecordTypeIndicator != 'i' || Record31.DocumentationType == 'g'",
                     Target= "Record31.DocumentationType",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "G"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record31.ExternalProcessingCode != 4 || Record32.TruncationIndicator == 'n'",
                     Target= "Record32.TruncationIndicator",
-                    Code= draleTro.TruncationIndicatorNotN
+                    Code= ampCode.TruncationIndicatorNotN
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record31.ExternalProcessingCode == 4 || item.TruncatorCount <= 1",
                     Target= "Record32.TruncationIndicator",
-                    Code= draleTro.TruncationIndicatorOnlyOneY
+                    Code= ampCode.TruncationIndicatorOnlyOneY
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record31.ExternalProcessingCode == 4 || item.TruncatorCount != 0",
                     Target= "Record32.TruncationIndicator",
-                    Code= draleTro.TruncationIndicatorMissingY
+                    Code= ampCode.TruncationIndicatorMissingY
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record31.ExternalProcessingCode != 4 || Record35.TruncationIndicator == 'n'",
                     Target= "Record35.TruncationIndicator",
-                    Code= draleTro.TruncationIndicatorNotN
+                    Code= ampCode.TruncationIndicatorNotN
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record31.ExternalProcessingCode == 4 || item.TruncatorCount <= 1",
                     Target= "Record35.TruncationIndicator",
-                    Code= draleTro.TruncationIndicatorOnlyOneY
+                    Code= ampCode.TruncationIndicatorOnlyOneY
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record31.ExternalProcessingCode == 4 || item.TruncatorCount != 0",
                     Target= "Record35.TruncationIndicator",
-                    Code= draleTro.TruncationIndicatorMissingY
+                    Code= ampCode.TruncationIndicatorMissingY
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.ReturnsIndicator != 'd' || Record35.ReturnReason == 'y'",
                     Target= "Record35.ReturnReason",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "Y"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.ReturnsIndicator != 'e' || Record35.ReturnReason in { 'i', 'q', 'u', 'v', 'y', '1-3' }",
                     Target= "Record35.ReturnReason",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "I, Q, U, V, Y or 1 - 3"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.ReturnsIndicator != 'r' || Record35.ReturnReason in { 'a-z', '3' }",
                     Target= "Record35.ReturnReason",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "A - Z or 3"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.ReturnsIndicator != 'x' || Record35.ReturnReason in { 'i', 'o', 'q', 'u', '1', '2' }",
                     Target= "Record35.ReturnReason",
-                    Code= draleTro.ValueDoesNotConform,
+                    Code= ampCode.ValueDoesNotConform,
                     Args = "I, O, Q, U, 1 or 2"
                 },
 
@@ -1160,67 +1160,67 @@ namespace Specification
                 {
                     Expression= "item.DocumentationType == 'g'",
                     Target= "Record50.RecordType",
-                    Code= draleTro.RecordNotValidForDocumentationType,
+                    Code= ampCode.RecordNotValidForDocumentationType,
                     Args = "item.DocumentationType"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.CashLetterRecordTypeIndicator in { 'i', 'f'}",
                     Target= "Record50.RecordType",
-                    Code= draleTro.RecordNotValidForRecordType,
+                    Code= ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record50.ViewSideIndicator.index in item != 1 || Record50.ViewSideIndicator == 0",
                     Target= "Record50.ViewSideIndicator",
-                    Code= draleTro.ImageOrder
+                    Code= ampCode.ImageOrder
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record50.ViewSideIndicator.index in item != 2 || Record50.ViewSideIndicator == 1",
                     Target= "Record50.ViewSideIndicator",
-                    Code= draleTro.ImageOrder
+                    Code= ampCode.ImageOrder
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record50.ViewSideIndicator.count in item >= 2",
                     Target= "Record50.ViewSideIndicator",
-                    Code= draleTro.MissingImage
+                    Code= ampCode.MissingImage
                 },
 
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "item.DocumentationType == 'g'",
                     Target= "Record52.RecordType",
-                    Code= draleTro.RecordNotValidForDocumentationType,
+                    Code= ampCode.RecordNotValidForDocumentationType,
                     Args = "item.DocumentationType"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record10.CashLetterRecordTypeIndicator in { 'i', 'f'}",
                     Target= "Record52.RecordType",
-                    Code= draleTro.RecordNotValidForRecordType,
+                    Code= ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record52.ImageData is conformant",		
                     Target= "Record52.ImageData",
-                    Code= draleTro.ImageDoesNotConform
+                    Code= ampCode.ImageDoesNotConform
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record52.ImageDataLength > 0",
                     Target= "Record52.ImageDataLength",
-                    Code= draleTro.ImageDataSizeZero,
+                    Code= ampCode.ImageDataSizeZero,
                     Args = "0"
                 },
                 new Validation_Rules.RuleDescription()
                 {
                     Expression= "Record52.ImageDataLength <= 200000",
                     Target= "Record52.ImageDataLength",
-                    Code= draleTro.OverLimit,
+                    Code= ampCode.OverLimit,
                     Args = "200,000"
                 },
             };

@@ -405,7 +405,7 @@ namespace Specification
                     new KeyValuePair<int, x9View.Field>(6412, new x9View.Fields.Number() {
                         Label = "Check Detail Record Addendum Count",
                         ValidationCriteria = x9View.ValidationCriteria.Required,
-                        Code = x9View.draleTro.AddendumCountMismatch,
+                        Code = x9View.ampCode.AddendumCountMismatch,
                         DataType = Numeric,
                         DataLength = 2,
                     }),
@@ -1642,7 +1642,7 @@ namespace Specification
                     new KeyValuePair<int, x9View.Field>(13329, new x9View.Fields.Number() {
                         Label = "Length of Image Data",
                         ValidationCriteria = x9View.ValidationCriteria.Required,
-                        Code = x9View.draleTro.ActualImageSize,
+                        Code = x9View.ampCode.ActualImageSize,
                         DataType = NumericBlank,
                         DataLength = 7,
                     }),
@@ -1994,100 +1994,100 @@ namespace Specification
                     // Every Record 10 in one file has to carry the same Collection Type Indicator.
                     Expression = "Record10.CollectionTypeIndicator is same in file",
                     Target = "Record10.CollectionTypeIndicator",
-                    Code = x9View.draleTro.CollectionTypeMustMatch,
+                    Code = x9View.ampCode.CollectionTypeMustMatch,
                 },
                 new x9View.Validation_Rules.RuleDescription()
                 {
                     Expression = "Record10.CollectionTypeIndicator != 3 || Record10.ReturnsIndicator is not blank",
                     Target = "Record10.ReturnsIndicator",
-                    Code = x9View.draleTro.ValueMustBePresentWithCollectionType,
+                    Code = x9View.ampCode.ValueMustBePresentWithCollectionType,
                     Args = "Record10.CollectionTypeIndicator",
                 },
                 new x9View.Validation_Rules.RuleDescription()
                 {
                     Expression = "Record10.CollectionTypeIndicator != 3 || Record10.ReturnsIndicator in { 'e', 'r' }",
                     Target = "Record10.ReturnsIndicator",
-                    Code = x9View.draleTro.ValueDoesNotConform,
+                    Code = x9View.ampCode.ValueDoesNotConform,
                     Args = "E or R",
                 },
                 new x9View.Validation_Rules.RuleDescription()
                 {
                     Expression = "Record10.CashLetterRecordTypeIndicator != 'n'",
                     Target = "Record20.RecordType",
-                    Code = x9View.draleTro.RecordNotValidForRecordType,
+                    Code = x9View.ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator",
                 },
                 new x9View.Validation_Rules.RuleDescription()
                 {
                     Expression = "Record10.CollectionTypeIndicator == 1",
                     Target = "Record25.RecordType",
-                    Code = x9View.draleTro.RecordNotValidForCollectionType,
+                    Code = x9View.ampCode.RecordNotValidForCollectionType,
                     Args = "Record10.CollectionTypeIndicator",
                 },
                 new x9View.Validation_Rules.RuleDescription()
                 {
                     Expression = "Record10.CashLetterRecordTypeIndicator != 'n'",
                     Target = "Record25.RecordType",
-                    Code = x9View.draleTro.RecordNotValidForRecordType,
+                    Code = x9View.ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator",
                 },
                 new x9View.Validation_Rules.RuleDescription()
                 {
                     Expression = "Record25.CheckDetailAddendumCount > 0",
                     Target = "Record25.CheckDetailAddendumCount",
-                    Code = x9View.draleTro.GreaterThanZero,
+                    Code = x9View.ampCode.GreaterThanZero,
                 },
                 new x9View.Validation_Rules.RuleDescription()
                 {
                     Expression = "Record20.CollectionTypeIndicator in { 3, 4, 5, 6 }",
                     Target = "Record31.RecordType",
-                    Code = x9View.draleTro.RecordNotValidForCollectionType,
+                    Code = x9View.ampCode.RecordNotValidForCollectionType,
                     Args = "Record10.CollectionTypeIndicator",
                 },
                 new x9View.Validation_Rules.RuleDescription()
                 {
                     Expression = "Record10.CashLetterRecordTypeIndicator in { 'i', 'f'}",
                     Target = "Record50.RecordType",
-                    Code = x9View.draleTro.RecordNotValidForRecordType,
+                    Code = x9View.ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator",
                 },
                 new x9View.Validation_Rules.RuleDescription()
                 {
                     Expression = "Record50.ViewSideIndicator.index in item != 1 || Record50.ViewSideIndicator == 0",
                     Target = "Record50.ViewSideIndicator",
-                    Code = x9View.draleTro.ImageOrder,
+                    Code = x9View.ampCode.ImageOrder,
                 },
                 new x9View.Validation_Rules.RuleDescription()
                 {
                     Expression = "Record50.ViewSideIndicator.index in item != 2 || Record50.ViewSideIndicator == 1",
                     Target = "Record50.ViewSideIndicator",
-                    Code = x9View.draleTro.ImageOrder,
+                    Code = x9View.ampCode.ImageOrder,
                 },
                 new x9View.Validation_Rules.RuleDescription()
                 {
                     Expression = "Record50.ViewSideIndicator.count in item >= 2",
                     Target = "Record50.ViewSideIndicator",
-                    Code = x9View.draleTro.MissingImage,
+                    Code = x9View.ampCode.MissingImage,
                 },
                 new x9View.Validation_Rules.RuleDescription()
                 {
                     Expression = "Record10.CashLetterRecordTypeIndicator in { 'i', 'f'}",
                     Target = "Record52.RecordType",
-                    Code = x9View.draleTro.RecordNotValidForRecordType,
+                    Code = x9View.ampCode.RecordNotValidForRecordType,
                     Args = "Record10.CashLetterRecordTypeIndicator",
                 },
                 new x9View.Validation_Rules.RuleDescription()
                 {
                     Expression = "Record52.ImageDataLength <= 350000",
                     Target = "Record52.ImageDataLength",
-                    Code = x9View.draleTro.OverLimit,
+                    Code = x9View.ampCode.OverLimit,
                     Args = "350,000",
                 },
                 new x9View.Validation_Rules.RuleDescription()
                 {
                     Expression = "Record52.ImageData is conformant",
                     Target = "Record52.ImageData",
-                    Code = x9View.draleTro.ImageDoesNotConform,
+                    Code = x9View.ampCode.ImageDoesNotConform,
                 },
             };
             // IsLoaded is set before the rules are compiled, so Compile runs against a standard

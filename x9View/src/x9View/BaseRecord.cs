@@ -508,22 +508,22 @@ namespace x9View
 			// Payload errors are logged on the record's first field under a shared source id, and
 			// cleared first so re-analysis does not accumulate duplicates.
 			int field = GetFieldFromPosition(0);
-			ClearError(s_logGUID, field, draleTro.NotEnoughBytesInFile);
-			ClearError(s_logGUID, field, draleTro.TooManyBytesInFile);
-			ClearError(s_logGUID, field, draleTro.LengthInFileMismatch);
+			ClearError(s_logGUID, field, ampCode.NotEnoughBytesInFile);
+			ClearError(s_logGUID, field, ampCode.TooManyBytesInFile);
+			ClearError(s_logGUID, field, ampCode.LengthInFileMismatch);
 
 			// Fewer bytes in the fields than were read means the file held extra bytes; more means
 			// the file was short.
 			if (Payload < ActualRecordLengthFromFile)
 				LogAnalyzeError(s_logGUID,
 					field,
-					draleTro.TooManyBytesInFile,
+					ampCode.TooManyBytesInFile,
 					new object[] { ActualRecordLengthFromFile, Payload },
 					warning: false);
 			else if (Payload > ActualRecordLengthFromFile)
 				LogAnalyzeError(s_logGUID,
 					field,
-					draleTro.NotEnoughBytesInFile,
+					ampCode.NotEnoughBytesInFile,
 					new object[] { ActualRecordLengthFromFile, Payload },
 					warning: false);
 
@@ -533,7 +533,7 @@ namespace x9View
 				if (Payload != RecordLengthSpecifiedInFile && !IsGenerated)
 					LogAnalyzeError(s_logGUID,
 						field,
-						draleTro.LengthInFileMismatch,
+						ampCode.LengthInFileMismatch,
 						new object[] { RecordLengthSpecifiedInFile, Payload },
 						warning: false);
 		}

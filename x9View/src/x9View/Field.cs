@@ -180,9 +180,9 @@ namespace x9View
             DataType  = None;
             
             ValidationCriteria = ValidationCriteria.Required;
-            SyntaxError = draleTro.ValueDoesNotConform;
-            ValidateError = draleTro.ValueDoesNotConform;
-            JustifyError = draleTro.ValueNotJustified;
+            SyntaxError = ampCode.ValueDoesNotConform;
+            ValidateError = ampCode.ValueDoesNotConform;
+            JustifyError = ampCode.ValueNotJustified;
             BlankError = x9Code.None;
             
             UseField = null;

@@ -484,7 +484,7 @@ namespace x9View
                 {
                     if (ch < 32)
                     {
-                        LogAnalyzeError(Guid.Empty, (x9Code)draleTro.InvalidCharacter, ch.ToString("X2"), IsWarning);
+                        LogAnalyzeError(Guid.Empty, (x9Code)ampCode.InvalidCharacter, ch.ToString("X2"), IsWarning);
                         return;
                     }
                     else if (ch > 32)

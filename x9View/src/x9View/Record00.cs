@@ -144,7 +144,7 @@ namespace x9View
             base.Analyze(analyzeContext, doChildren);
             // Logged after the base analysis on every run, so the record always carries the
             // unrecognized-type error.
-            Fields[0].LogAnalyzeError(System.Guid.Empty, (x9Code)draleTro.UnrecognizedRecordType, RecordNumber, false);
+            Fields[0].LogAnalyzeError(System.Guid.Empty, (x9Code)ampCode.UnrecognizedRecordType, RecordNumber, false);
         }
     }
 }

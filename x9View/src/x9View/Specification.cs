@@ -688,9 +688,9 @@ public class StaticRecordData : ParseObject
     RecordNumber = 0;
     RecordValidation = ValidationCriteria.Required;
     FieldDescriptors = new List<KeyValuePair<int, Field>>();
-    Missing = draleTro.RecordMissing;
-    NotSupported = draleTro.RecordNotSupported;
-    OutOfOrder = draleTro.RecordOutOfOrder;
+    Missing = ampCode.RecordMissing;
+    NotSupported = ampCode.RecordNotSupported;
+    OutOfOrder = ampCode.RecordOutOfOrder;
     }
 
   public int    RecordNumber { get; set; }

@@ -303,11 +303,11 @@ public class x9CheckView : x9ImageView, ICheckView
     base.Analyze(analyzeContext, doChildren);
     if(detail.IsGenerated && !Data.IsGenerated)  
     {
-      Data.LogAnalyzeError(Guid.Empty, 0x3400, draleTro.RecordMissing, new Object[] {50}, false);
+      Data.LogAnalyzeError(Guid.Empty, 0x3400, ampCode.RecordMissing, new Object[] {50}, false);
     }
     if (Data.IsGenerated && !detail.IsGenerated)
     {
-      (detail as Record50).LogAnalyzeError(Guid.Empty, 0x3200, draleTro.RecordMissing, new Object[] { 52 }, false);
+      (detail as Record50).LogAnalyzeError(Guid.Empty, 0x3200, ampCode.RecordMissing, new Object[] { 52 }, false);
     }
   }
   public override CheckSide Side

@@ -496,7 +496,7 @@ namespace x9View
                 // error goes on the record type field of the 31.
                 if (nr32 == 0 || nr35 == 0)
                 {
-                    (this.Header as Record31).LogAnalyzeError(Guid.Empty, (int)x9Std.Fld.RETURN_ITEM_RECORD_TYPE, draleTro.No32or35, null, false);
+                    (this.Header as Record31).LogAnalyzeError(Guid.Empty, (int)x9Std.Fld.RETURN_ITEM_RECORD_TYPE, ampCode.No32or35, null, false);
                 }
             }
             if (Standard == Standard.UCD_FRB)
@@ -511,7 +511,7 @@ namespace x9View
                         // its own record.
                         if (++c33 > 1)
                         {
-                            r33.LogAnalyzeError(Guid.Empty, (int)x9Std.Fld.RETURN_ADDENDUM_B_RECORD_TYPE, draleTro.TooMany33, null, false);
+                            r33.LogAnalyzeError(Guid.Empty, (int)x9Std.Fld.RETURN_ADDENDUM_B_RECORD_TYPE, ampCode.TooMany33, null, false);
                         }
                     }
                 }

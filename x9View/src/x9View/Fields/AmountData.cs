@@ -138,7 +138,7 @@ namespace x9View.Fields
               // Errors are cleared first, so a value that now passes no longer shows its earlier
               // error.
               ClearError(ID, number.Code);
-              ClearError(ID, draleTro.OverLimit);
+              ClearError(ID, ampCode.OverLimit);
 
               if (ApplicationSettings.GetSettings().IsAnalysisEnabled && Parent.File.ImageFile.IsLoaded)
               {
@@ -153,7 +153,7 @@ namespace x9View.Fields
                   }
                   else if (number.Maximum != long.MaxValue && (decimal)Amount > (decimal)number.Maximum / 100.0M)
                   {
-                    LogAnalyzeError(ID, draleTro.OverLimit, new x9Amount((decimal)number.Maximum / 100.0M), IsWarning);
+                    LogAnalyzeError(ID, ampCode.OverLimit, new x9Amount((decimal)number.Maximum / 100.0M), IsWarning);
                   }
                 }
               }

@@ -155,8 +155,8 @@ namespace x9View.Fields
 
               ClearError(ID, number.Code);
               ClearError(ID, number.ZeroCode);
-              ClearError(ID, draleTro.UnderLimit);
-              ClearError(ID, draleTro.OverLimit);
+              ClearError(ID, ampCode.UnderLimit);
+              ClearError(ID, ampCode.OverLimit);
 
               if (ApplicationSettings.GetSettings().IsAnalysisEnabled && Parent.File.ImageFile.IsLoaded)
               {
@@ -174,11 +174,11 @@ namespace x9View.Fields
                   }
                   else if (number.Minimum != long.MinValue && this.Number < number.Minimum)
                   {
-                    this.LogAnalyzeError(ID, draleTro.UnderLimit, number.Minimum, IsWarning);
+                    this.LogAnalyzeError(ID, ampCode.UnderLimit, number.Minimum, IsWarning);
                   }
                   else if (number.Maximum != long.MaxValue && this.Number > number.Maximum)
                   {
-                    this.LogAnalyzeError(ID, draleTro.OverLimit, number.Maximum, IsWarning);
+                    this.LogAnalyzeError(ID, ampCode.OverLimit, number.Maximum, IsWarning);
                   }
                 }
               }

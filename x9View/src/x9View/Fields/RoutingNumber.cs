@@ -6,7 +6,7 @@ namespace x9View.Fields
         {
             // BelongsToItem is false by default, so the field is not tied to an item unless set.
             BelongsToItem = false;
-            CheckDigitCode = draleTro.CheckDigit;
+            CheckDigitCode = ampCode.CheckDigit;
             // Index 0 for CheckDigitField and FieldTypeField is the default.
             CheckDigitField = 0;
             FieldTypeField = 0;

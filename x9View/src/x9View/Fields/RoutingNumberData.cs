@@ -342,7 +342,7 @@ namespace x9View.Fields
                                 formatError.Append(fmt.ToString().Replace('_', '-'));
                         }
                     }
-                    LogAnalyzeError(ID, draleTro.RoutingNumberFormat, formatError, 
+                    LogAnalyzeError(ID, ampCode.RoutingNumberFormat, formatError, 
                         IsWarning);
                 }
             }
@@ -518,7 +518,7 @@ namespace x9View.Fields
 
             // Errors from an earlier pass are cleared first, so fixing a value also removes its
             // old messages.
-            ClearError(ID, draleTro.RoutingNumberFormat);
+            ClearError(ID, ampCode.RoutingNumberFormat);
             if (me.CheckDigitCode != x9Code.None)
             {
                 FieldData checkDigitField = this;

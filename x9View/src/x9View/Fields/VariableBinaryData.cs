@@ -216,7 +216,7 @@ namespace x9View.Fields
             try
             {
               var val = Filename;
-              ClearError(ID, draleTro.MissingFile);
+              ClearError(ID, ampCode.MissingFile);
 
               if (ApplicationSettings.GetSettings().IsAnalysisEnabled && Parent.File.ImageFile.IsLoaded)
               {
@@ -228,7 +228,7 @@ namespace x9View.Fields
                   {
                     if (!new System.IO.FileInfo(val).Exists)
                     {
-                      LogAnalyzeError(ID, draleTro.MissingFile, val, IsWarning);
+                      LogAnalyzeError(ID, ampCode.MissingFile, val, IsWarning);
                     }
                   }
                   catch (Exception)

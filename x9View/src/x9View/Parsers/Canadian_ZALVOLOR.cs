@@ -325,7 +325,7 @@ namespace x9View.Parsers
                 ((Record25)rec).Amount_Calculated = rec25.Amount;
                 if (p.m_creditItem == null)
                 {
-                    rec25.LogParseError(6400, draleTro.ItemWithNoCreditItem, null, false);
+                    rec25.LogParseError(6400, ampCode.ItemWithNoCreditItem, null, false);
                 }
             }
         }
@@ -376,7 +376,7 @@ namespace x9View.Parsers
             Canadian_ZALVOLOR p = (Canadian_ZALVOLOR)parser;
             if (parser.CurrentObject is x9ForwardItem)
             {
-                parser.CurrentObject.Header.LogParseError(6400, draleTro.RecordMissing, new object[] { "28" }, true);
+                parser.CurrentObject.Header.LogParseError(6400, ampCode.RecordMissing, new object[] { "28" }, true);
             }
             p.m_input.Push(rec);
         }
@@ -390,7 +390,7 @@ namespace x9View.Parsers
             Canadian_ZALVOLOR p = (Canadian_ZALVOLOR)parser;
             if (parser.CurrentObject is x9ForwardItem)
             {
-                parser.CurrentObject.Header.LogParseError(6400, draleTro.RecordMissing, new object[] { "26" }, true);
+                parser.CurrentObject.Header.LogParseError(6400, ampCode.RecordMissing, new object[] { "26" }, true);
             }
             p.m_input.Push(rec);
         }
