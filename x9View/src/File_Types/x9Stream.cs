@@ -130,7 +130,7 @@ namespace File_Types
 		/// </summary>
 		public void Open()
 		{
-			if (x9View.GalveRen.IsServer)
+			if (x9View.Host.IsServer)
 				m_fs = new x9MemStream(Path);
 			else
 				m_fs = new FileStream(Path, FileMode.Open, FileAccess.Read, FileShare.Read, 8, System.IO.FileOptions.SequentialScan);
@@ -144,7 +144,7 @@ namespace File_Types
 		public static x9Stream Open(string filename, x9View.Standard standard)
 		{
 			Stream fs;
-			if (GalveRen.IsServer)
+			if (Host.IsServer)
 				fs = new x9MemStream(filename);
 			else
 				fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read, 8, System.IO.FileOptions.SequentialScan);
