@@ -7,7 +7,7 @@ using System.Text;
 namespace x9View.Tests
 {
     /// <summary>
-    /// Writes small X9 files in the UCD layout of the notes (file.md 3.6) to a temp folder: one cash letter,
+    /// Writes small X9 files in the UCD layout to a temp folder: one cash letter,
     /// one bundle, per item a 25, 26, 50 and 52 record with a 10-byte image; totals in 70/90/99 match.
     /// </summary>
     public static class TestFiles

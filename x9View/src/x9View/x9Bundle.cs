@@ -395,10 +395,8 @@ namespace x9View
             if (BundleControl != null)
             {
                 AddChild(BundleControl);
-                var bla = BundleControl.IsGenerated;
                 ++first;
             }
-            var bla2 = BundleHeader.IsGenerated;
             // Consumed includes inserted records. Example: from beg 0, records 25,26,70 take a
             // generated 20 at 0, then 25, 26 and 70 sit at 1 to 3, first ends at 4, consumed is 4
             // and added is 1.
