@@ -57,11 +57,11 @@ using System.IO;
             param.szPrinterName = GetOutputKey(ird.OutputToFileDestination);
             param.front_dblXoffset = 0.0;
             param.front_dblYoffset = 0.0;
-            param.front_dblXsclae = 1.0;
+            param.front_dblXscale = 1.0;
             param.front_dblYscale = 1.0;
             param.back_dblXoffset = 0.0;
             param.back_dblYoffset = 0.0;
-            param.back_dblXsclae = 1.0;
+            param.back_dblXscale = 1.0;
             param.back_dblYscale = 1.0;
             param.szCreatorRouting = ird.CreatorRoutingNumber;
             // The engine expects the creator date as eight digits, year first.

@@ -162,11 +162,10 @@ namespace MelsaRia.IRDPrint
         /// </summary>
         static ipcllib()
         {
-            ipcllib_if obj;
             if (IntPtr.Size == 8)
-                m_obj = obj = new ipcllib64();
+                m_obj = new ipcllib64();
             else
-                m_obj = obj = new ipcllib32();
+                m_obj = new ipcllib32();
         }
         #endregion
 

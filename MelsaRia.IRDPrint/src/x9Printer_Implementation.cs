@@ -138,7 +138,7 @@ namespace MelsaRia.IRDPrint
                 // needs, including the strings it points to.
                 GetPrinter(h, 5, IntPtr.Zero, 0, ref needed);
 
-                IntPtr pPrinterEnum;
+                IntPtr hInfoDC;
                 IntPtr hGlobal;
                 if (needed > 0)
                 {
@@ -163,8 +163,8 @@ namespace MelsaRia.IRDPrint
                             // DC_BINNAMES returns fixed 24-character slots, one per bin, in the
                             // same order as the DC_BINS numbers.
                             IntPtr ptrTrayNames = Marshal.AllocHGlobal(count * 24); // 24 bytes per tray
-                            UInt32 result = (UInt32)DeviceCapabilities(Description, Port, DeviceCapabilitiesFlags.DC_BINS, hGlobal, System.IntPtr.Zero);
-                            result = (UInt32)DeviceCapabilities(Description, Port, DeviceCapabilitiesFlags.DC_BINNAMES, ptrTrayNames, System.IntPtr.Zero);
+                            DeviceCapabilities(Description, Port, DeviceCapabilitiesFlags.DC_BINS, hGlobal, System.IntPtr.Zero);
+                            DeviceCapabilities(Description, Port, DeviceCapabilitiesFlags.DC_BINNAMES, ptrTrayNames, System.IntPtr.Zero);
                             //
                             // convert ptr
                             //
@@ -207,9 +207,9 @@ namespace MelsaRia.IRDPrint
                             IntPtr ptrPaperNames = Marshal.AllocHGlobal(count * 64); // 64 bytes per name
                             IntPtr ptrPapers = Marshal.AllocHGlobal(count * Marshal.SizeOf(typeof(Int16)));
                             IntPtr ptrPaperSizes = Marshal.AllocHGlobal(count * 2 * Marshal.SizeOf(typeof(Int32)));
-                            UInt32 result = (UInt32)DeviceCapabilities(Description, Port, DeviceCapabilitiesFlags.DC_PAPERNAMES, ptrPaperNames, System.IntPtr.Zero);
-                            result = (UInt32)DeviceCapabilities(Description, Port, DeviceCapabilitiesFlags.DC_PAPERS, ptrPapers, System.IntPtr.Zero);
-                            result = (UInt32)DeviceCapabilities(Description, Port, DeviceCapabilitiesFlags.DC_PAPERSIZE, ptrPaperSizes, System.IntPtr.Zero);
+                            DeviceCapabilities(Description, Port, DeviceCapabilitiesFlags.DC_PAPERNAMES, ptrPaperNames, System.IntPtr.Zero);
+                            DeviceCapabilities(Description, Port, DeviceCapabilitiesFlags.DC_PAPERS, ptrPapers, System.IntPtr.Zero);
+                            DeviceCapabilities(Description, Port, DeviceCapabilitiesFlags.DC_PAPERSIZE, ptrPaperSizes, System.IntPtr.Zero);
                             //
                             // convert ptr
                             //
@@ -232,11 +232,11 @@ namespace MelsaRia.IRDPrint
                                 }
                                 String txt = new String(names, 0, p);
                                 Int16 key = keys[i];
-                                Int32 w = sizes[(i * 2)];
-                                Int32 h2 = sizes[(i * 2) + 1];
+                                Int32 width = sizes[(i * 2)];
+                                Int32 height = sizes[(i * 2) + 1];
                                 // DC_PAPERSIZE reports tenths of a millimetre, and dividing by 254
                                 // gives inches. For example, 2159 x 2794 becomes 8.5 x 11.
-                                SizeF dims = new SizeF(w / 254.0f, h2 / 254.0f);
+                                SizeF dims = new SizeF(width / 254.0f, height / 254.0f);
                                 // A GDI ID found in the known-paper table replaces this name and
                                 // size with the table entry.
                                 m_forms.Add(new x9Form_Implementation((gdiPAPER)key, txt, dims));
@@ -251,22 +251,22 @@ namespace MelsaRia.IRDPrint
                 }
                 // An information DC is opened only to read the physical offsets, and it is deleted
                 // straight away.
-                pPrinterEnum = CreateDC("WINSPOOL", Description, Port, (IntPtr)0);
-                if (pPrinterEnum != (IntPtr)0)
+                hInfoDC = CreateDC("WINSPOOL", Description, Port, (IntPtr)0);
+                if (hInfoDC != (IntPtr)0)
                 {
                     //
                     // margins
                     //
                     const Int32 PHYSICALOFFSETX = 112, LOGPIXELSX = 88, PHYSICALOFFSETY = 113, LOGPIXELSY = 90;
-                    float dpiX = (float)GetDeviceCaps(pPrinterEnum, PHYSICALOFFSETX);
-                    float pixelsW = (float)GetDeviceCaps(pPrinterEnum, LOGPIXELSX);
-                    float dpiY = (float)GetDeviceCaps(pPrinterEnum, PHYSICALOFFSETY);
-                    float pixelsH = (float)GetDeviceCaps(pPrinterEnum, LOGPIXELSY);
+                    float offsetX = (float)GetDeviceCaps(hInfoDC, PHYSICALOFFSETX);
+                    float dpiX = (float)GetDeviceCaps(hInfoDC, LOGPIXELSX);
+                    float offsetY = (float)GetDeviceCaps(hInfoDC, PHYSICALOFFSETY);
+                    float dpiY = (float)GetDeviceCaps(hInfoDC, LOGPIXELSY);
                     // The physical offset in device pixels divided by pixels per inch gives the
                     // margin in inches. For example, 100 px / 600 dpi is about 0.167 in.
-                    m_leftMargin = (dpiX / pixelsW);
-                    m_topMargin = (dpiY / pixelsH);
-                    DeleteDC(pPrinterEnum);
+                    m_leftMargin = (offsetX / dpiX);
+                    m_topMargin = (offsetY / dpiY);
+                    DeleteDC(hInfoDC);
                 }
                 ClosePrinter(h);
             }
@@ -288,11 +288,11 @@ namespace MelsaRia.IRDPrint
                 printDensity = ird.PrintDensity,
                 front_dblXoffset = ird.FrontSideOffsets.X,
                 front_dblYoffset = ird.FrontSideOffsets.Y,
-                front_dblXsclae = ird.FrontSideScaling.X,
+                front_dblXscale = ird.FrontSideScaling.X,
                 front_dblYscale = ird.FrontSideScaling.Y,
                 back_dblXoffset = ird.BackSideOffsets.X,
                 back_dblYoffset = ird.BackSideOffsets.Y,
-                back_dblXsclae = ird.BackSideScaling.X,
+                back_dblXscale = ird.BackSideScaling.X,
                 back_dblYscale = ird.BackSideScaling.Y,
                 szCreatorRouting = ird.CreatorRoutingNumber,
                 szCreatorDate = ird.CreationDate.ToString("yyyyMMdd"),

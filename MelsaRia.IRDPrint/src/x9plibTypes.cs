@@ -45,11 +45,11 @@ namespace MelsaRia.IRDPrint
     public int nSeparatorTray;
     public double front_dblXoffset;
     public double front_dblYoffset;
-    public double front_dblXsclae;
+    public double front_dblXscale;
     public double front_dblYscale;
     public double back_dblXoffset;
     public double back_dblYoffset;
-    public double back_dblXsclae;
+    public double back_dblXscale;
     public double back_dblYscale;
 
     [MarshalAs(UnmanagedType.LPStr)]

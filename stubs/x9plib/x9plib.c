@@ -1,9 +1,10 @@
 /*
  * Stand-in for the maker's native IRD print engine (x9plib.dll / x9plib64.dll), which can't be
  * had here. It has the engine's entry point x9plReaderRange with the parameter and range blocks
- * the print library fills in (001 x9plib.2.cs). It renders nothing: it checks its input, then
- * writes a plain account of the job (input file and its records, ranges, output, nUp, DPI,
- * flags) to the file the output key names ("PDF file://<path>", "TIF file://<path>", ...).
+ * the print library fills in (x9Parameters and x9PrintRange in x9plibTypes.cs). It renders
+ * nothing: it checks its input, then writes a plain account of the job (input file and its
+ * records, ranges, output, nUp, DPI, flags) to the file the output key names
+ * ("PDF file://<path>", "TIF file://<path>", ...).
  * It returns 0, or the engine error code (ampERR.cs) for what it can't do:
  *   IONOSUCH  input file can't be opened        FTYPE    input is not length-prefixed X9 records
  *   NOFILESPEC  "file://" with no path           CREATEF  output file can't be created
@@ -25,8 +26,8 @@ typedef struct
 {
     const char *szPrinterName, *szCreatorRouting, *szCreatorDate;
     int nUp, printerType, nParseOnly, nQualified, nGenerateSeparator, nMainTray, nSeparatorTray;
-    double front_dblXoffset, front_dblYoffset, front_dblXsclae, front_dblYscale,
-           back_dblXoffset, back_dblYoffset, back_dblXsclae, back_dblYscale;
+    double front_dblXoffset, front_dblYoffset, front_dblXscale, front_dblYscale,
+           back_dblXoffset, back_dblYoffset, back_dblXscale, back_dblYscale;
     const char *szWorkingDir;
     int nMicrVerify, nPrintSelective, nCsvOn, reverseFrontBack, reverseTopBottom, printDensity,
         nVerifyRoutingSort, nVerifyType, nVerifyAutoInsert, nVerifyBestOK, nPrintToFile;
@@ -134,8 +135,8 @@ int x9plReaderRange(const char *szInputFileName, X9PARAM *p, X9PRINTRANGE *r)
     fprintf(out, "trays: %d %d\n", p->nMainTray, p->nSeparatorTray);
     fprintf(out, "creator: %s %s\n", p->szCreatorRouting ? p->szCreatorRouting : "", p->szCreatorDate ? p->szCreatorDate : "");
     fprintf(out, "working directory: %s\n", p->szWorkingDir ? p->szWorkingDir : "");
-    fprintf(out, "front offset/scale: %g %g %g %g\n", p->front_dblXoffset, p->front_dblYoffset, p->front_dblXsclae, p->front_dblYscale);
-    fprintf(out, "back offset/scale: %g %g %g %g\n", p->back_dblXoffset, p->back_dblYoffset, p->back_dblXsclae, p->back_dblYscale);
+    fprintf(out, "front offset/scale: %g %g %g %g\n", p->front_dblXoffset, p->front_dblYoffset, p->front_dblXscale, p->front_dblYscale);
+    fprintf(out, "back offset/scale: %g %g %g %g\n", p->back_dblXoffset, p->back_dblYoffset, p->back_dblXscale, p->back_dblYscale);
     fprintf(out, "flags: qualified=%d separators=%d reverse=%d void=%d crd=%d rnl=%d imagesOnly=%d semaphore=%d\n",
         p->nQualified, p->nGenerateSeparator, p->reverseFrontBack, p->bVOID, p->bCRD, p->bRNL, p->bImagesOnly,
         p->bGenerateSemaphoreFiles);
