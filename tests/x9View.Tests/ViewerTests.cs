@@ -80,8 +80,8 @@ namespace x9View.Tests
                     AnalyzeLog log = Sta.Find<AnalyzeLog>(form, "m_log");
                     Assert.Equal(LogColumn.GetColumns().Select(c => c.m_title), log.Columns.Cast<ColumnHeader>().Select(c => c.Text));
                     Assert.NotEmpty(log.Items);
-                    int message = LogColumn.GetColumns().Single(c => c.m_guid == LogColumn.m_guidMessage).m_displayIndex;
-                    Assert.All(log.Items.Cast<ListViewItem>(), row => Assert.Equal(((AnalyzeLogItem)row.Tag).Message, row.SubItems[message].Text));
+                    int messageColumn = LogColumn.GetColumns().Single(c => c.m_guid == LogColumn.m_guidMessage).m_displayIndex;
+                    Assert.All(log.Items.Cast<ListViewItem>(), row => Assert.Equal(((AnalyzeLogItem)row.Tag).Message, row.SubItems[messageColumn].Text));
 
                     form.Close();
                 }

@@ -281,8 +281,8 @@ namespace x9Cmd {
                     Console.WriteLine("                    the following values:");
                     Console.WriteLine();
 
-                    foreach (Standard desc in Standard.All) {
-                        Console.WriteLine("                    {0,-12}{1}", desc.Abbreviation, desc.Description);                        
+                    foreach (Standard standard in Standard.All) {
+                        Console.WriteLine("                    {0,-12}{1}", standard.Abbreviation, standard.Description);                        
                     }
 
                     Console.WriteLine();
@@ -313,8 +313,6 @@ namespace x9Cmd {
                         else if (Open(parameters)) {
                             Console.WriteLine("Items: " + m_file.ItemCount);
 
-                            x9Obj root = m_file.Root;
-                            
                             // Apply the current filter
                             if (parameters.ContainsKey("qry")) {
                                 Rule filter = (Rule)parameters["qry"];
