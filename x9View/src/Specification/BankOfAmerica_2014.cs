@@ -477,17 +477,17 @@ namespace Specification { internal class BankOfAmerica_2014 : x9View.Standard
               // letter is never changed.
               for (int i = imageFile.GetItemIndex(item) - 1; i >= 0; i--)
               {
-                x9Item isearch = imageFile.GetItem(i);
-                if (isearch.CashLetter != cashLetter)
+                x9Item previousItem = imageFile.GetItem(i);
+                if (previousItem.CashLetter != cashLetter)
                   break;
-                x9CreditItem search = isearch as x9CreditItem;
+                x9CreditItem creditItem = previousItem as x9CreditItem;
                 // Only the closest earlier credit item is credited, and the break stops the walk
                 // there. With credits C1 and C2 and then items F1 (100) and F2 (40), C2 is raised
                 // by 140 and C1 is left unchanged. If no credit precedes the item within the cash
                 // letter, no credit total changes.
-                if (search != null)
+                if (creditItem != null)
                 {
-                  search.Amount_Calculated += item.Amount;
+                  creditItem.Amount_Calculated += item.Amount;
                   break;
                 }
               }
@@ -515,13 +515,13 @@ namespace Specification { internal class BankOfAmerica_2014 : x9View.Standard
                 // on add is the one adjusted here.
                 for (int i = imageFile.GetItemIndex(item) - 1; i >= 0; i--)
                 {
-                  x9Item isearch = imageFile.GetItem(i);
-                  if (isearch.CashLetter != cashLetter)
+                  x9Item previousItem = imageFile.GetItem(i);
+                  if (previousItem.CashLetter != cashLetter)
                     break;
-                  var search = isearch as x9CreditItem;
-                  if (search != null)
+                  var creditItem = previousItem as x9CreditItem;
+                  if (creditItem != null)
                   {
-                    search.Amount_Calculated = StaticObjectData.AdjustAmount(search.Amount_Calculated, oldValue, newValue);
+                    creditItem.Amount_Calculated = StaticObjectData.AdjustAmount(creditItem.Amount_Calculated, oldValue, newValue);
                     break;
                   }
                 }
@@ -544,13 +544,13 @@ namespace Specification { internal class BankOfAmerica_2014 : x9View.Standard
               ImageFile imageFile = cashLetter.File.ImageFile;
               for (int i = imageFile.GetItemIndex(item) - 1; i >= 0; i--)
               {
-                x9Item isearch = imageFile.GetItem(i);
-                if (isearch.CashLetter != cashLetter)
+                x9Item previousItem = imageFile.GetItem(i);
+                if (previousItem.CashLetter != cashLetter)
                   break;
-                x9CreditItem search = isearch as x9CreditItem;
-                if (search != null)
+                x9CreditItem creditItem = previousItem as x9CreditItem;
+                if (creditItem != null)
                 {
-                  search.Amount_Calculated -= item.Amount;
+                  creditItem.Amount_Calculated -= item.Amount;
                   break;
                 }
               }

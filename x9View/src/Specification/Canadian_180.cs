@@ -544,7 +544,7 @@ namespace Specification
 			// A bundle keeps its own debit count, debit amount and image count. The add, modify
 			// and delete hooks below keep those values in step with its items and image records,
 			// so they can be compared against Record70.
-			var o1_Bundle = new StaticObjectData()
+			var bundleData = new StaticObjectData()
 			{
 				Type = typeof(x9Bundle),
 				ValidParents = new List<string>() { "x9CashLetter" },
@@ -552,9 +552,9 @@ namespace Specification
 
 				OnAdd = delegate (x9EnumerableObject target, x9EnumerableObject obj)
 				{
-					// Within these hooks, a target that is not an x9Bundle would make `record`
+					// Within these hooks, a target that is not an x9Bundle would make `bundle`
 					// null and the first member access would throw.
-					var record = target as x9Bundle;
+					var bundle = target as x9Bundle;
 
 					// Only items change the debit totals. Every item counts as a debit, because
 					// Record70 requires the credit count and credit amount to be zero.
@@ -562,54 +562,54 @@ namespace Specification
 					{
 						// The addition is done in decimal and cast back to x9Amount. For example,
 						// 150.25 plus an item of 10.00 gives 160.25.
-						record.DebitAmount_Calculated = (x9Amount)((decimal)record.DebitAmount_Calculated + (decimal)item.Amount);
+						bundle.DebitAmount_Calculated = (x9Amount)((decimal)bundle.DebitAmount_Calculated + (decimal)item.Amount);
 						// Paired with the decrement in OnDelete. Adding and removing the same item
 						// leaves the count unchanged.
-						record.DebitItemCount_Calculated++;
+						bundle.DebitItemCount_Calculated++;
 					}
 
 					else if (obj is Record52)
-						record.ImageCount_Calculated++;
+						bundle.ImageCount_Calculated++;
 				},
 
 				OnModify = delegate (x9EnumerableObject target, BaseRecord rec, int field, string oldValue, string newValue)
 				{
 					// Only a change to an item amount affects the totals. Count changes happen
 					// through add and delete.
-					var record = target as x9Bundle;
+					var bundle = target as x9Bundle;
 
 					// 6406 is the Record25 item amount (25 * 256 + 6) and 7940 is the Record31
 					// item amount (31 * 256 + 4). A new amount field would need its key added here
 					// and in the matching checks in the cash letter and file hooks.
 					if (field == 6406 || field == 7940)	// Item Amount
-						record.DebitAmount_Calculated = StaticObjectData.AdjustAmount(record.DebitAmount_Calculated, oldValue, newValue);
+						bundle.DebitAmount_Calculated = StaticObjectData.AdjustAmount(bundle.DebitAmount_Calculated, oldValue, newValue);
 				},
 
 				OnDelete = delegate (x9EnumerableObject target, x9EnumerableObject obj)
 				{
 					// Mirror of OnAdd. Every branch there needs an opposite branch here, or the
 					// calculated values drift after deletions.
-					var record = target as x9Bundle;
+					var bundle = target as x9Bundle;
 
 					if (obj is x9Item item)
 					{
 						// Subtracts the same decimal value that OnAdd added, so adding and then
 						// deleting an item restores the total exactly.
-						record.DebitAmount_Calculated = (x9Amount)((decimal)record.DebitAmount_Calculated - (decimal)item.Amount);
+						bundle.DebitAmount_Calculated = (x9Amount)((decimal)bundle.DebitAmount_Calculated - (decimal)item.Amount);
 						// Undoes the increment made in OnAdd. Removing an item that was never
 						// added can make the count negative.
-						record.DebitItemCount_Calculated--;
+						bundle.DebitItemCount_Calculated--;
 					}
 
 					else if (obj is Record52)
-						record.ImageCount_Calculated--;
+						bundle.ImageCount_Calculated--;
 				},
 			};
 			#endregion
 			#region x9CashLetter
 			// The cash letter totals cover both its bundles and, directly, its items and image
 			// records. Those values are compared against Record90.
-			var o5_CashLetter = new StaticObjectData()
+			var cashLetterData = new StaticObjectData()
 			{
 				Type = typeof(x9CashLetter),
 				ValidParents = new List<string>() { "x9File" },
@@ -619,59 +619,59 @@ namespace Specification
 
 				OnAdd = delegate (x9EnumerableObject target, x9EnumerableObject obj)
 				{
-					var record = target as x9CashLetter;
+					var cashLetter = target as x9CashLetter;
 
 					// Bundles are tested first, so a bundle is never also counted as an item or an
 					// image.
 					if (obj is x9Bundle)
-						record.BundleCount_Calculated++;
+						cashLetter.BundleCount_Calculated++;
 
 					else if (obj is x9Item item)
 					{
 						// The same decimal round trip as in the bundle hooks. The cash letter
 						// total is the sum of the item amounts across all of its bundles.
-						record.DebitAmount_Calculated = (x9Amount)((decimal)record.DebitAmount_Calculated + (decimal)item.Amount);
-						record.DebitItemCount_Calculated++;
+						cashLetter.DebitAmount_Calculated = (x9Amount)((decimal)cashLetter.DebitAmount_Calculated + (decimal)item.Amount);
+						cashLetter.DebitItemCount_Calculated++;
 					}
 
 					else if (obj is Record52)
-						record.ImageCount_Calculated++;
+						cashLetter.ImageCount_Calculated++;
 				},
 
 				OnModify = delegate (x9EnumerableObject target, BaseRecord rec, int field, string oldValue, string newValue)
 				{
 					// Must check the same amount fields as the bundle hook, or the bundle and cash
 					// letter totals disagree after an edit.
-					var record = target as x9CashLetter;
+					var cashLetter = target as x9CashLetter;
 
 					if (field == 6406 || field == 7940)	// Item Amount
-						record.DebitAmount_Calculated = StaticObjectData.AdjustAmount(record.DebitAmount_Calculated, oldValue, newValue);
+						cashLetter.DebitAmount_Calculated = StaticObjectData.AdjustAmount(cashLetter.DebitAmount_Calculated, oldValue, newValue);
 				},
 
 				OnDelete = delegate (x9EnumerableObject target, x9EnumerableObject obj)
 				{
 					// Mirror of OnAdd for the cash letter.
-					var record = target as x9CashLetter;
+					var cashLetter = target as x9CashLetter;
 
 					if (obj is x9Bundle)
-						record.BundleCount_Calculated--;
+						cashLetter.BundleCount_Calculated--;
 
 					else if (obj is x9Item item)
 					{
 						// Subtracts the item amount that OnAdd added.
-						record.DebitAmount_Calculated = (x9Amount)((decimal)record.DebitAmount_Calculated - (decimal)item.Amount);
-						record.DebitItemCount_Calculated--;
+						cashLetter.DebitAmount_Calculated = (x9Amount)((decimal)cashLetter.DebitAmount_Calculated - (decimal)item.Amount);
+						cashLetter.DebitItemCount_Calculated--;
 					}
 
 					else if (obj is Record52)
-						record.ImageCount_Calculated--;
+						cashLetter.ImageCount_Calculated--;
 				},
 			};
 			#endregion
 			#region x9CheckView
 			// An image view groups one Record50 and one Record52 under a forward or return item.
 			// It keeps no totals, so it has no hooks.
-			var o3_CheckView = new StaticObjectData()
+			var checkViewData = new StaticObjectData()
 			{
 				Type = typeof(x9CheckView),
 				ValidParents = new List<string>() { "x9ForwardItem", "x9ReturnItem" },
@@ -681,7 +681,7 @@ namespace Specification
 			#region x9File
 			// The root object. It has no ValidParents because nothing contains it. Its counts and
 			// amount are compared against Record99.
-			var o2_File = new StaticObjectData()
+			var fileData = new StaticObjectData()
 			{
 				Type = typeof(x9File),
 				ValidChildren = new List<string>() { "x9CashLetter", "01", "99" },
@@ -691,51 +691,51 @@ namespace Specification
 				OnAdd = delegate (x9EnumerableObject target, x9EnumerableObject obj)
 				{
 					// Mirror of the totals kept by the cash letter, one level up.
-					var record = target as x9File;
+					var file = target as x9File;
 
 					// The order of these tests matters. A cash letter is counted only as a cash
 					// letter, and any record only as a record. Only objects that are neither reach
 					// the item branch.
 					if (obj is x9CashLetter)
-						record.CashLetterCount_Calculated++;
+						file.CashLetterCount_Calculated++;
 
 					else if (obj is BaseRecord)
-						record.RecordCount_Calculated++;
+						file.RecordCount_Calculated++;
 
 					else if (obj is x9Item item)
 					{
 						// Gives the file-wide debit total, the value checked against the file
 						// debit total amount in Record99.
-						record.DebitAmount_Calculated = (x9Amount)((decimal)record.DebitAmount_Calculated + (decimal)item.Amount);
-						record.ItemCount_Calculated++;
+						file.DebitAmount_Calculated = (x9Amount)((decimal)file.DebitAmount_Calculated + (decimal)item.Amount);
+						file.ItemCount_Calculated++;
 					}
 				},
 
 				OnModify = delegate (x9EnumerableObject target, BaseRecord rec, int field, string oldValue, string newValue)
 				{
 					// Must check the same amount fields as the bundle and cash letter hooks.
-					var record = target as x9File;
+					var file = target as x9File;
 
 					if (field == 6406 || field == 7940)	// Item Amount
-						record.DebitAmount_Calculated = StaticObjectData.AdjustAmount(record.DebitAmount_Calculated, oldValue, newValue);
+						file.DebitAmount_Calculated = StaticObjectData.AdjustAmount(file.DebitAmount_Calculated, oldValue, newValue);
 				},
 
 				OnDelete = delegate (x9EnumerableObject target, x9EnumerableObject obj)
 				{
 					// Mirror of OnAdd for the file, using the same order of type tests.
-					var record = target as x9File;
+					var file = target as x9File;
 
 					if (obj is x9CashLetter)
-						record.CashLetterCount_Calculated--;
+						file.CashLetterCount_Calculated--;
 
 					else if (obj is BaseRecord)
-						record.RecordCount_Calculated--;
+						file.RecordCount_Calculated--;
 
 					else if (obj is x9Item item)
 					{
 						// Subtracts the item amount that OnAdd added.
-						record.DebitAmount_Calculated = (x9Amount)((decimal)record.DebitAmount_Calculated - (decimal)item.Amount);
-						record.ItemCount_Calculated--;
+						file.DebitAmount_Calculated = (x9Amount)((decimal)file.DebitAmount_Calculated - (decimal)item.Amount);
+						file.ItemCount_Calculated--;
 					}
 				},
 			};
@@ -743,7 +743,7 @@ namespace Specification
 			#region x9ForwardItem
 			// A forward item holds Record25 to Record28 and optional image views. It is allowed
 			// only inside a bundle.
-			var o6_ForwardItem = new StaticObjectData()
+			var forwardItemData = new StaticObjectData()
 			{
 				Type = typeof(x9ForwardItem),
 				ValidParents = new List<string>() { "x9Bundle" },
@@ -753,7 +753,7 @@ namespace Specification
 			#region x9ReturnItem
 			// A return item holds Record31 to Record35 and optional image views. It is allowed
 			// only inside a bundle.
-			var o7_ReturnItem = new StaticObjectData()
+			var returnItemData = new StaticObjectData()
 			{
 				Type = typeof(x9ReturnItem),
 				ValidParents = new List<string>() { "x9Bundle" },
@@ -764,12 +764,12 @@ namespace Specification
 			// Keyed by type name. The keys must match the strings used in ValidParents and
 			// ValidChildren above, or the tree checks will not find them.
 			this.Objects = new Dictionary<string, StaticObjectData> {
-				{ "x9Bundle",		o1_Bundle		},
-				{ "x9CashLetter",	o5_CashLetter	},
-				{ "x9CheckView",	o3_CheckView	},
-				{ "x9File",			o2_File			},
-				{ "x9ForwardItem",	o6_ForwardItem	},
-				{ "x9ReturnItem",	o7_ReturnItem	},
+				{ "x9Bundle",		bundleData		},
+				{ "x9CashLetter",	cashLetterData	},
+				{ "x9CheckView",	checkViewData	},
+				{ "x9File",			fileData			},
+				{ "x9ForwardItem",	forwardItemData	},
+				{ "x9ReturnItem",	returnItemData	},
 			};
 
 			// Back-links each object description to this standard, as was done for the records.

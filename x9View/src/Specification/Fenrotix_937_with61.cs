@@ -133,8 +133,8 @@ namespace Specification
 			this.Records.Add("61", rDescr);
 
 			// update object descriptors
-			foreach (StaticRecordData depr in this.Records.Values)
-				depr.Standard = this;
+			foreach (StaticRecordData recordData in this.Records.Values)
+				recordData.Standard = this;
 
 			// Bundle rules keep the calculated amount, item count and image count in step with the
 			// children, so the OnAdd and OnDelete changes must stay exact mirrors of each other.
@@ -167,7 +167,7 @@ namespace Specification
 					x9Bundle bundle = (x9Bundle)target;
 					// Only field 6406 moves the bundle amount. An edit to any other field,
 					// including the 61 Item Amount (15622), leaves the total as it is.
-					if (field == 6406)
+					if (field == (int)CheckField.CheckDetail_ItemAmount)
 						bundle.Amount_Calculated = StaticObjectData.AdjustAmount(bundle.Amount_Calculated, oldValue, newValue);
 				},
 				OnDelete = delegate (x9EnumerableObject target, x9EnumerableObject obj)

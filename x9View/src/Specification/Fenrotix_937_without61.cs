@@ -25,8 +25,8 @@ namespace Specification
 
 			// Specify the standard of 61 records as Normal_937 in the collection,
 			// because it does not likely to use mixed records for debit/credit
-			foreach (StaticRecordData depr in this.Records.Values)
-				depr.Standard = this;
+			foreach (StaticRecordData recordData in this.Records.Values)
+				recordData.Standard = this;
 
 			// Marks 61 as unsupported here and links it to Normal_937, which is kept as the
 			// standard for that record.
@@ -59,7 +59,7 @@ namespace Specification
 					x9Bundle bundle = (x9Bundle)target;
 					// Only field 6406 changes the bundle amount, and AdjustAmount applies the
 					// difference between the old and new values.
-					if (field == 6406)
+					if (field == (int)CheckField.CheckDetail_ItemAmount)
 						bundle.Amount_Calculated = StaticObjectData.AdjustAmount(bundle.Amount_Calculated, oldValue, newValue);
 				},
 				OnDelete = delegate (x9EnumerableObject target, x9EnumerableObject obj)

@@ -73,7 +73,7 @@ namespace Specification
                 }
             };
 
-            // Record 10 as Canadian_180 lays it out: a two-digit Fed Work Type and no Reserved field.
+            // Record 10 with a two-digit Fed Work Type and no Reserved field.
             StaticRecordData record10 = new StaticRecordData
             {
                 RecordNumber = 10,
@@ -369,7 +369,7 @@ namespace Specification
                 }
             };
 
-            // Image view detail with the certificate and image test fields, as Canadian_180 has it.
+            // Image view detail with the certificate and image test fields.
             StaticRecordData record50 = new StaticRecordData
             {
                 RecordNumber = 50,
@@ -404,7 +404,7 @@ namespace Specification
                 }
             };
 
-            // Image view data with the certificate and ancillary data of Canadian_180's layout; each
+            // Image view data with the certificate and ancillary data fields; each
             // variable field takes its length from the Number named by IndexOfLengthField.
             StaticRecordData record52 = new StaticRecordData
             {
@@ -618,7 +618,7 @@ namespace Specification
                 }
             };
 
-            // Bundle control with debit and credit totals, as Canadian_180 lays it out. The fields
+            // Bundle control with debit and credit totals. The fields
             // carrying CountMismatch and AmountMismatch are checked against the x9Bundle totals.
             StaticRecordData record70 = new StaticRecordData
             {
@@ -807,11 +807,11 @@ namespace Specification
                             case 15617:
                                 if ((oldValue == "9") != (newValue == "9"))
                                 {
-                                    int toDebit = (newValue == "9") ? 1 : -1;
-                                    bundle.DebitAmount_Calculated = (x9Amount)((decimal)bundle.DebitAmount_Calculated + toDebit * (decimal)item.Amount);
-                                    bundle.CreditAmount_Calculated = (x9Amount)((decimal)bundle.CreditAmount_Calculated - toDebit * (decimal)item.Amount);
-                                    bundle.DebitItemCount_Calculated += toDebit;
-                                    bundle.CreditItemCount_Calculated -= toDebit;
+                                    int debitSign = (newValue == "9") ? 1 : -1;
+                                    bundle.DebitAmount_Calculated = (x9Amount)((decimal)bundle.DebitAmount_Calculated + debitSign * (decimal)item.Amount);
+                                    bundle.CreditAmount_Calculated = (x9Amount)((decimal)bundle.CreditAmount_Calculated - debitSign * (decimal)item.Amount);
+                                    bundle.DebitItemCount_Calculated += debitSign;
+                                    bundle.CreditItemCount_Calculated -= debitSign;
                                 }
                                 StaticObjectData.Update75(item, new DebitCreditChange { item = item, change = change }.MoveBundleAmount);
                                 break;
@@ -891,11 +891,11 @@ namespace Specification
                             case 15617:
                                 if ((oldValue == "9") != (newValue == "9"))
                                 {
-                                    int toDebit = (newValue == "9") ? 1 : -1;
-                                    cashLetter.DebitAmount_Calculated = (x9Amount)((decimal)cashLetter.DebitAmount_Calculated + toDebit * (decimal)item.Amount);
-                                    cashLetter.CreditAmount_Calculated = (x9Amount)((decimal)cashLetter.CreditAmount_Calculated - toDebit * (decimal)item.Amount);
-                                    cashLetter.DebitItemCount_Calculated += toDebit;
-                                    cashLetter.CreditItemCount_Calculated -= toDebit;
+                                    int debitSign = (newValue == "9") ? 1 : -1;
+                                    cashLetter.DebitAmount_Calculated = (x9Amount)((decimal)cashLetter.DebitAmount_Calculated + debitSign * (decimal)item.Amount);
+                                    cashLetter.CreditAmount_Calculated = (x9Amount)((decimal)cashLetter.CreditAmount_Calculated - debitSign * (decimal)item.Amount);
+                                    cashLetter.DebitItemCount_Calculated += debitSign;
+                                    cashLetter.CreditItemCount_Calculated -= debitSign;
                                 }
                                 StaticObjectData.Update85(item, item.RoutingNumber, new DebitCreditChange { item = item, change = change }.MoveCashLetterAmount);
                                 break;
@@ -984,8 +984,8 @@ namespace Specification
                             case 15617:
                                 if ((oldValue == "9") != (newValue == "9"))
                                 {
-                                    int toDebit = (newValue == "9") ? 1 : -1;
-                                    file.DebitAmount_Calculated = (x9Amount)((decimal)file.DebitAmount_Calculated + toDebit * (decimal)item.Amount);
+                                    int debitSign = (newValue == "9") ? 1 : -1;
+                                    file.DebitAmount_Calculated = (x9Amount)((decimal)file.DebitAmount_Calculated + debitSign * (decimal)item.Amount);
                                 }
                                 break;
                         }

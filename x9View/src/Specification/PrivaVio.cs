@@ -918,7 +918,7 @@ namespace Specification
             },
             OnGenerate = rec => {
                 
-                        x9View.Record61 debit = (x9View.Record61) rec;
+                        x9View.Record61 creditRecord = (x9View.Record61) rec;
 
                         // If several Record68s exist, the last one in component order sets the
                         // sequence number.
@@ -927,7 +927,7 @@ namespace Specification
                             x9View.Record68 ext = o as x9View.Record68;
                             if (ext != null)
                             {
-                                debit.ItemSequenceNumber = ext.OwnerIdentifierModifier;
+                                creditRecord.ItemSequenceNumber = ext.OwnerIdentifierModifier;
                             }
                         }
                         

@@ -1587,7 +1587,7 @@ namespace Specification
             // the whole record is reported when the cash letter type forbids it. Quoted letters in
             // expressions are lower case while Args show upper case; keep new rules in the same
             // case as these so they compare the same way.
-            Validation_Rules.RuleDescription[] validators = new Validation_Rules.RuleDescription[]
+            Validation_Rules.RuleDescription[] rules = new Validation_Rules.RuleDescription[]
             {
                 new Validation_Rules.RuleDescription
                 {
@@ -1835,7 +1835,7 @@ namespace Specification
             IsLoaded = true;
 			// Compilation happens once per Load, after every table is filled. A rule that names a
 			// record or field not defined above has no field to resolve against.
-			RuleEngine.Compile(this, validators);
+			RuleEngine.Compile(this, rules);
         }
 		#endregion
 

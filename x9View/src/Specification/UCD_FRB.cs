@@ -745,7 +745,7 @@ namespace Specification
 			};
 
 			// Return items hold record 31 and its addenda 32 to 35, plus image views.
-			var reterm = new StaticObjectData
+			var returnItem = new StaticObjectData
 			{
 				Type = typeof(x9ReturnItem),
 				ValidParents = new List<string> { "x9Bundle" },
@@ -762,7 +762,7 @@ namespace Specification
 				{ typeof(x9CheckView).Name, checkview },
 				{ typeof(x9File).Name, file },
 				{ typeof(x9ForwardItem).Name, forward },
-				{ typeof(x9ReturnItem).Name, reterm },
+				{ typeof(x9ReturnItem).Name, returnItem },
 			};
 			#endregion Files and objects
 
@@ -773,7 +773,7 @@ namespace Specification
 
 			// Each Expression must hold for the Target field, otherwise Code is reported with
 			// Args. Where a Code has a placeholder, Args fills it.
-			var ruleProbs = new RuleDescription[]
+			var rules = new RuleDescription[]
 			{
 				new RuleDescription { Expression = "Record10.CollectionTypeIndicator is same in file", Target = "Record10.CollectionTypeIndicator", Code = frbCode.FRB100202 },
 				new RuleDescription { Expression = "Record10.CollectionTypeIndicator != 1 || Record10.CashLetterRecordTypeIndicator == 'i'", Target = "Record10.CashLetterRecordTypeIndicator", Code = frbCode.FRB100801, Args = "I" },
@@ -812,7 +812,7 @@ namespace Specification
 			IsLoaded = true;
 
 			// Compile runs only once every record, object and rule has been assigned.
-			RuleEngine.Compile(this, ruleProbs);  // compile expressions into rules
+			RuleEngine.Compile(this, rules);  // compile expressions into rules
 		}
 
 		#region Field types

@@ -1987,7 +1987,7 @@ namespace Specification
             // These are cross-record rules that the per-field validators cannot express. Each one
             // gives the condition that must hold, the field the message is attached to, and the
             // code to report.
-            var strings = new x9View.Validation_Rules.RuleDescription[]
+            var rules = new x9View.Validation_Rules.RuleDescription[]
             {
                 new x9View.Validation_Rules.RuleDescription()
                 {
@@ -2096,7 +2096,7 @@ namespace Specification
             // The rule expressions name records and fields such as
             // Record10.CollectionTypeIndicator. They are compiled against the tables built above,
             // so every record they mention has to be present in Records.
-            RuleEngine.Compile(this, strings);
+            RuleEngine.Compile(this, rules);
         }
 
         /// <summary>
