@@ -299,7 +299,7 @@ namespace x9View
         /// The accessor keeps the enum member's spelling as it stands. The public property is named
         /// DepositBranch.
         /// </summary>
-        FieldData BOFDDespositBranchFieldData { get { return GetFieldData((int)Record26_Fields.BOFDDepositBranch); } }
+        FieldData BOFDDepositBranchFieldData { get { return GetFieldData((int)Record26_Fields.BOFDDepositBranch); } }
         FieldData PayeeNameFieldData { get { return GetFieldData((int)Record26_Fields.PayeeName); } }
         FieldData TruncationIndicatorFieldData { get { return GetFieldData((int)Record26_Fields.TruncationIndicator); } }
         FieldData BOFDConversionIndicatorFieldData { get { return GetFieldData((int)Record26_Fields.BOFDConversionIndicator); } }
@@ -377,8 +377,8 @@ namespace x9View
         /// </summary>
         public string DepositBranch
         {
-            get { return BOFDDespositBranchFieldData.Text; }
-            set { BOFDDespositBranchFieldData.Text = value; }
+            get { return BOFDDepositBranchFieldData.Text; }
+            set { BOFDDepositBranchFieldData.Text = value; }
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace x9View
         public bool CheckType(string sVal)
         {
             // always true except for special cases, regular expression does all of the work
-            if (!DataType.HasValidator) return true;
+            if (!DataType.HasPattern) return true;
 
             return DataType.IsMatch(sVal);
         }
@@ -113,7 +113,7 @@ namespace x9View
             *
             * @returns True if we have a regular expression to check against.
             */
-            public bool HasValidator { get { return regexp != null; } }
+            public bool HasPattern { get { return regexp != null; } }
 
             /**
             * Does the specified string match the pattern for the data type?

@@ -843,9 +843,9 @@ namespace x9View
             if (Parent != null)
             {
                 int index = Parent.FieldIndex(this);
-                int fd = Parent.GetFieldFromPosition(index);
+                int field = Parent.GetFieldFromPosition(index);
                 
-                Parent.OnEdit(fd, oldValue, newValue);
+                Parent.OnEdit(field, oldValue, newValue);
             }
         }
         public bool IsModified

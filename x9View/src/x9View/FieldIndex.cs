@@ -37,40 +37,40 @@ namespace x9View
         {
             return f.m_index;
         }
-        public static bool operator ==(FieldIndex r, FieldIndex l)
+        public static bool operator ==(FieldIndex left, FieldIndex right)
         {
-            if (((object)r) == null)
+            if (((object)left) == null)
             {
-                if (((object)l) == null)
+                if (((object)right) == null)
                 {
                     return true;
                 }
                 return false;
             }
-            else if (((object)l) == null)
+            else if (((object)right) == null)
             {
                 return false;
             }
 
-            return r.m_index == l.m_index;
+            return left.m_index == right.m_index;
         }
 
-        public static bool operator !=(FieldIndex r, FieldIndex l)
+        public static bool operator !=(FieldIndex left, FieldIndex right)
         {
-            if (((object)r) == null)
+            if (((object)left) == null)
             {
-                if (((object)l) != null)
+                if (((object)right) != null)
                 {
                     return true;
                 }
                 return false;
             }
-            else if (((object)l) == null)
+            else if (((object)right) == null)
             {
                 return true;
             }
 
-            return r.m_index != l.m_index;
+            return left.m_index != right.m_index;
         }
 
         public int RecordNumber

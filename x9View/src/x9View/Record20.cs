@@ -57,9 +57,9 @@ namespace x9View
             get { return GetFieldData(0x140A) as Fields.TimeData; }
         }
         /// <summary>
-        /// UserFieldFielldData is the accessor behind UserField.
+        /// UserFieldFieldData is the accessor behind UserField.
         /// </summary>
-        FieldData UserFieldFielldData
+        FieldData UserFieldFieldData
         {
             get { return GetFieldData(0x140B); }
         }
@@ -128,8 +128,8 @@ namespace x9View
         }
         public string UserField
         {
-            get { return UserFieldFielldData.Text; }
-            set { UserFieldFielldData.Text = value; }
+            get { return UserFieldFieldData.Text; }
+            set { UserFieldFieldData.Text = value; }
         }
         public string Reserved
         {

@@ -88,15 +88,8 @@ namespace x9View.Validation_Rules
     }
 
     /// <summary>
-    /// Parsing context for rules.
-    /// 
-    /// NOTE: This class is no longer thread-safe. Previously we did not
-    /// anticipate automated testing; and therefore maintained a single parse
-    /// context for all rules.  To parallelize after-the-fact testing, each
-    /// rule now gets a private copy of this class.  As a result, because it is
-    /// no essential for this class to be thread-safe after the fact, we change
-    /// this class so that it no longer is thread-safe.  This class should be
-    /// viewed as belonging to the rule rather than to the standard.
+    /// Parsing context for rules. It is not thread-safe: each rule gets its own copy, so it
+    /// belongs to the rule rather than to the standard.
     /// </summary>
     class RuleParserContext
     {
