@@ -40,7 +40,7 @@ namespace File_Types
 
 				// Consumes the byte after the carriage return, expected to be the line feed, so
 				// record data starts on the next byte.
-				char c = (char)m_fs.ReadByte();
+				m_fs.ReadByte();
 
 				Header = strHdr;
 			}

@@ -52,7 +52,7 @@ namespace x9View
         /// </summary>
         public long ID
         {
-            get { return (long)BoxNumberIDFieldData.Number; }
+            get { return BoxNumberIDFieldData.Number; }
             set { BoxNumberIDFieldData.Number = value; }
         }
 

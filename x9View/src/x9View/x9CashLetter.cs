@@ -83,13 +83,12 @@ public class x9CashLetter : x9Obj, ICashLetter
 
   /// <summary>
   /// These four ask whether a given control field holds a valid value, so a report can tell an
-  /// absent debit or credit total from a zero one. The numbers are field identifiers passed through
-  /// to IsValidField.
+  /// absent debit or credit total from a zero one.
   /// </summary>
-  public bool HasDebitAmount  { get { return Control.IsValidField(23049); } }
-  public bool HasDebitItemCount { get { return Control.IsValidField(23048); } }
-  public bool HasCreditAmount  { get { return Control.IsValidField(23051); } }
-  public bool HasCreditItemCount { get { return Control.IsValidField(23050); } }
+  public bool HasDebitAmount  { get { return Control.IsValidField((int)Record90_Fields.CashLetterDebitTotalAmount); } }
+  public bool HasDebitItemCount { get { return Control.IsValidField((int)Record90_Fields.CashLetterDebitItemCount); } }
+  public bool HasCreditAmount  { get { return Control.IsValidField((int)Record90_Fields.CashLetterCreditTotalAmount); } }
+  public bool HasCreditItemCount { get { return Control.IsValidField((int)Record90_Fields.CashLetterCreditItemCount); } }
   /// <summary>
   /// Returns a new list built at call time, so adding children later does not change a list already
   /// handed out.
@@ -123,8 +122,7 @@ public class x9CashLetter : x9Obj, ICashLetter
     }
     else if(obj is Record90)
     {
-      Record90 control = (Record90) obj;
-      CashLetterControl = control;
+      CashLetterControl = (Record90) obj;
     }
     base.AddChild(obj);
   }

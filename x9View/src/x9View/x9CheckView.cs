@@ -307,7 +307,7 @@ public class x9CheckView : x9ImageView, ICheckView
     }
     if (Data.IsGenerated && !detail.IsGenerated)
     {
-      (detail as Record50).LogAnalyzeError(Guid.Empty, 0x3200, ampCode.RecordMissing, new Object[] { 52 }, false);
+      detail.LogAnalyzeError(Guid.Empty, 0x3200, ampCode.RecordMissing, new Object[] { 52 }, false);
     }
   }
   public override CheckSide Side

@@ -407,7 +407,7 @@ namespace x9View.Parsers
                 parser.CurrentObject.AddChild(rec);
             }
             parser.m_recordProcessed(rec);
-            ((BaseRecord)rec).IsSupported = false;
+            rec.IsSupported = false;
         }
 
         /// <summary>

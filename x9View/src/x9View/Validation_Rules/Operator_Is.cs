@@ -374,7 +374,7 @@ namespace x9View.Validation_Rules
             for (int i = obj.Components.Count - 1; i >= 0; --i)
             {
                 x9EnumerableObject item =
-                    (x9EnumerableObject)obj.Components[i];
+                    obj.Components[i];
 
                 BaseRecord drec = Find(item, rn);
 

@@ -28,7 +28,7 @@ namespace x9View.Validation_Rules
 			// Determine the type of the variable
 			string recordNumberString;
 			StaticRecordData staticRecordData;
-			int recordNumber = (int)index.RecordNumber;
+			int recordNumber = index.RecordNumber;
 			// Record numbers are looked up as two-digit strings, so record 1 becomes "01".
 			recordNumberString = recordNumber.ToString("D2");
 			if (standard.GetRecordData(recordNumberString, out staticRecordData) ||
