@@ -91,8 +91,8 @@ namespace x9View
 				if (Fields == null) return false;
 				// Fields may hold null entries, so the null-conditional check treats them as
 				// unmodified.
-				for (int _ = 0; _ < Fields.Length; _++)
-					if (Fields[_]?.IsModified == true) return true;
+				for (int i = 0; i < Fields.Length; i++)
+					if (Fields[i]?.IsModified == true) return true;
 				return false;
 			}
 		}
@@ -542,7 +542,6 @@ namespace x9View
 		{
 			if (Parent != null)
 			{
-				int rec = RecordNumber;
 				// Throws if the field id belongs to another record number.
 				int pos = GetFieldPosition(field);
 				FieldData fieldData = Fields[pos];
@@ -568,23 +567,23 @@ namespace x9View
 		}
 
 		//----------------------------------------------------------------------
-		public void ClearError(Guid source, int pos, x9Code code)
+		public void ClearError(Guid source, int field, x9Code code)
 		{
-			FieldData item = GetFieldData(pos);
+			FieldData item = GetFieldData(field);
 			item.ClearError(source, code);
 		}
 
 		//----------------------------------------------------------------------
-		public void LogAnalyzeError(Guid source, int pos, x9Code code, object[] args, bool warning)
+		public void LogAnalyzeError(Guid source, int field, x9Code code, object[] args, bool warning)
 		{
-			FieldData item = GetFieldData(pos);
+			FieldData item = GetFieldData(field);
 			item.LogAnalyzeError(source, code, args, warning);
 		}
 
 		//----------------------------------------------------------------------
-		public void LogParseError(int pos, x9Code code, object args, bool warning)
+		public void LogParseError(int field, x9Code code, object args, bool warning)
 		{
-			FieldData item = GetFieldData(pos);
+			FieldData item = GetFieldData(field);
 			item.LogParseError(code, args, warning);
 		}
 

@@ -13,8 +13,8 @@ namespace x9View
             this.analyzeLog = lv;
             // The handle returned here is subclassed by AssignHandle, so messages sent to that
             // window pass through WndProc below.
-            IntPtr lww = SendMessage(lv.Handle,  4127, IntPtr.Zero, IntPtr.Zero);
-            this.AssignHandle(lww);
+            IntPtr headerHandle = SendMessage(lv.Handle,  4127, IntPtr.Zero, IntPtr.Zero);
+            this.AssignHandle(headerHandle);
         }
         private const int WM_LBUTTONUP = 514;
         private const int WM_RBUTTONUP = 517;
@@ -25,15 +25,14 @@ namespace x9View
             switch (m.Msg)
             {
                 case WM_LBUTTONUP:
-                    int llp1 = (int)m.LParam; // LParam
                     break;
                 case WM_RBUTTONUP:
-                    int lx = (int) m.LParam;
+                    int lParam = (int) m.LParam;
                     // The low 16 bits hold x and the high bits hold y, e.g. 0x00140032 gives x=50,
                     // y=20.
-                    int lx1 = lx & 65535 ;
-                    int lxn = lx >> 16;
-                    this.analyzeLog.OnColumnClick(MouseButtons.Right,lx1, lxn);
+                    int x = lParam & 65535 ;
+                    int y = lParam >> 16;
+                    this.analyzeLog.OnColumnClick(MouseButtons.Right,x, y);
                     break;
             }
         }

@@ -98,7 +98,7 @@ namespace x9View
             {
                 // If the user has chosen objects to write, snapshot the current state of the
                 // file. Then, delete the file and restore the selected items.
-                this.SnapshotDeletedFiles(this.File.Root as x9Obj);
+                this.SnapshotDeletedObjects(this.File.Root);
                 this.File.Root.Delete();
                 foreach (x9Obj x9 in this.SelectedItems)
                 {
@@ -111,7 +111,7 @@ namespace x9View
                 // dialog matches what will print.
                 foreach (x9Item item in this.File.Items)
                 {
-                    if (!((x9Obj) item).IsDeleted)
+                    if (!item.IsDeleted)
                         this.NumberOfItems++;
                 }
             }
@@ -167,10 +167,10 @@ namespace x9View
                 if (device is x9Printer)
                 {
                     x9Printer printer = device as x9Printer;
-                    ((x9BASE) ird).FrontSideOffsets = new PointF(settings.Front_XOffset, settings.Front_YOffset);
-                    ((x9BASE) ird).FrontSideScaling = new PointF(settings.Front_XScale, settings.Front_YScale);
-                    ((x9BASE) ird).BackSideOffsets  = new PointF(settings.Back_XOffset,  settings.Back_YOffset);
-                    ((x9BASE) ird).BackSideScaling  = new PointF(settings.Back_XScale,   settings.Back_YScale);
+                    ird.FrontSideOffsets = new PointF(settings.Front_XOffset, settings.Front_YOffset);
+                    ird.FrontSideScaling = new PointF(settings.Front_XScale, settings.Front_YScale);
+                    ird.BackSideOffsets  = new PointF(settings.Back_XOffset,  settings.Back_YOffset);
+                    ird.BackSideScaling  = new PointF(settings.Back_XScale,   settings.Back_YScale);
                 
                     x9Tray mainTray     = x9Tray.Default;
                     x9Tray separatorTray = x9Tray.Default;
@@ -185,18 +185,18 @@ namespace x9View
                     }
 
 
-                    ((x9BASE) ird).MainTray        = mainTray;
-                    ((x9BASE) ird).SeparatorTray   = separatorTray;
-                    ((x9BASE) ird).PrintDensity    = settings.PrintDensity;
-                    ((x9BASE) ird).PrinterType     = settings.PrinterType;
+                    ird.MainTray        = mainTray;
+                    ird.SeparatorTray   = separatorTray;
+                    ird.PrintDensity    = settings.PrintDensity;
+                    ird.PrinterType     = settings.PrinterType;
                     // For a local printer, the output destination is applied only when PrintToFile
                     // is set. Any other device always gets OutputToFileDestination.
                     if (this.PrintToFile)
-                        ((x9BASE) ird).OutputToFileDestination = this.OutputToFileDestination;
+                        ird.OutputToFileDestination = this.OutputToFileDestination;
                 }
                 else // Not local printer
                 {
-                    ((x9BASE) ird).OutputToFileDestination = this.OutputToFileDestination;
+                    ird.OutputToFileDestination = this.OutputToFileDestination;
                 }
 
                 // Set up static IRD parameters
@@ -295,9 +295,9 @@ namespace x9View
             TraceLog.Write("IRDPrintWorker.RestoreFile");
             if (this.SelectedItems.Count > 0)
             {
-                ((x9Obj)(x9File) this.File.Root).Restore();
+                this.File.Root.Restore();
                 foreach (x9Obj x9 in this.DeletedObjects)
-                    ((x9EnumerableObject) x9).Delete();
+                    x9.Delete();
             }
             // Each cleanup step has its own try, so a locked temp file does not stop the directory
             // from being removed.
@@ -341,16 +341,16 @@ namespace x9View
         /// Records only the highest deleted objects. It does not go below a deleted object or an
         /// x9Item, because restoring and deleting act on whole subtrees.
         /// </summary>
-        private void SnapshotDeletedFiles(x9Obj obj)
+        private void SnapshotDeletedObjects(x9Obj obj)
         {
             if (obj.IsDeleted)
                 this.DeletedObjects.Add(obj);
             else if (!(obj is x9Item))
             {
-                foreach (x9EnumerableObject component in ((x9EnumerableObject) obj).Components)
+                foreach (x9EnumerableObject component in obj.Components)
                 {
                     if (component is x9Obj)
-                        this.SnapshotDeletedFiles((x9Obj) component);
+                        this.SnapshotDeletedObjects((x9Obj) component);
                 }
             }
         }

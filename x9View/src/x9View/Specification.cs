@@ -68,11 +68,11 @@ public abstract class Standard
           vi.FieldTypes.Add (f.GetType());
           continue;
           }
-        VERIFY_ITEM vi2 = new VERIFY_ITEM();
-        vi2.IncludedBy = 1;
-        vi2.FieldTypes = new List<Type>();
-        vi2.FieldTypes.Add (f.GetType());
-        s_verifyMap[f.Index] = vi2;
+        VERIFY_ITEM newItem = new VERIFY_ITEM();
+        newItem.IncludedBy = 1;
+        newItem.FieldTypes = new List<Type>();
+        newItem.FieldTypes.Add (f.GetType());
+        s_verifyMap[f.Index] = newItem;
         }
       }
     }
@@ -83,29 +83,29 @@ public abstract class Standard
       {
       VERIFY_ITEM vi = kvp.Value;
       FieldIndex fi = (FieldIndex)kvp.Key;
-      Type	  th = vi.FieldTypes[0];
+      Type	  firstType = vi.FieldTypes[0];
       {
       // Every type is compared with the first one seen for the key. Field is allowed to pair with
       // ReservedField or VariableString either way, and any other difference is traced once per
       // key.
       foreach (var t in vi.FieldTypes)
         {
-        if (t != th)
+        if (t != firstType)
           {
-          if (t == typeof (Field)				  && th == typeof (ReservedField))	continue;
+          if (t == typeof (Field)				  && firstType == typeof (ReservedField))	continue;
 
-          if (t == typeof (ReservedField)		      && th == typeof (Field))		continue;
+          if (t == typeof (ReservedField)		      && firstType == typeof (Field))		continue;
 
-          if (t == typeof (Field)				  && th == typeof (VariableString))	continue;
+          if (t == typeof (Field)				  && firstType == typeof (VariableString))	continue;
 
-          if (t == typeof (VariableString)                    && th == typeof (Field))		continue;
+          if (t == typeof (VariableString)                    && firstType == typeof (Field))		continue;
 
           // Field is zero-based here, so 1 is added to show the position as it is numbered in the
           // record.
           Trace.WriteLine ("** MISMATCH -> " + fi.RecordNumber + "." + (fi.Field + 1));
-          foreach (var dbg in vi.FieldTypes)
+          foreach (var fieldType in vi.FieldTypes)
             {
-            Trace.WriteLine ("**   " + dbg);
+            Trace.WriteLine ("**   " + fieldType);
             }
           break;
           }
@@ -313,17 +313,17 @@ protected static Validator IsValid_YNU =
   public static Standard Get (string version, string ucd)
     {
     Standard std	  = null;
-    int	  recType = 0;
+    int	  ucdIndicator = 0;
 
     switch (version)
       {
       case "03":
-	// recType holds a character code. An empty ucd becomes a space, so it falls to Default937. ucd
+	// ucdIndicator holds a character code. An empty ucd becomes a space, so it falls to Default937. ucd
 	// must not be null when version is "03".
-	recType = (ucd.Length == 0) ? ' ' : (ucd.ToLower())[0];
+	ucdIndicator = (ucd.Length == 0) ? ' ' : (ucd.ToLower())[0];
 	// Under level "03", only a UCD indicator starting with '1' selects the UCD default; any other
 	// value selects 937.
-	std = (recType == '1') ? Standard.DefaultUCD : Standard.Default937;
+	std = (ucdIndicator == '1') ? Standard.DefaultUCD : Standard.Default937;
 	break;
 
       case "13":
@@ -612,10 +612,10 @@ public class StaticObjectData : ParseObject
     // the one updated.
     for (int i = cl.Components.IndexOf(bundle) + 1; i < cl.Components.Count; ++i)
       {
-      x9EnumerableObject se = (x9EnumerableObject)cl.Components[i];
-      if (se is Record75)
+      x9EnumerableObject component = cl.Components[i];
+      if (component is Record75)
         {
-        fn((Record75)se);
+        fn((Record75)component);
         return;	// only one of these
         }
       }
@@ -627,7 +627,7 @@ public class StaticObjectData : ParseObject
     // only the first one.
     foreach (object o in obj.CashLetter.Components)
       {
-      Record85 record85 = (x9EnumerableObject)o as Record85;
+      Record85 record85 = o as Record85;
       if (record85 != null && record85.RoutingNumber == routingNumber)
         {
         fn(record85);
@@ -719,7 +719,7 @@ public class StaticRecordData : ParseObject
       List<Field> fieldList		= new List<Field>();
       byte[]	  map		= null;
 
-      int	  v_arrayIndex  = 0;
+      int	  specIndex  = 0;
       int	  prevSub	= -1;
 
       foreach (KeyValuePair<int, Field> kvp in value)
@@ -747,7 +747,7 @@ public class StaticRecordData : ParseObject
         if (kvp.Key != prevSub)
           {
           // assign mapping fileIndex --> specIndex
-          map[(kvp.Key & 0xFF)] = (byte)v_arrayIndex++;
+          map[(kvp.Key & 0xFF)] = (byte)specIndex++;
           prevSub = kvp.Key;
           }
         // The full packed key is stored on the field. Verify groups fields across standards by

@@ -55,13 +55,12 @@ namespace x9View
         public override bool IsRemovable   { get { return true; } }
 
         /// <summary>
-        /// The numbers are control field ids. These report whether the current control record
-        /// defines the field.
+        /// These report whether the current control record defines the field.
         /// </summary>
-        public bool HasCreditAmount      { get { return Control.IsValidField(17930);  } }
-        public bool HasCreditItemCount   { get { return Control.IsValidField(17929);  } }
-        public bool HasDebitAmount       { get { return Control.IsValidField(17928);  } }
-        public bool HasDebitItemCount    { get { return Control.IsValidField(17927);  } }
+        public bool HasCreditAmount      { get { return Control.IsValidField((int)Record70_Fields.BundleCreditTotalAmount);  } }
+        public bool HasCreditItemCount   { get { return Control.IsValidField((int)Record70_Fields.BundleCreditItemCount);  } }
+        public bool HasDebitAmount       { get { return Control.IsValidField((int)Record70_Fields.BundleDebitTotalAmount);  } }
+        public bool HasDebitItemCount    { get { return Control.IsValidField((int)Record70_Fields.BundleDebitItemCount);  } }
 
         public override BaseRecord Header   { get { return BundleHeader;   } }
         public override BaseRecord Control  { get { return BundleControl;  } }
@@ -92,8 +91,7 @@ namespace x9View
             }
             else if (obj is Record70) 
             {
-                Record70 c = (Record70)obj;
-                BundleControl = c; 
+                BundleControl = (Record70)obj;
             }
 
             base.AddChild(obj);
@@ -217,7 +215,6 @@ namespace x9View
                             for (int i = 0; i < advance; i++)
                                 AddChild(recList[first++]);
                             itemList.Remove(item);
-                            item = null;
                         }
                         added += deltaRecords;
                         end += deltaRecords;
@@ -243,11 +240,11 @@ namespace x9View
                                 // second insertion.
                                 if (CashLetter.Last61 == null)
                                 {
-                                    BaseRecord baseRecordx = null;
-                                    baseRecordx = standard.GetRecord("61", true);
-                                    if (baseRecordx != null)
+                                    BaseRecord generated61 = null;
+                                    generated61 = standard.GetRecord("61", true);
+                                    if (generated61 != null)
                                     {
-                                        recList.Insert(first, baseRecordx);
+                                        recList.Insert(first, generated61);
                                         ++parseContext.TotalRecords;
                                         ++deltaRecords;
                                         break;
@@ -270,13 +267,13 @@ namespace x9View
                         case 26:
                         case 27:
                         case 28:
-                            BaseRecord baseRecordy = null;
+                            BaseRecord generated25 = null;
                             if (Record25.CanBeGenerated(Standard))
-                                baseRecordy = standard.GetRecord("25", true);
+                                generated25 = standard.GetRecord("25", true);
 
-                            if (baseRecordy != null)
+                            if (generated25 != null)
                             {
-                                recList.Insert(first, baseRecordy);
+                                recList.Insert(first, generated25);
                                 ++parseContext.TotalRecords;
                                 ++deltaRecords;
                             }
@@ -291,13 +288,13 @@ namespace x9View
                         case 33:
                         case 34:
                         case 35:
-                            BaseRecord baseRecordz = null;
+                            BaseRecord generated31 = null;
                             if (Record31.CanBeGenerated(Standard))
-                                baseRecordz = standard.GetRecord("31", true);
+                                generated31 = standard.GetRecord("31", true);
 
-                            if (baseRecordz != null)
+                            if (generated31 != null)
                             {
-                                recList.Insert(first, baseRecordz);
+                                recList.Insert(first, generated31);
                                 ++parseContext.TotalRecords;
                                 ++deltaRecords;
                             }
@@ -311,21 +308,21 @@ namespace x9View
                         case 50:
                         case 52:
                         case 54:
-                            BaseRecord baseRecordA = null;
+                            BaseRecord generatedHeader = null;
                             if (IsForward)
                             {
                                 if (Record25.CanBeGenerated(Standard))
-                                    baseRecordA = standard.GetRecord("25", true);
+                                    generatedHeader = standard.GetRecord("25", true);
                             }
                             else
                             {
                                 if (Record31.CanBeGenerated(Standard))
-                                    baseRecordA = standard.GetRecord("31", true);
+                                    generatedHeader = standard.GetRecord("31", true);
                             }
 
-                            if (baseRecordA != null)
+                            if (generatedHeader != null)
                             {
-                                recList.Insert(first, baseRecordA);
+                                recList.Insert(first, generatedHeader);
                                 ++parseContext.TotalRecords;
                                 ++deltaRecords;
                             }

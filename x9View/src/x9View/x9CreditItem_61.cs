@@ -57,7 +57,6 @@ namespace x9View
             index++;
 
             int epc = Detail.ExternalProcessingCode;
-            string eps = epc.ToString();            // mainly for debugging
             bool is_done = false;
             while (!is_done && index < end)
             {
@@ -69,9 +68,8 @@ namespace x9View
                     AddChild(r);    // item.AddChild as item.AddSiblingBefore
                     continue;
                 }
-                int more_added = 0;
-                int record_num = 0;
-                int record_ordinal = 0;
+                int inserted = 0;
+                int advance = 0;
                 switch (r.RecordNumber)
                 {
                     case 21:
@@ -83,7 +81,7 @@ namespace x9View
                     case 51:
                     case 53:
                         AddChild(r);
-                        ++record_ordinal;
+                        ++advance;
                         break;
 
                     // These record types start a new item or bundle, so the loop stops without
@@ -103,7 +101,7 @@ namespace x9View
                     case 35:
                         ++calcRecordsInItem;
                         AddChild(r);
-                        ++record_ordinal;
+                        ++advance;
                         break;
 
                     case 50:
@@ -112,7 +110,7 @@ namespace x9View
                         if (this.Standard == Standard.PrivaVio)
                             is_done = true;            // PrivaVio is not implemented 
                         else
-                            ParseCheck(recList, index, end, out record_num, out record_ordinal, itemList, parseContext);    // ECE 61 and its 50 series (Check) trailer; 54 follows a 70; 52 follows a 35, 33, etc.; this becomes an Item by itself
+                            ParseCheck(recList, index, end, out inserted, out advance, itemList, parseContext);    // ECE 61 and its 50 series (Check) trailer; 54 follows a 70; 52 follows a 35, 33, etc.; this becomes an Item by itself
                         is_done = true;
                         break;
 
@@ -122,17 +120,17 @@ namespace x9View
 
                     default:
                         AddChild(r);
-                        ++record_ordinal;
+                        ++advance;
                         break;
                 }
 
-                // record_ordinal is 1 for a record taken into this item and 0 for one that ends
+                // advance is 1 for a record taken into this item and 0 for one that ends
                 // it, so index stays on the record that stops the loop.
-                index += record_ordinal;
-                added += record_num;
+                index += advance;
+                added += inserted;
                 // Records inserted by the nested parse push the tail of the list along, so end
                 // moves with them.
-                end += record_num;
+                end += inserted;
             }
 
             if (itemList != null)

@@ -191,7 +191,7 @@ namespace x9View
                     // standards get null even when the field is present.
                     if (Standard == Standard.Normal_937 ||
                         Standard == Standard.Fenrotix_937_with61 ||
-                        (Standard as x9View.Standard).IsUCD)
+                        Standard.IsUCD)
                     {
                         return Detail.ForwardBundleDate;
                     }
@@ -243,30 +243,29 @@ namespace x9View
                     case 32:
 
                         Record32 detail32 = (Record32)rec;
-                        int i;
 
                         // The first 32 becomes 1, the second 2; every addendum type also adds one
                         // to the item's addendum count.
-                        detail32.ReturnAddendumARecordNumber_Calculated = i = ++nr32;
+                        detail32.ReturnAddendumARecordNumber_Calculated = ++nr32;
                         (this.Header as Record31).AddendumCount_Calculated++;
                         break;
                     case 33:
 
                         Record33 detail33 = (Record33)rec;
-                        detail33.AddendumIndex = i = ++nr33;
+                        detail33.AddendumIndex = ++nr33;
                         (this.Header as Record31).AddendumCount_Calculated++;
                         break;
                     case 34:
 
                         Record34 detail34 = (Record34)rec;
-                        detail34.AddendumIndex = i = ++nr34;
+                        detail34.AddendumIndex = ++nr34;
                         (this.Header as Record31).AddendumCount_Calculated++;
                         break;
                     case 35:
 
                         Record35 detail35 = (Record35)rec;
 
-                        detail35.ReturnAddendumDRecordNumber_Calculated = i = ++nr35;
+                        detail35.ReturnAddendumDRecordNumber_Calculated = ++nr35;
                         (this.Header as Record31).AddendumCount_Calculated++;
                         break;
                 }
@@ -298,26 +297,25 @@ namespace x9View
                     case 32:
 
                         Record32 detail32 = rec as Record32;
-                        int i;
-                        detail32.ReturnAddendumARecordNumber_Calculated = i = ++nr32;
+                        detail32.ReturnAddendumARecordNumber_Calculated = ++nr32;
                         Detail.AddendumCount_Calculated++;
                         break;
                     case 33:
 
                         Record33 detail33 = rec as Record33;
-                        detail33.AddendumIndex = i = ++nr33;
+                        detail33.AddendumIndex = ++nr33;
                         Detail.AddendumCount_Calculated++;
                         break;
                     case 34:
 
                         Record34 detail34 = rec as Record34;
-                        detail34.AddendumIndex = i = ++nr34;
+                        detail34.AddendumIndex = ++nr34;
                         Detail.AddendumCount_Calculated++;
                         break;
                     case 35:
 
                         Record35 detail35 = rec as Record35;
-                        detail35.ReturnAddendumDRecordNumber_Calculated = i = ++nr35;
+                        detail35.ReturnAddendumDRecordNumber_Calculated = ++nr35;
                         Detail.AddendumCount_Calculated++;
                         break;
                 }
@@ -330,7 +328,7 @@ namespace x9View
             int inc;
             added = 0;
 
-            BaseRecord checkDetail;
+            BaseRecord rec;
 
             // our record 31
             Detail = (Record31)recList[i++];
@@ -346,38 +344,38 @@ namespace x9View
             {
                 // Unsupported records are attached without affecting the order state or
                 // calcRecordsInItem.
-                if (!(checkDetail = recList[i]).IsSupported)
+                if (!(rec = recList[i]).IsSupported)
                 {
                     // treat a record we don't understand as an addendum - we will just take our best guess as to where it goes
                     i++;
-                    AddChild(checkDetail);
+                    AddChild(rec);
                     continue;
                 }
                 int tmpAdded = 0;
                 inc = 0;
-                switch (checkDetail.RecordNumber)
+                switch (rec.RecordNumber)
                 {
                     case 32:
-                        AddChild(checkDetail);
+                        AddChild(rec);
                         calcRecordsInItem++;
                         inc = 1;
                         // A 32 after a later addendum type is kept but flagged out of order, and
                         // the state is not moved back.
                         if (state > ParseState.AddendumA)
                         {
-                            checkDetail.IsOutOfOrder = true;
+                            rec.IsOutOfOrder = true;
                             break;
                         }
                         state = ParseState.AddendumA;
                         break;
                     case 33:
 
-                        AddChild(checkDetail);
+                        AddChild(rec);
                         calcRecordsInItem++;
                         inc = 1;
                         if (state > ParseState.AddendumB)
                         {
-                            checkDetail.IsOutOfOrder = true;
+                            rec.IsOutOfOrder = true;
                             break;
                         }
                         state = ParseState.AddendumB;
@@ -385,8 +383,8 @@ namespace x9View
                     case 34:
 
                         {
-                            AddChild(checkDetail);
-                            Record34 r34REC = checkDetail as Record34;
+                            AddChild(rec);
+                            Record34 r34REC = rec as Record34;
                             // AddChild has already given this record an index from nr34, so this
                             // assignment keeps that same index.
                             r34REC.AddendumIndex = nr34;
@@ -394,19 +392,19 @@ namespace x9View
                             inc = 1;
                             if (state > ParseState.AddendumC)
                             {
-                                checkDetail.IsOutOfOrder = true;
+                                rec.IsOutOfOrder = true;
                                 break;
                             }
                             state = ParseState.AddendumC;
                             break;
                         }
                     case 35:
-                        AddChild(checkDetail);
+                        AddChild(rec);
                         calcRecordsInItem++;
                         inc = 1;
                         if (state > ParseState.AddendumD)
                         {
-                            checkDetail.IsOutOfOrder = true;
+                            rec.IsOutOfOrder = true;
                             break;
                         }
                         state = ParseState.AddendumD;
@@ -434,7 +432,7 @@ namespace x9View
                         break;
                     default: 
 
-                        AddChild(checkDetail);
+                        AddChild(rec);
                         inc = 1;
                         break;
                 }

@@ -179,7 +179,7 @@ namespace x9View.Validation_Rules
         /// not already in pathKeys. No key is added here, so uniqueness depends on entries written
         /// elsewhere.
         /// </summary>
-        private void Fixup(CompiledRule rule, Dictionary<string, bool> pathKeys, ParseObject[] path, FieldIndex src, FieldIndex dst)
+        private void AddPropagationPath(CompiledRule rule, Dictionary<string, bool> pathKeys, ParseObject[] path, FieldIndex src, FieldIndex dst)
         {
             string key = GetKey(path, src, dst);
             if (!pathKeys.ContainsKey(key))
@@ -215,12 +215,12 @@ namespace x9View.Validation_Rules
 
             if (rn.CheckDigitField != 0)
             {
-                ResolvePath(standard, (FieldIndex)rn.CheckDigitField, target, null, (path, f) => { this.Fixup(compiledRule, pathKeys, path, f, target); });
+                ResolvePath(standard, (FieldIndex)rn.CheckDigitField, target, null, (path, f) => { this.AddPropagationPath(compiledRule, pathKeys, path, f, target); });
             }
 
             if (rn.FieldTypeField != 0)
             {
-                ResolvePath(standard, (FieldIndex)rn.FieldTypeField, target, null, (path, f) => { this.Fixup(compiledRule, pathKeys, path, f, target); });
+                ResolvePath(standard, (FieldIndex)rn.FieldTypeField, target, null, (path, f) => { this.AddPropagationPath(compiledRule, pathKeys, path, f, target); });
             }
         }
 
@@ -306,7 +306,7 @@ namespace x9View.Validation_Rules
             // Every return to Begin resets the context for the next component, so actions that
             // need earlier values (record type, field index, set contents, Not) must fire before
             // the machine reaches Begin.
-            if ((int)state == (int)RuleState.Begin)
+            if (state == RuleState.Begin)
             {
                 context.Begin();
             }
@@ -394,8 +394,6 @@ namespace x9View.Validation_Rules
                 }
                 target = ((Variable)rc).Field;
 
-                bool debug = rule.Debug;
-
                 // Compile
                 RuleComponent rule_rc = this.Parse(standard, rule, rule.Expression.Trim());
                 // Arguments are separated by semicolons. Those starting with "record" or "item"
@@ -447,7 +445,7 @@ namespace x9View.Validation_Rules
                 // Each field the rule reads gets a propagation path back to the target and is
                 // registered as a trigger. pathKeys is shared across all rules to avoid storing
                 // the same path twice.
-                compiledRule.ComputePropagationPath(standard, null, (path, f) => { this.Fixup(compiledRule, pathKeys, path, f, target); });
+                compiledRule.ComputePropagationPath(standard, null, (path, f) => { this.AddPropagationPath(compiledRule, pathKeys, path, f, target); });
             }
             catch (Exception ex)
             {
@@ -686,7 +684,7 @@ namespace x9View.Validation_Rules
             {
                 if (path.Field == field)
                 {
-                    fd = LookupField((x9EnumerableObject)context.Target.Parent, path.Path, field);
+                    fd = LookupField(context.Target.Parent, path.Path, field);
                     if (fd != null)
                         break;
                 }
@@ -712,16 +710,16 @@ namespace x9View.Validation_Rules
             StaticRecordData srd;
             if (standard.GetRecordData(value, out srd))
             {
-                return ((ParseObject)srd);
+                return srd;
             }
             if (standard.GetUnsupportedRecordData(value, out srd))
             {
-                return ((ParseObject)srd);
+                return srd;
             }
             StaticObjectData sod;
             if (standard.GetObjectData(value, out sod))
             {
-                return ((ParseObject)sod);
+                return sod;
             }
             return (null);
         }
@@ -821,8 +819,8 @@ namespace x9View.Validation_Rules
         /// </summary>
         public static void ResolvePath(Standard standard, FieldIndex src, FieldIndex dst, string hint, fnGotPath fn)
         {
-            ParseObject psrc = GetObject(standard, ((int)src.RecordNumber).ToString("D2"));
-            ParseObject pdst = GetObject(standard, ((int)dst.RecordNumber).ToString("D2"));
+            ParseObject psrc = GetObject(standard, src.RecordNumber.ToString("D2"));
+            ParseObject pdst = GetObject(standard, dst.RecordNumber.ToString("D2"));
             ParseObject phint = (string.IsNullOrEmpty(hint) ? null : GetObject(standard, hint));
             // Find upwards
             Stack<ParseObject> path = new Stack<ParseObject>();
