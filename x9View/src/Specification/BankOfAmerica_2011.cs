@@ -274,7 +274,7 @@ namespace Specification {
                      DataType = Numeric,
                      DataLength = 8
                   })},
-                  { new KeyValuePair<int,x9View.Field>(262, new x9View.Fields.Time {
+                  { new KeyValuePair<int,x9View.Field>((int)Record01_Fields.FileCreationTime, new x9View.Fields.Time {
                      Label = "File Creation Time",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
@@ -302,25 +302,25 @@ namespace Specification {
                      DataType = Alpha,
                      DataLength = 18
                   })},
-                  { new KeyValuePair<int,x9View.Field>(266, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record01_Fields.FileIDModifier, new Field {
                      Label = "File ID Modifier",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      DataType = AlphaNumeric,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(267, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record01_Fields.CountryCode, new Field {
                      Label = "Country Code",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(268, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record01_Fields.UserField, new Field {
                      Label = "User Field",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 4
                   })},
-                  { new KeyValuePair<int,x9View.Field>(269, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record01_Fields.Reserved, new Field {
                      Label = "Reserved",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
@@ -373,7 +373,7 @@ namespace Specification {
                      DataType = Numeric,
                      DataLength = 8
                   })},
-                  { new KeyValuePair<int,x9View.Field>(2566, new x9View.Fields.Time {
+                  { new KeyValuePair<int,x9View.Field>((int)Record10_Fields.CashLetterCreationTime, new x9View.Fields.Time {
                      Label = "Cash Letter Creation Time",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
@@ -476,37 +476,37 @@ namespace Specification {
                      DataType = Numeric,
                      DataLength = 8
                   })},
-                  { new KeyValuePair<int,x9View.Field>(5126, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record20_Fields.BundleID, new Field {
                      Label = "Bundle ID",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = AlphaNumeric,
                      DataLength = 10
                   })},
-                  { new KeyValuePair<int,x9View.Field>(5127, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record20_Fields.BundleSequenceNumber, new x9View.Fields.Number {
                      Label = "Bundle Sequence Number",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      DataType = NumericBlank,
                      DataLength = 4
                   })},
-                  { new KeyValuePair<int,x9View.Field>(5128, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record20_Fields.CycleNumber, new Field {
                      Label = "Cycle Number",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      DataType = AlphaNumeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(5129, new x9View.Fields.RoutingNumber {
+                  { new KeyValuePair<int,x9View.Field>((int)Record20_Fields.ReturnLocationRoutingNumber, new x9View.Fields.RoutingNumber {
                      Label = "Return Location Routing Number",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 9
                   })},
-                  { new KeyValuePair<int,x9View.Field>(5131, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record20_Fields.UserField, new Field {
                      Label = "User Field",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 5
                   })},
-                  { new KeyValuePair<int,x9View.Field>(5132, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record20_Fields.Reserved, new Field {
                      Label = "Reserved",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
@@ -762,88 +762,88 @@ namespace Specification {
                      DataType = Numeric,
                      DataLength = 9
                   })},
-                  { new KeyValuePair<int,x9View.Field>(13314, new x9View.Fields.Date {
+                  { new KeyValuePair<int,x9View.Field>((int)Record52_Fields.BundleBusinessDate, new x9View.Fields.Date {
                      Label = "Bundle Business Date",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Numeric,
                      DataLength = 8
                   })},
-                  { new KeyValuePair<int,x9View.Field>(13315, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record52_Fields.CycleNumber, new Field {
                      Label = "Cycle Number",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      DataType = AlphaNumeric,
                      DataLength = 2
                   })},
-                  { new KeyValuePair<int,x9View.Field>(13316, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record52_Fields.ECEInstitutionItemSequenceNumber, new Field {
                      Label = "Item Sequence Number",
                      ValidationCriteria = ValidationCriteria.Required,
                      JustificationFieldType = JustificationFieldType.ItemSequenceNumber,
                      DataType = NumericBlank,
                      DataLength = 15
                   })},
-                  { new KeyValuePair<int,x9View.Field>(13317, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record52_Fields.SecurityOriginatorName, new Field {
                      Label = "Security Originator Name",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 16
                   })},
-                  { new KeyValuePair<int,x9View.Field>(13318, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record52_Fields.SecurityAuthenticatorName, new Field {
                      Label = "Security Authenticator Name",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 16
                   })},
-                  { new KeyValuePair<int,x9View.Field>(13319, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record52_Fields.SecurityKeyName, new Field {
                      Label = "Security Key Name",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 16
                   })},
-                  { new KeyValuePair<int,x9View.Field>(13320, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record52_Fields.ClippingOrigin, new x9View.Fields.Number {
                      Label = "Clipping Origin",
                      ValidationCriteria = ValidationCriteria.Required,
                      Validator = Standard.IsValid_0,
                      DataType = NumericBlank,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(13321, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record52_Fields.ClippingCoordH1, new x9View.Fields.Number {
                      Label = "Clipping Coordinate h1",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 4
                   })},
-                  { new KeyValuePair<int,x9View.Field>(13322, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record52_Fields.ClippingCoordH2, new x9View.Fields.Number {
                      Label = "Clipping Coordinate h2",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 4
                   })},
-                  { new KeyValuePair<int,x9View.Field>(13323, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record52_Fields.ClippingCoordV1, new x9View.Fields.Number {
                      Label = "Clipping Coordinate v1",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 4
                   })},
-                  { new KeyValuePair<int,x9View.Field>(13324, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record52_Fields.ClippingCoordV2, new x9View.Fields.Number {
                      Label = "Clipping Coordinate v2",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 4
                   })},
-                  { new KeyValuePair<int,x9View.Field>(13325, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record52_Fields.ImageReferenceKeyLength, new x9View.Fields.Number {
                      Label = "Length of Image Reference Key",
                      ValidationCriteria = ValidationCriteria.Required,
                      Validator = Standard.IsValid_0,
                      DataType = NumericBlank,
                      DataLength = 4
                   })},
-                  { new KeyValuePair<int,x9View.Field>(13326, new x9View.Fields.VariableString {
+                  { new KeyValuePair<int,x9View.Field>((int)Record52_Fields.ImageReferenceKey, new x9View.Fields.VariableString {
                      Label = "Image Reference Key",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
-                     IndexOfLengthField = 13325,
+                     IndexOfLengthField = (int)Record52_Fields.ImageReferenceKeyLength,
                      DataType = AlphaNumericSpecial,
                   })},
-                  { new KeyValuePair<int,x9View.Field>(13327, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record52_Fields.DigitalSignatureLength, new x9View.Fields.Number {
                      Label = "Length of Digital Signature",
                      Default = "00000",
                      ValidationCriteria = ValidationCriteria.Required,
@@ -851,14 +851,14 @@ namespace Specification {
                      DataType = NumericBlank,
                      DataLength = 5
                   })},
-                  { new KeyValuePair<int,x9View.Field>(13328, new x9View.Fields.VariableBinary {
+                  { new KeyValuePair<int,x9View.Field>((int)Record52_Fields.DigitalSignature, new x9View.Fields.VariableBinary {
                      Label = "Digital Signature",
                      IsReadOnly = true,
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
-                     IndexOfLengthField = 13327,
+                     IndexOfLengthField = (int)Record52_Fields.DigitalSignatureLength,
                      FileExt = ".sig"
                   })},
-                  { new KeyValuePair<int,x9View.Field>(13329, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record52_Fields.ImageDataLength, new x9View.Fields.Number {
                      Label = "Length of Image Data",
                      Default = "0000000",
                      ValidationCriteria = ValidationCriteria.Required,
@@ -866,11 +866,11 @@ namespace Specification {
                      DataType = NumericBlank,
                      DataLength = 7
                   })},
-                  { new KeyValuePair<int,x9View.Field>(13330, new x9View.Fields.VariableBinary {
+                  { new KeyValuePair<int,x9View.Field>((int)Record52_Fields.ImageData, new x9View.Fields.VariableBinary {
                      Label = "Image Data",
                      IsReadOnly = true,
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
-                     IndexOfLengthField = 13329,
+                     IndexOfLengthField = (int)Record52_Fields.ImageDataLength,
                      FileExt = ".tif"
                   })}
                }
@@ -1016,20 +1016,20 @@ namespace Specification {
                      DataType = Numeric,
                      DataLength = 7
                   })},
-                  { new KeyValuePair<int,x9View.Field>(17453, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record68_Fields.ItemSequenceNumber, new Field {
                      Label = "Item Sequence Number",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = NumericBlank,
                      DataLength = 15
                   })},
-                  { new KeyValuePair<int,x9View.Field>(17454, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record68_Fields.ACHOptOutFlag, new x9View.Fields.Number {
                      Label = "ACH Opt Out Flag",
                      ValidationCriteria = ValidationCriteria.Required,
                      Validator = Standard.IsValid_YN,
                      DataType = Alpha,
                      DataLength = 1
                   })},
-                  { new KeyValuePair<int,x9View.Field>(17455, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record68_Fields.BillerTraceID, new x9View.Fields.Number {
                      Label = "Biller Trace ID",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      DataType = AlphaNumeric,
@@ -1063,27 +1063,27 @@ namespace Specification {
                      DataType = Numeric,
                      DataLength = 12
                   })},
-                  { new KeyValuePair<int,x9View.Field>(17923, new x9View.Fields.Amount {
+                  { new KeyValuePair<int,x9View.Field>((int)Record70_Fields.MICRValidTotalAmount, new x9View.Fields.Amount {
                      Label = "MICR Valid Total Amount",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      Code = ampCode.AmountMismatch,
                      DataType = Numeric,
                      DataLength = 12
                   })},
-                  { new KeyValuePair<int,x9View.Field>(17924, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record70_Fields.ImagesWithinBundleCount, new x9View.Fields.Number {
                      Label = "Images Within Bundle Count",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      Code = ampCode.CountMismatch,
                      DataType = Numeric,
                      DataLength = 5
                   })},
-                  { new KeyValuePair<int,x9View.Field>(17925, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record70_Fields.UserField, new Field {
                      Label = "User Field",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 20
                   })},
-                  { new KeyValuePair<int,x9View.Field>(17926, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record70_Fields.Reserved, new Field {
                      Label = "Reserved",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
@@ -1110,21 +1110,21 @@ namespace Specification {
                      DataType = Numeric,
                      DataLength = 6
                   })},
-                  { new KeyValuePair<int,x9View.Field>(23042, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record90_Fields.ItemsWithinCashLetterCount, new x9View.Fields.Number {
                      Label = "Items Within Cash Letter Count",
                      ValidationCriteria = ValidationCriteria.Required,
                      Code = ampCode.CountMismatch,
                      DataType = Numeric,
                      DataLength = 8
                   })},
-                  { new KeyValuePair<int,x9View.Field>(23043, new x9View.Fields.Amount {
+                  { new KeyValuePair<int,x9View.Field>((int)Record90_Fields.CashLetterTotalAmount, new x9View.Fields.Amount {
                      Label = "Cash Letter Total Amount",
                      ValidationCriteria = ValidationCriteria.Required,
                      Code = ampCode.AmountMismatch,
                      DataType = Numeric,
                      DataLength = 14
                   })},
-                  { new KeyValuePair<int,x9View.Field>(23044, new x9View.Fields.Number {
+                  { new KeyValuePair<int,x9View.Field>((int)Record90_Fields.ImagesWithinCashLetterCount, new x9View.Fields.Number {
                      Label = "Images Within Cash Letter Count",
                      ValidationCriteria = ValidationCriteria.RequiredIfPresent,
                      Code = ampCode.CountMismatch,
@@ -1137,13 +1137,13 @@ namespace Specification {
                      DataType = Alpha,
                      DataLength = 18
                   })},
-                  { new KeyValuePair<int,x9View.Field>(23046, new x9View.Fields.Date {
+                  { new KeyValuePair<int,x9View.Field>((int)Record90_Fields.SettlementDate, new x9View.Fields.Date {
                      Label = "Settlement Date",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 8
                   })},
-                  { new KeyValuePair<int,x9View.Field>(23047, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record90_Fields.Reserved, new Field {
                      Label = "Reserved",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
@@ -1184,26 +1184,26 @@ namespace Specification {
                      DataType = Numeric,
                      DataLength = 8
                   })},
-                  { new KeyValuePair<int,x9View.Field>(25352, new x9View.Fields.Amount {
+                  { new KeyValuePair<int,x9View.Field>((int)Record99_Fields.FileTotalAmount, new x9View.Fields.Amount {
                      Label = "File Total Amount",
                      ValidationCriteria = ValidationCriteria.Required,
                      Code = ampCode.AmountMismatch,
                      DataType = Numeric,
                      DataLength = 16
                   })},
-                  { new KeyValuePair<int,x9View.Field>(25349, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record99_Fields.ImmediateOriginContactName, new Field {
                      Label = "Immediate Origin Contact Name",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 14
                   })},
-                  { new KeyValuePair<int,x9View.Field>(25350, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record99_Fields.ImmediateOriginPhoneNumber, new Field {
                      Label = "Immediate Origin Contact Phone Number",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
                      DataLength = 10
                   })},
-                  { new KeyValuePair<int,x9View.Field>(25353, new Field {
+                  { new KeyValuePair<int,x9View.Field>((int)Record99_Fields.Reserved, new Field {
                      Label = "Reserved",
                      ValidationCriteria = ValidationCriteria.Required,
                      DataType = Blank,
