@@ -145,6 +145,28 @@ namespace x9View.Tests
         }
 
         [Fact]
+        public void ZalvolorParserResumesAfterARunOf61Records()
+        {
+            // Item 1 gets a second image view (50, 52) and then a 61, before item 2.
+            string path = TestFiles.Write(new long[] { 100, 200 });
+            var records = new List<byte[]>();
+            byte[] bytes = File.ReadAllBytes(path);
+            for (int at = 0; at < bytes.Length; )
+            {
+                int length = (bytes[at] << 24) | (bytes[at + 1] << 16) | (bytes[at + 2] << 8) | bytes[at + 3];
+                records.Add(bytes.Skip(at).Take(4 + length).ToArray());
+                at += 4 + length;
+            }
+            byte[] record61 = System.Text.Encoding.ASCII.GetBytes("61" + new string('0', 78));
+            records.InsertRange(7, new[] { records[5], records[6], new byte[] { 0, 0, 0, 80 }.Concat(record61).ToArray() });
+            File.WriteAllBytes(path, records.SelectMany(r => r).ToArray());
+
+            ImageFile file = Open(path, Standard.Canadian_ZALVOLOR);
+            Assert.Single(((IICL)file).Records.OfType<Record01>());
+            Assert.Equal(2, file.ItemCount);
+        }
+
+        [Fact]
         public void RefusesAFileThatIsNoX9File()
         {
             string path = Path.Combine(TestFiles.Folder, Guid.NewGuid().ToString("N") + ".txt");

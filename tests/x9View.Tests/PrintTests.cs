@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -90,6 +91,65 @@ namespace x9View.Tests
             string text = File.ReadAllText(trace);
             Assert.Contains("  result: -1", text);
             Assert.Contains("unable to create file", text);
+        }
+
+        /// <summary>
+        /// The user's Cancel as the work starts, as OpenProgress's Cancel button asks it.
+        /// </summary>
+        private class CancelledWorker : IRDPrintWorker
+        {
+            protected override void OnDoWork(System.ComponentModel.DoWorkEventArgs e)
+            {
+                CancelAsync();
+                base.OnDoWork(e);
+            }
+        }
+
+        [Fact]
+        public void ErrorOrCancelEndsTheJobWithItsMessage()
+        {
+            ImageFile file = new ImageFile();
+            ProgressCallback progress = (int p, int r, object c, out bool cancel) => cancel = false;
+            file.Open(TestFiles.Write(), Standard.UCD, progress, new UserContext(), false);
+            file.Parse(progress, new UserContext(), false);
+            string output = Output(".pdf"), trace = Output(".log");
+            var messages = new List<string>();
+            Action<IRDPrintWorker> run = worker => Sta.Run(() =>
+            {
+                using (Timer timer = new Timer())
+                {
+                    timer.Interval = 50;
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (MessageBoxEx box in Application.OpenForms.OfType<MessageBoxEx>().ToList())
+                        {
+                            messages.Add(box.Text + ": " + box.Controls["m_text"].Text);
+                            ((Button)box.Controls["m_ok"]).PerformClick();
+                        }
+                    };
+                    timer.Start();
+                    worker.File = file;
+                    worker.SelectedItems = new List<x9Obj>();
+                    worker.OutputToFileDestination = output;
+                    worker.TraceLog = new TraceLog { EnableFile = true, File = trace };
+                    worker.ProgressDialog = new OpenProgress();
+                    worker.Run();
+                    worker.ProgressDialog.Dispose();
+                    worker.TraceLog.File = null;
+                }
+            });
+
+            // The destination has no printer settings entry, so reading it throws KeyNotFoundException.
+            MelsaRia.IRDPrint.Settings.Default.Destination = "PDF File";
+            MelsaRia.IRDPrint.Settings.Default.PrinterSettings.Remove("PDF File");
+            run(new IRDPrintWorker());
+            Assert.StartsWith("Printing IRD...: ", Assert.Single(messages));
+            Assert.Contains("  Result: \n" + messages[0].Substring("Printing IRD...: ".Length) + "\n", File.ReadAllText(trace));
+
+            MelsaRia.IRDPrint.Settings.Default.Destination = "PDF File";
+            run(new CancelledWorker());
+            Assert.Equal("Printing IRD...: Save cancelled.", messages[1]);
+            Assert.False(File.Exists(output));
         }
 
         [Fact]

@@ -57,7 +57,8 @@ namespace x9View
         {
             TraceLog.Write("IRDPrintWorker.Complete");
             TraceLog.Write("  Cancelled: {0}", e.Cancelled);
-            TraceLog.Write("  Result: {0}", e.Result);
+            // e.Result throws once the work has failed or been cancelled.
+            TraceLog.Write("  Result: {0}", e.Error == null && !e.Cancelled ? e.Result : null);
             if (e.Error != null)
                 TraceLog.Write(e.Error);
             this.RestoreFile();
@@ -138,6 +139,11 @@ namespace x9View
             // deletions is saved as it stands at this point.
             this.File.Save(this.TemporaryFile, File_Types.x9StreamType.e937, File_Types.x9StreamOptions.SnapshotOnly, 
                 ByteOrder.Little, CodePage.ASCII, callback, uc);
+            if (this.CancellationPending)
+            {
+                e.Cancel = true;
+                return;
+            }
 
             try
             {
@@ -250,7 +256,7 @@ namespace x9View
                 {
                     device.Print(ird);
                     // Result is 0 on success and -1 when the library throws x9Exception. Other
-                    // exceptions are only traced by the outer catch and leave Result null.
+                    // exceptions are traced by the outer catch and reach Complete as the error.
                     e.Result = 0;
                 }
                 catch (System.x9Exception ex)
@@ -264,6 +270,7 @@ namespace x9View
             catch (Exception ex)
             {
                 Trace.WriteLine(ex);
+                throw;
             }
   
         }
