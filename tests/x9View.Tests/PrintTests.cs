@@ -20,6 +20,25 @@ namespace x9View.Tests
             return Path.Combine(TestFiles.Folder, Guid.NewGuid().ToString("N") + extension);
         }
 
+        /// <summary>
+        /// Starts a timer that notes each message box the job shows, as "caption: text", and clicks its OK.
+        /// </summary>
+        private static Timer AnswerMessageBoxes(List<string> messages)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                foreach (MessageBoxEx box in Application.OpenForms.OfType<MessageBoxEx>().ToList())
+                {
+                    messages.Add(box.Text + ": " + box.Controls["m_text"].Text);
+                    ((Button)box.Controls["m_ok"]).PerformClick();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
         [Fact]
         public void PrintsSelectionThenWholeFileToTheFileDevice()
         {
@@ -116,18 +135,8 @@ namespace x9View.Tests
             var messages = new List<string>();
             Action<IRDPrintWorker> run = worker => Sta.Run(() =>
             {
-                using (Timer timer = new Timer())
+                using (AnswerMessageBoxes(messages))
                 {
-                    timer.Interval = 50;
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (MessageBoxEx box in Application.OpenForms.OfType<MessageBoxEx>().ToList())
-                        {
-                            messages.Add(box.Text + ": " + box.Controls["m_text"].Text);
-                            ((Button)box.Controls["m_ok"]).PerformClick();
-                        }
-                    };
-                    timer.Start();
                     worker.File = file;
                     worker.SelectedItems = new List<x9Obj>();
                     worker.OutputToFileDestination = output;
@@ -157,29 +166,19 @@ namespace x9View.Tests
         {
             string path = TestFiles.Write();
             string trace = Output(".log");
-            string message = null;
+            var messages = new List<string>();
             Sta.Run(() =>
             {
                 using (MainForm form = new MainForm(path))
-                using (Timer timer = new Timer())
+                using (AnswerMessageBoxes(messages))
                 {
                     form.Show();
                     form.TraceLog.File = trace;
-                    timer.Interval = 50;
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (MessageBoxEx box in Application.OpenForms.OfType<MessageBoxEx>().ToList())
-                        {
-                            message = box.Text + ": " + box.Controls["m_text"].Text;
-                            ((Button)box.Controls["m_ok"]).PerformClick();
-                        }
-                    };
-                    timer.Start();
                     form.Print("No Such Printer", null);
                     form.Close();
                 }
             });
-            Assert.Equal("ERROR: Selected printer is no longer available.", message);
+            Assert.Equal("ERROR: Selected printer is no longer available.", Assert.Single(messages));
             Assert.DoesNotContain("Printing", File.ReadAllText(trace));
         }
     }
